@@ -1,0 +1,6 @@
+namespace RenriTec
+{
+    partial class frmUserPrivilegSettings
+    {
+    }
+}
