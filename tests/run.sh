@@ -1,0 +1,21 @@
+#!/bin/bash
+# Builds the program, its stand-ins and the tests, then runs every test under Mono inside Xvfb.
+# Ends with the line "N passed, N failed"; exits non-zero when a test fails.
+set -e
+cd "$(dirname "$0")/.."
+dotnet build tests/RenriTec.Tests/RenriTec.Tests.csproj -nologo -v q -clp:ErrorsOnly
+if [ -z "$DISPLAY" ]; then
+    Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    XVFB_PID=$!
+    trap 'kill $XVFB_PID' EXIT
+    export DISPLAY=:98
+    sleep 1
+fi
+out=tests/RenriTec.Tests/bin/Debug/net48
+rm -f "$out/results.xml"
+MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" || true
+passed=$(grep -o 'passed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
+failed=$(grep -o 'failed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
+errors=$(grep -o 'errors="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
+echo "${passed:-0} passed, $(( ${failed:-0} + ${errors:-0} )) failed"
+[ "${passed:-0}" -gt 0 ] && [ "${failed:-0}" -eq 0 ] && [ "${errors:-0}" -eq 0 ]
