@@ -7,6 +7,30 @@ namespace RenriTec
 {
     class AgencyServiceMasterSP : DBConnection
     {
+        public decimal AgencyServiceMasterCount()
+        {
+            decimal count = 0;
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("AgencyServiceMasterCount", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                count = decimal.Parse(sqlcmd.ExecuteScalar().ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+            return count;
+        }
+
         public DataTable AgencyServiceAcceptedIMEI(string agencyServiceMasterId)
         {
             DataTable dt = new DataTable();

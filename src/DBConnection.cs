@@ -32,10 +32,10 @@ namespace RenriTec
                 string MdfFilePath = System.Windows.Forms.Application.StartupPath + "\\Data" + "\\" +
                                      CompanyInfo._companyId + "\\" + "DBMMS" + ".mdf";
 
-            // User Instance with AttachDbFilename attaches the file to a per-user SQL Server
-            // Express instance; the 30 second timeout gives time for that first attach.
-            sqlcon = new SqlConnection(@"Data Source=.\SQLEXPRESS;AttachDbFilename=" + MdfFilePath + 
-                                        ";Integrated Security=True;Connect Timeout=30;User Instance=True");
+            // The "DBMMS" connection string in App.config names the server; the file goes in its
+            // AttachDbFilename, and the server attaches it as this company's database.
+            sqlcon = new SqlConnection(string.Format(System.Configuration.ConfigurationManager
+                                        .ConnectionStrings["DBMMS"].ConnectionString, MdfFilePath));
             sqlcon.Open();
             }
         }

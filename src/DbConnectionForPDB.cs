@@ -23,10 +23,11 @@ namespace RenriTec
             {
                 sqlcon.Close();
             }
-            // The file must sit in the Data folder under the startup path; if it is missing, Open
-            // throws from the constructor, because nothing here catches it.
+            // The path under the startup folder names the shared database; if the server named by
+            // the "DBMMS" setting cannot be reached, Open throws from the constructor, because
+            // nothing here catches it.
             string Path = Application.StartupPath + "\\Data\\DBMMS.mdf";
-            sqlcon = new SqlConnection(@"Data Source=.\SQLEXPRESS;AttachDbFilename=" + Path + ";Integrated Security=True;Connect Timeout=30;User Instance=True");//Use the database.mdf in your computer
+            sqlcon = new SqlConnection(string.Format(System.Configuration.ConfigurationManager.ConnectionStrings["DBMMS"].ConnectionString, Path));//Use the database.mdf in your computer
             
             sqlcon.Open();
         }

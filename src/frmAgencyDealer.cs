@@ -1,12 +1,9 @@
 #region NAMESPACES
 using System;
 using System.Windows.Forms;
-using DBConnection;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Misc;
-using BalaanceChecker;
 #endregion
 
 namespace RenriTec
@@ -1044,5 +1041,256 @@ namespace RenriTec
             // The total is recalculated in every case, including when the grid is empty.
             CalculateBillTotal();
         }
+
+        #region Form
+        bool isCombo = false;
+        string strBillMasterId = "";
+
+        public frmAgencyDealer()
+        {
+            InitializeComponent();
+        }
+
+        private void frmAgencyDealer_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ContactsSP spContacts = new ContactsSP();
+                cmbAgency.DataSource = spContacts.ContactsViewByAgency();
+                cmbAgency.DisplayMember = "Name";
+                cmbAgency.ValueMember = "Contact Id";
+                EmployeeSP spEmployee = new EmployeeSP();
+                cmbEntryStaff.DataSource = spEmployee.EmployeeViewAllbyactive();
+                cmbEntryStaff.DisplayMember = "Employee Name";
+                cmbEntryStaff.ValueMember = "Employee Id";
+                CmbServiceTypeFill();
+                ClearVoucher();
+                pnlUsedSpare.Visible = false;
+                lblUsedSpare.Visible = false;
+                dgvUsedSpare.Visible = false;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Puts the entry row into the voucher grid: a new row numbered after the last one, or,
+        /// after a double-click has set btnAdd to "Edit", the row whose serial is strSerialNo.
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cmbBrand.Text.Trim() != "" && cmbModal.Text.Trim() != "" && txtIMEI.Text.Trim() != "")
+                {
+                    DecimalValidation decval = new DecimalValidation();
+                    if (decval.checkString(txtAmount))
+                    {
+                        int index = dgvMasterVoucher.Rows.Count;
+                        if (btnAdd.Text == "Edit" && strSerialNo != "")
+                        {
+                            index = int.Parse(strSerialNo) - 1;
+                        }
+                        else
+                        {
+                            dgvMasterVoucher.Rows.Add();
+                            dgvMasterVoucher.Rows[index].Cells[0].Value = index + 1;
+                        }
+                        dgvMasterVoucher.Rows[index].Cells[1].Value = cmbBrand.Text.Trim();
+                        dgvMasterVoucher.Rows[index].Cells[2].Value = cmbModal.Text.Trim();
+                        dgvMasterVoucher.Rows[index].Cells[3].Value = txtIMEI.Text.Trim();
+                        dgvMasterVoucher.Rows[index].Cells[4].Value = txtMissg.Text.Trim();
+                        dgvMasterVoucher.Rows[index].Cells[5].Value = txtComplant.Text.Trim();
+                        dgvMasterVoucher.Rows[index].Cells[6].Value = txtAmount.Text.Trim();
+                        CalculateTotalVoucher();
+                        ClearTextBoxes();
+                        cmbBrand.Focus();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Check amount", "Mobile Shop", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        txtAmount.Focus();
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Incomplete details", "Mobile Shop", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    cmbBrand.Focus();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        #endregion
+
+        #region Clear
+        public void ClearTextBoxes()
+        {
+            cmbBrand.Text = "";
+            cmbModal.Text = "";
+            txtIMEI.Clear();
+            txtMissg.Clear();
+            txtComplant.Clear();
+            txtAmount.Clear();
+            strSerialNo = "";
+            btnAdd.Text = "Add";
+        }
+
+        public void ClearVoucher()
+        {
+            AgencyServiceMasterSP spAgencyServiceMaster = new AgencyServiceMasterSP();
+            lblSericalNo.Text = spAgencyServiceMaster.AgencyServiceMasterCount().ToString();
+            cmbAgency.SelectedIndex = -1;
+            cmbEntryStaff.SelectedIndex = -1;
+            dtpDate.Value = DateTime.Today;
+            txtRemarkVoucher.Clear();
+            dgvMasterVoucher.Rows.Clear();
+            lblTotalVoucher.Text = "0";
+            cbxPrintVoucher.Checked = false;
+            btnSaveBill.Text = "Save";
+            ClearTextBoxes();
+            CmbSearchFill();
+            FillUsedSpare();
+        }
+
+        public void ClearEstimation()
+        {
+            dgvMasterEstimation.Rows.Clear();
+            txtRemarkEstimation.Clear();
+            lblTotalEstimation.Text = "0";
+            cbxPrintEstimation.Checked = false;
+        }
+
+        /// <summary>
+        /// Leaves btnSaveBill.Text alone: SaveBill reloads the bill through FillBill before it
+        /// reads that text to choose between "Saved" and "Updated".
+        /// </summary>
+        public void ClearBill()
+        {
+            dgvMasterBill.Rows.Clear();
+            dgvUsedParts.Rows.Clear();
+            dgvOtherServices.Rows.Clear();
+            txtServiceCharge.Clear();
+            txtOtherCharges.Clear();
+            txtDiscount.Clear();
+            txtPaidAmount.Clear();
+            txtRemarkBill.Clear();
+            lblUsedPartsAmount.Text = "0";
+            lblOtherServiceAmount.Text = "0";
+            lblGrandTotal.Text = "0";
+            lblBalance.Text = "0";
+            pnlUsedSpare.Visible = false;
+            lblUsedSpare.Visible = false;
+            dgvUsedSpare.Visible = false;
+            lnklblUsedSpares.Text = "View Used Spares";
+            lnklblUsedSpares.LinkColor = System.Drawing.Color.Blue;
+        }
+        #endregion
+
+        #region Fill and totals
+        public void CmbServiceTypeFill()
+        {
+            ServiceTypeSp objServiceTypeSp = new ServiceTypeSp();
+            DataTable dt = objServiceTypeSp.ServiceTypeViewAll();
+            cmbServiceType.DataSource = dt;
+            cmbServiceType.DisplayMember = "Service Type Name";
+            cmbServiceType.ValueMember = "Service Type Id";
+        }
+
+        public void CmbPartsFill()
+        {
+            ProductCreationSP objProductCreationSP = new ProductCreationSP();
+            DataTable dt = objProductCreationSP.ProductCreationViewByPartsAndAccessory();
+            cmbParts.DataSource = dt;
+            cmbParts.DisplayMember = "Product Name";
+            cmbParts.ValueMember = "Product Id";
+        }
+
+        /// <summary>
+        /// The IMEI lists of the parts and other-services grids offer the handsets saved on this
+        /// voucher (column 4), after a blank entry for rows that belong to no handset.
+        /// </summary>
+        public void CmbPartsImeiFill()
+        {
+            FillImeiColumn(cmbPartsImei);
+        }
+
+        public void CmbServiceTypeImeiFill()
+        {
+            FillImeiColumn(cmbServiceTypeImei);
+        }
+
+        void FillImeiColumn(DataGridViewComboBoxColumn column)
+        {
+            AgencyServiceDetailsSP spAgencyServiceDetails = new AgencyServiceDetailsSP();
+            DataTable dt = spAgencyServiceDetails.AgencyServiceDetailsViewByServiceMasterID(lblSericalNo.Text.Trim());
+            column.Items.Clear();
+            column.Items.Add("");
+            foreach (DataRow dr in dt.Rows)
+            {
+                column.Items.Add(dr.ItemArray[4].ToString());
+            }
+        }
+
+        public void FillUsedSpare()
+        {
+            try
+            {
+                spareSupplyDetailsSP objspareSupplyDetailsSP = new spareSupplyDetailsSP();
+                if (lblSericalNo.Text.Trim() != "")
+                {
+                    DataTable dt = objspareSupplyDetailsSP.AgencyWiseSpareSuppyView(lblSericalNo.Text.Trim(), "Agency Service");
+                    if (dt.Rows.Count > 0)
+                    {
+                        dgvUsedSpare.DataSource = dt;
+                        dgvUsedSpare.Columns[0].Visible = false;
+                        dgvUsedSpare.Columns[5].Visible = false;
+                    }
+                    else
+                    {
+                        dgvUsedSpare.DataSource = null;
+                    }
+                }
+                dgvUsedSpare.ClearSelection();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// lblTotalVoucher = sum of the estimated amounts (column 6); SaveVoucher stores it.
+        /// </summary>
+        public void CalculateTotalVoucher()
+        {
+            decimal decTotal = 0;
+            foreach (DataGridViewRow dr in dgvMasterVoucher.Rows)
+            {
+                if (dr.Cells[6].Value != null && dr.Cells[6].Value.ToString() != "")
+                {
+                    decTotal += decimal.Parse(dr.Cells[6].Value.ToString());
+                }
+            }
+            lblTotalVoucher.Text = decTotal.ToString();
+        }
+
+        public void CalculateTotalEstimation()
+        {
+            decimal decTotal = 0;
+            foreach (DataGridViewRow dr in dgvMasterEstimation.Rows)
+            {
+                if (dr.Cells[5].Value != null && dr.Cells[5].Value.ToString() != "")
+                {
+                    decTotal += decimal.Parse(dr.Cells[5].Value.ToString());
+                }
+            }
+            lblTotalEstimation.Text = decTotal.ToString();
+        }
+        #endregion
     }
 }

@@ -3,7 +3,6 @@ namespace RenriTec
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using RenriTec.Core.Generic;
     using System.Data;
     using System.Text.RegularExpressions;
 

@@ -1,6 +1,7 @@
 #!/bin/bash
 # Builds the program, its stand-ins and the tests, then runs every test under Mono inside Xvfb.
-# Ends with the line "N passed, N failed"; exits non-zero when a test fails.
+# MariaDB is started when it is not running. Ends with the line "N passed, N failed"; exits
+# non-zero when a test fails.
 set -e
 cd "$(dirname "$0")/.."
 dotnet build tests/RenriTec.Tests/RenriTec.Tests.csproj -nologo -v q -clp:ErrorsOnly
@@ -11,6 +12,11 @@ if [ -z "$DISPLAY" ]; then
     export DISPLAY=:98
     sleep 1
 fi
+# The tests get their own stand-in (port 14331, see App.config) and databases (renritest_*), made
+# afresh on each run; the program's own (port 14330) are never touched.
+pkill -f "SqlServerStandIn.dll 14331 " || true
+bash stubs/SqlServer/up.sh 14331 src/Data/DBMMS.sql renritest_
+for db in $(mariadb -N -e "SHOW DATABASES LIKE 'renritest\\_%'"); do mariadb -e "DROP DATABASE \`$db\`"; done
 out=tests/RenriTec.Tests/bin/Debug/net48
 rm -f "$out/results.xml"
 MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" || true

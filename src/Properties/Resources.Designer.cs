@@ -1,0 +1,38 @@
+namespace RenriTec.Properties
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("RenriTec.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static System.Drawing.Bitmap MdiBgnd
+        {
+            get
+            {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("MdiBgnd")));
+            }
+        }
+
+        internal static System.Drawing.Bitmap form_bg_new
+        {
+            get
+            {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("form_bg_new")));
+            }
+        }
+    }
+}

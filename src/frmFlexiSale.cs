@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace RenriTec
+{
+    public partial class frmFlexiSale : Form
+    {
+        public frmFlexiSale()
+        {
+            InitializeComponent();
+        }
+    }
+}

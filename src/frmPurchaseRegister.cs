@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace RenriTec
+{
+    public partial class frmPurchaseRegister : Form
+    {
+        public frmPurchaseRegister()
+        {
+            InitializeComponent();
+        }
+
+        public void FillPurchaseGrid()
+        {
+        }
+    }
+}
