@@ -19,7 +19,7 @@ bash stubs/SqlServer/up.sh 14331 src/Data/DBMMS.sql renritest_
 for db in $(mariadb -N -e "SHOW DATABASES LIKE 'renritest\\_%'"); do mariadb -e "DROP DATABASE \`$db\`"; done
 out=tests/RenriTec.Tests/bin/Debug/net48
 rm -f "$out/results.xml"
-MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" || true
+PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" || true
 passed=$(grep -o 'passed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
 errors=$(grep -o 'errors="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)

@@ -44,8 +44,21 @@ namespace RenriTec.Tests
                 Assert.NotNull(first);
                 Item(mdi, "createToolStripMenuItem").PerformClick();
                 Application.DoEvents();
-                Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f is frmCreatCompany && f.Visible));
+                Assert.Single(Application.OpenForms.Cast<Form>(), f => f is frmCreatCompany && f.Visible);
                 Assert.Same(first, mdi.ActiveMdiChild);
+            }
+        }
+
+        [Fact]
+        public void HelpContentsStartsTheViewerAndAboutShowsTheProgram()
+        {
+            using (MDIRenriTec mdi = new MDIRenriTec())
+            {
+                mdi.Show();
+                Item(mdi, "contentsToolStripMenuItem").PerformClick();
+                Item(mdi, "aboutToolStripMenuItem").PerformClick();
+                Form about = Application.OpenForms["frmAbout"];
+                Assert.Contains(about.Controls.Cast<Control>(), c => c.Text == "Version 1.0.0.0");
             }
         }
     }
