@@ -86,6 +86,21 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void CompanyEditShowsAndSavesTheProfile()
+        {
+            CreateCompany("Old Name Mobiles");
+            Login("boss", "secret");
+            Item("companyEditToolStripMenuItem").PerformClick();
+            frmCreatCompany edit = (frmCreatCompany)Application.OpenForms["frmCreatCompany"];
+            Assert.Equal("Kochi", Field<TextBox>(edit, "txtCity").Text);
+            Field<TextBox>(edit, "txtCompanyName").Text = "New Name Mobiles";
+            edit.SaveFunction();
+            Assert.Equal("Updated successfully", boxes.Texts.Last());
+            Assert.Equal("New Name Mobiles", new CompanySP().CompanyViewAll().Rows[0][1].ToString());
+            Assert.Equal("Dravitro Mobile Shop  [ New Name Mobiles ]", mdi.Text);
+        }
+
+        [Fact]
         public void WrongPasswordKeepsMenusDisabled()
         {
             CreateCompany("Corner Phones");
@@ -152,6 +167,27 @@ namespace RenriTec.Tests
             DataTable years = new FinancialYearSP().FinancialYearViewAll();
             Assert.Equal(2, years.Rows.Count);
             Assert.Equal(firstEnd.AddDays(1), DateTime.Parse(years.Rows[1][2].ToString()));
+
+            // Company > Change Financial Year goes back to the first one.
+            Item("restoreToolStripMenuItem").PerformClick();
+            frmSelectFinancialYear select = (frmSelectFinancialYear)Application.OpenForms["frmSelectFinancialYear"];
+            Field<ListBox>(select, "lstFinancialYear").SelectedIndex = 0;
+            select.SelectFunction();
+            Assert.Equal(firstEnd, FinancialYearInfo._financialYearEndingDate);
+        }
+
+        [Fact]
+        public void FinancialYearCloseLeavesNoActingYear()
+        {
+            CreateCompany("Closing Cells");
+            Login("boss", "secret");
+            MethodInfo close = typeof(MDIRenriTec).GetMethod("financialYearCloseToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            boxes.Answer = "Yes";
+            close.Invoke(mdi, new object[] { null, EventArgs.Empty });
+            Assert.Equal("Financial year closed ", boxes.Texts.Last());
+            Assert.Equal(0, new FinancialYearSP().FinancialYearViewByActing().Rows.Count);
+            close.Invoke(mdi, new object[] { null, EventArgs.Empty });
+            Assert.Equal("No financial year to close ", boxes.Texts.Last());
         }
     }
 }
