@@ -1268,28 +1268,28 @@ namespace RenriTec
         /// </summary>
         public void CalculateTotalVoucher()
         {
-            decimal decTotal = 0;
-            foreach (DataGridViewRow dr in dgvMasterVoucher.Rows)
-            {
-                if (dr.Cells[6].Value != null && dr.Cells[6].Value.ToString() != "")
-                {
-                    decTotal += decimal.Parse(dr.Cells[6].Value.ToString());
-                }
-            }
-            lblTotalVoucher.Text = decTotal.ToString();
+            lblTotalVoucher.Text = SumColumn(dgvMasterVoucher, 6).ToString();
         }
 
         public void CalculateTotalEstimation()
         {
+            lblTotalEstimation.Text = SumColumn(dgvMasterEstimation, 5).ToString();
+        }
+
+        /// <summary>
+        /// Sum of a grid column, skipping empty cells such as the new-row placeholder's.
+        /// </summary>
+        decimal SumColumn(DataGridView dgv, int column)
+        {
             decimal decTotal = 0;
-            foreach (DataGridViewRow dr in dgvMasterEstimation.Rows)
+            foreach (DataGridViewRow dr in dgv.Rows)
             {
-                if (dr.Cells[5].Value != null && dr.Cells[5].Value.ToString() != "")
+                if (dr.Cells[column].Value != null && dr.Cells[column].Value.ToString() != "")
                 {
-                    decTotal += decimal.Parse(dr.Cells[5].Value.ToString());
+                    decTotal += decimal.Parse(dr.Cells[column].Value.ToString());
                 }
             }
-            lblTotalEstimation.Text = decTotal.ToString();
+            return decTotal;
         }
         #endregion
     }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,7 +8,7 @@ namespace RenriTec.Tests
     {
         internal static ToolStripMenuItem Item(MDIRenriTec mdi, string field)
         {
-            return (ToolStripMenuItem)typeof(MDIRenriTec).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(mdi);
+            return StartToMenuTests.Field<ToolStripMenuItem>(mdi, field);
         }
 
         [Fact]
