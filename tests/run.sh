@@ -13,13 +13,17 @@ if [ -z "$DISPLAY" ]; then
     sleep 1
 fi
 # The tests get their own stand-in (port 14331, see App.config) and databases (renritest_*), made
-# afresh on each run; the program's own (port 14330) are never touched.
-pkill -f "SqlServerStandIn.dll 14331 " || true
-bash stubs/SqlServer/up.sh 14331 src/Data/DBMMS.sql renritest_
-for db in $(mariadb -N -e "SHOW DATABASES LIKE 'renritest\\_%'"); do mariadb -e "DROP DATABASE \`$db\`"; done
+# afresh on each run; the program's own (port 14330) are never touched. TEST_PORT and TEST_PREFIX
+# give a second copy of the tree its own; arguments go to the xunit runner (e.g. -class NAME).
+port=${TEST_PORT:-14331}
+prefix=${TEST_PREFIX:-renritest_}
+pkill -f "SqlServerStandIn.dll $port " || true
+bash stubs/SqlServer/up.sh "$port" src/Data/DBMMS.sql "$prefix"
+for db in $(mariadb -N -e "SHOW DATABASES LIKE '${prefix//_/\\_}%'"); do mariadb -e "DROP DATABASE \`$db\`"; done
 out=tests/RenriTec.Tests/bin/Debug/net48
+sed -i "s/127.0.0.1,[0-9]*;/127.0.0.1,$port;/" "$out/RenriTec.Tests.dll.config"
 rm -f "$out/results.xml"
-PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" || true
+PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" "$@" || true
 passed=$(grep -o 'passed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
 errors=$(grep -o 'errors="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)

@@ -13,7 +13,7 @@ namespace RenriTec.Tests
     /// Answers the message boxes the program shows while it is alive (under Mono a MessageBox is a
     /// form in Application.OpenForms) and records their texts.
     /// </summary>
-    sealed class MessageBoxAnswerer : IDisposable
+    public sealed class MessageBoxAnswerer : IDisposable
     {
         public readonly List<string> Texts = new List<string>();
         public string Answer;

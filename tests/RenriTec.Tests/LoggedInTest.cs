@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Forms;
+
+namespace RenriTec.Tests
+{
+    /// <summary>
+    /// Base of the area tests: opens the main window, creates a fresh company through Company
+    /// Create and logs in as its admin, as a user would; Open clicks a menu item and returns the
+    /// screen it opened.
+    /// </summary>
+    public abstract class LoggedInTest : IDisposable
+    {
+        protected readonly MDIRenriTec mdi = new MDIRenriTec();
+        protected readonly MessageBoxAnswerer boxes = new MessageBoxAnswerer();
+
+        protected LoggedInTest()
+        {
+            CompanyInfo._companyId = null;
+            UserLoginInfo._userName = null;
+            UserLoginInfo._userType = null;
+            mdi.Show();
+            Item("createToolStripMenuItem").PerformClick();
+            frmCreatCompany create = (frmCreatCompany)Application.OpenForms["frmCreatCompany"];
+            Field<TextBox>(create, "txtCompanyName").Text = GetType().Name;
+            Field<TextBox>(create, "txtCity").Text = "Kochi";
+            Field<TextBox>(create, "txtUserName").Text = "boss";
+            Field<TextBox>(create, "txtPassword").Text = "secret";
+            create.SaveFunction();
+            frmUserLogin login = (frmUserLogin)Application.OpenForms["frmUserLogin"];
+            Field<TextBox>(login, "txtUserName").Text = "boss";
+            Field<TextBox>(login, "txtPassword").Text = "secret";
+            login.LoginFunction();
+        }
+
+        public void Dispose()
+        {
+            boxes.Dispose();
+            mdi.Dispose();
+            CompanyInfo._companyId = null;
+        }
+
+        protected static T Field<T>(object form, string name)
+        {
+            return StartToMenuTests.Field<T>(form, name);
+        }
+
+        protected ToolStripMenuItem Item(string field)
+        {
+            return MainWindowTests.Item(mdi, field);
+        }
+
+        protected T Open<T>(string menuField) where T : Form
+        {
+            Item(menuField).PerformClick();
+            Application.DoEvents();
+            return (T)Application.OpenForms[typeof(T).Name];
+        }
+    }
+}
