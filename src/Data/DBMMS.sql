@@ -275,3 +275,598 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Core: postings and accounts (AccountGroup, AccountLedger, LedgerPosting, StockPosting,
+-- ImeiCheck). Built-in account groups 1-28 (27 Sundry Creditors, 28 Sundry Debtors) and
+-- ledgers 1-24, whose ids the code compares with fixed values: 4 Cash, 5 Cess, 16 Purchase,
+-- 20 Sales, 21 Service Charges, 24 Tax. New ledgers and groups take the next id after them.
+-- Ledger views carry the column names AccountLedgerView reads ("Account Ledger Id", ...), so a
+-- combo binds "Account Ledger Name" / "Account Ledger Id".
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE AccountGroup (
+    accountGroupId VARCHAR(50) NOT NULL PRIMARY KEY,
+    groupName VARCHAR(200) NOT NULL,
+    alias VARCHAR(200),
+    groupUnderId VARCHAR(50) NOT NULL,
+    builtInGroup BOOLEAN NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE AccountLedger (
+    accountLedgerId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountGroupId VARCHAR(50) NOT NULL,
+    accountLedgerName VARCHAR(200) NOT NULL,
+    openingBalance DECIMAL(18,2) NOT NULL,
+    creditOrDebit VARCHAR(10) NOT NULL,
+    editableOrNot BOOLEAN NOT NULL,
+    description VARCHAR(500),
+    type VARCHAR(50)
+);
+
+CREATE TABLE LedgerPosting (
+    serialNo VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountledgerId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    postingDate DATETIME NOT NULL,
+    voucherType VARCHAR(100) NOT NULL,
+    debit DECIMAL(18,2) NOT NULL,
+    credit DECIMAL(18,2) NOT NULL,
+    KEY ixLedgerPostingVoucher (voucherNo, voucherType),
+    KEY ixLedgerPostingLedger (accountledgerId)
+);
+
+CREATE TABLE StockPosting (
+    serialNo VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    voucherType VARCHAR(100) NOT NULL,
+    inwardQuantity INT NOT NULL,
+    outwardQuantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    KEY ixStockPostingVoucher (voucherNo, voucherType),
+    KEY ixStockPostingProduct (productId)
+);
+
+CREATE TABLE ImeiCheck (
+    serialNo VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    imeiNumber VARCHAR(100) NOT NULL,
+    sold BOOLEAN NOT NULL,
+    KEY ixImeiCheckProduct (productId),
+    KEY ixImeiCheckImei (imeiNumber)
+);
+
+-- Built-in groups (groupUnderId '0' = primary group).
+INSERT INTO AccountGroup (accountGroupId, groupName, alias, groupUnderId, builtInGroup, description) VALUES
+('1', 'Branch / Divisions', '', '0', TRUE, ''),
+('2', 'Capital Account', '', '0', TRUE, ''),
+('3', 'Current Assets', '', '0', TRUE, ''),
+('4', 'Current Liabilities', '', '0', TRUE, ''),
+('5', 'Direct Expenses', '', '0', TRUE, ''),
+('6', 'Direct Incomes', '', '0', TRUE, ''),
+('7', 'Fixed Assets', '', '0', TRUE, ''),
+('8', 'Indirect Expenses', '', '0', TRUE, ''),
+('9', 'Indirect Incomes', '', '0', TRUE, ''),
+('10', 'Investments', '', '0', TRUE, ''),
+('11', 'Loans (Liability)', '', '0', TRUE, ''),
+('12', 'Misc. Expenses (Asset)', '', '0', TRUE, ''),
+('13', 'Purchase Accounts', '', '0', TRUE, ''),
+('14', 'Sales Accounts', '', '0', TRUE, ''),
+('15', 'Suspense Account', '', '0', TRUE, ''),
+('16', 'Bank Accounts', '', '3', TRUE, ''),
+('17', 'Bank OD A/c', '', '11', TRUE, ''),
+('18', 'Cash-in-hand', '', '3', TRUE, ''),
+('19', 'Deposits (Asset)', '', '3', TRUE, ''),
+('20', 'Duties & Taxes', '', '4', TRUE, ''),
+('21', 'Loans & Advances (Asset)', '', '3', TRUE, ''),
+('22', 'Provisions', '', '4', TRUE, ''),
+('23', 'Reserves & Surplus', '', '2', TRUE, ''),
+('24', 'Secured Loans', '', '11', TRUE, ''),
+('25', 'Stock-in-hand', '', '3', TRUE, ''),
+('26', 'Unsecured Loans', '', '11', TRUE, ''),
+('27', 'Sundry Creditors', '', '4', TRUE, ''),
+('28', 'Sundry Debtors', '', '3', TRUE, '');
+
+-- Built-in ledgers (not editable); 4, 5, 16, 20, 21 and 24 are compared with fixed ids in code.
+INSERT INTO AccountLedger (accountLedgerId, accountGroupId, accountLedgerName, openingBalance, creditOrDebit, editableOrNot, description, type) VALUES
+('1', '23', 'Profit And Loss', 0, 'Cr', FALSE, '', 'Ledger'),
+('2', '2', 'Capital', 0, 'Cr', FALSE, '', 'Ledger'),
+('3', '25', 'Opening Stock', 0, 'Dr', FALSE, '', 'Ledger'),
+('4', '18', 'Cash', 0, 'Dr', FALSE, '', 'Ledger'),
+('5', '20', 'Cess', 0, 'Cr', FALSE, '', 'Ledger'),
+('6', '16', 'Bank', 0, 'Dr', FALSE, '', 'Ledger'),
+('7', '8', 'Discount Allowed', 0, 'Dr', FALSE, '', 'Ledger'),
+('8', '9', 'Discount Received', 0, 'Cr', FALSE, '', 'Ledger'),
+('9', '8', 'Salary', 0, 'Dr', FALSE, '', 'Ledger'),
+('10', '21', 'Advance Payment', 0, 'Dr', FALSE, '', 'Ledger'),
+('11', '8', 'Rent', 0, 'Dr', FALSE, '', 'Ledger'),
+('12', '8', 'Electricity Charges', 0, 'Dr', FALSE, '', 'Ledger'),
+('13', '8', 'Telephone Charges', 0, 'Dr', FALSE, '', 'Ledger'),
+('14', '8', 'Commission', 0, 'Dr', FALSE, '', 'Ledger'),
+('15', '8', 'Miscellaneous Expenses', 0, 'Dr', FALSE, '', 'Ledger'),
+('16', '13', 'Purchase', 0, 'Dr', FALSE, '', 'Ledger'),
+('17', '13', 'Purchase Return', 0, 'Cr', FALSE, '', 'Ledger'),
+('18', '5', 'Damage Stock', 0, 'Dr', FALSE, '', 'Ledger'),
+('19', '14', 'Sales Return', 0, 'Dr', FALSE, '', 'Ledger'),
+('20', '14', 'Sales', 0, 'Cr', FALSE, '', 'Ledger'),
+('21', '6', 'Service Charges', 0, 'Cr', FALSE, '', 'Ledger'),
+('22', '5', 'Freight Charges', 0, 'Dr', FALSE, '', 'Ledger'),
+('23', '9', 'Round Off', 0, 'Cr', FALSE, '', 'Ledger'),
+('24', '20', 'Tax', 0, 'Cr', FALSE, '', 'Ledger');
+
+DELIMITER $$
+
+-- AccountGroup: views give 0 id, 1 name, 2 alias, 3 under id, 4 built-in, 5 description, then
+-- the name of the group it is under.
+CREATE PROCEDURE AccountGroupAdd(IN accountGroupId VARCHAR(50), IN groupName VARCHAR(200), IN alias VARCHAR(200), IN groupUnderId VARCHAR(50), IN builtInGroup BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO AccountGroup (accountGroupId, groupName, alias, groupUnderId, builtInGroup, description)
+    VALUES (accountGroupId, groupName, alias, IFNULL(groupUnderId, '0'), IFNULL(builtInGroup, FALSE), description);
+END$$
+
+CREATE PROCEDURE AccountGroupEdit(IN accountGroupId VARCHAR(50), IN groupName VARCHAR(200), IN alias VARCHAR(200), IN groupUnderId VARCHAR(50), IN builtInGroup BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE AccountGroup g
+    SET g.groupName = groupName, g.alias = alias, g.groupUnderId = IFNULL(groupUnderId, '0'),
+        g.builtInGroup = IFNULL(builtInGroup, FALSE), g.description = description
+    WHERE g.accountGroupId = accountGroupId;
+END$$
+
+CREATE PROCEDURE AccountGroupViewAll()
+BEGIN
+    SELECT g.accountGroupId AS `Account Group Id`, g.groupName AS `Group Name`, IFNULL(g.alias, '') AS `Alias`,
+           g.groupUnderId AS `Group Under Id`, g.builtInGroup AS `Built In Group`,
+           IFNULL(g.description, '') AS `Description`, IFNULL(u.groupName, 'Primary') AS `Group Under`
+    FROM AccountGroup g LEFT JOIN AccountGroup u ON u.accountGroupId = g.groupUnderId
+    ORDER BY g.groupName;
+END$$
+
+CREATE PROCEDURE AccountGroupViewAllEditable()
+BEGIN
+    SELECT g.accountGroupId AS `Account Group Id`, g.groupName AS `Group Name`, IFNULL(g.alias, '') AS `Alias`,
+           g.groupUnderId AS `Group Under Id`, g.builtInGroup AS `Built In Group`,
+           IFNULL(g.description, '') AS `Description`, IFNULL(u.groupName, 'Primary') AS `Group Under`
+    FROM AccountGroup g LEFT JOIN AccountGroup u ON u.accountGroupId = g.groupUnderId
+    WHERE g.builtInGroup = FALSE
+    ORDER BY g.groupName;
+END$$
+
+CREATE PROCEDURE AccountGroupView(IN accountGroupId VARCHAR(50))
+BEGIN
+    SELECT g.accountGroupId, g.groupName, IFNULL(g.alias, '') AS alias, g.groupUnderId, g.builtInGroup,
+           IFNULL(g.description, '') AS description
+    FROM AccountGroup g
+    WHERE g.accountGroupId = accountGroupId;
+END$$
+
+CREATE PROCEDURE AccountGroupDelete(IN accountGroupId VARCHAR(50))
+BEGIN
+    DELETE g FROM AccountGroup g WHERE g.accountGroupId = accountGroupId;
+END$$
+
+CREATE PROCEDURE AccountGroupCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(g.accountGroupId AS SIGNED)), 0) + 1 FROM AccountGroup g;
+END$$
+
+CREATE PROCEDURE AccountGroupDuplicateName(IN groupName VARCHAR(200))
+BEGIN
+    SELECT g.accountGroupId FROM AccountGroup g WHERE g.groupName = TRIM(groupName);
+END$$
+
+-- AccountLedger: every view gives the columns AccountLedgerView reads by name, in its order,
+-- then "Group Name".
+CREATE PROCEDURE AccountLedgerAdd(IN accountLedgerId VARCHAR(50), IN accountGroupId VARCHAR(50), IN accountLedgerName VARCHAR(200), IN openingBalance DECIMAL(18,2), IN creditOrDebit VARCHAR(10), IN editableOrNot BOOLEAN, IN description VARCHAR(500), IN type VARCHAR(50))
+BEGIN
+    INSERT INTO AccountLedger (accountLedgerId, accountGroupId, accountLedgerName, openingBalance, creditOrDebit, editableOrNot, description, type)
+    VALUES (accountLedgerId, IFNULL(accountGroupId, ''), accountLedgerName, IFNULL(openingBalance, 0),
+            IFNULL(creditOrDebit, 'Cr'), IFNULL(editableOrNot, TRUE), description, type);
+END$$
+
+CREATE PROCEDURE AccountLedgerEdit(IN accountLedgerId VARCHAR(50), IN accountGroupId VARCHAR(50), IN accountLedgerName VARCHAR(200), IN openingBalance DECIMAL(18,2), IN creditOrDebit VARCHAR(10), IN editableOrNot BOOLEAN, IN description VARCHAR(500), IN type VARCHAR(50))
+BEGIN
+    UPDATE AccountLedger l
+    SET l.accountGroupId = IFNULL(accountGroupId, ''), l.accountLedgerName = accountLedgerName,
+        l.openingBalance = IFNULL(openingBalance, 0), l.creditOrDebit = IFNULL(creditOrDebit, 'Cr'),
+        l.editableOrNot = IFNULL(editableOrNot, TRUE), l.description = description, l.type = type
+    WHERE l.accountLedgerId = accountLedgerId;
+END$$
+
+CREATE PROCEDURE AccountLedgerViewAll()
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`, l.accountGroupId AS `Account Group Id`,
+           l.accountLedgerName AS `Account Ledger Name`, l.openingBalance AS `Opening Balance`,
+           l.creditOrDebit AS `Credit Or Debit`, l.editableOrNot AS `Editable Or Not`,
+           IFNULL(l.description, '') AS `Description`, IFNULL(l.type, '') AS `Type`,
+           IFNULL(g.groupName, '') AS `Group Name`
+    FROM AccountLedger l LEFT JOIN AccountGroup g ON g.accountGroupId = l.accountGroupId
+    ORDER BY l.accountLedgerName;
+END$$
+
+CREATE PROCEDURE AccountLedgerViewAllBySundryDebtor()
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`, l.accountGroupId AS `Account Group Id`,
+           l.accountLedgerName AS `Account Ledger Name`, l.openingBalance AS `Opening Balance`,
+           l.creditOrDebit AS `Credit Or Debit`, l.editableOrNot AS `Editable Or Not`,
+           IFNULL(l.description, '') AS `Description`, IFNULL(l.type, '') AS `Type`,
+           IFNULL(g.groupName, '') AS `Group Name`
+    FROM AccountLedger l LEFT JOIN AccountGroup g ON g.accountGroupId = l.accountGroupId
+    WHERE l.accountGroupId = '28' OR g.groupUnderId = '28'
+    ORDER BY l.accountLedgerName;
+END$$
+
+CREATE PROCEDURE AccountLedgerViewAllBySundrycreditor()
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`, l.accountGroupId AS `Account Group Id`,
+           l.accountLedgerName AS `Account Ledger Name`, l.openingBalance AS `Opening Balance`,
+           l.creditOrDebit AS `Credit Or Debit`, l.editableOrNot AS `Editable Or Not`,
+           IFNULL(l.description, '') AS `Description`, IFNULL(l.type, '') AS `Type`,
+           IFNULL(g.groupName, '') AS `Group Name`
+    FROM AccountLedger l LEFT JOIN AccountGroup g ON g.accountGroupId = l.accountGroupId
+    WHERE l.accountGroupId = '27' OR g.groupUnderId = '27'
+    ORDER BY l.accountLedgerName;
+END$$
+
+-- The ledgers of a group, by id (the caller keeps the last): '18' gives the cash ledger "4".
+CREATE PROCEDURE AccountledgerIdbyGroupId(IN accountGroupId VARCHAR(50))
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`
+    FROM AccountLedger l
+    WHERE l.accountGroupId = accountGroupId
+    ORDER BY CAST(l.accountLedgerId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AccountLedgerDelete(IN accountLedgerId VARCHAR(50))
+BEGIN
+    DELETE l FROM AccountLedger l WHERE l.accountLedgerId = accountLedgerId;
+END$$
+
+CREATE PROCEDURE AccountLedgerCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(l.accountLedgerId AS SIGNED)), 0) + 1 FROM AccountLedger l;
+END$$
+
+CREATE PROCEDURE AccountLedgerView(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`, l.accountGroupId AS `Account Group Id`,
+           l.accountLedgerName AS `Account Ledger Name`, l.openingBalance AS `Opening Balance`,
+           l.creditOrDebit AS `Credit Or Debit`, l.editableOrNot AS `Editable Or Not`,
+           IFNULL(l.description, '') AS `Description`, IFNULL(l.type, '') AS `Type`
+    FROM AccountLedger l
+    WHERE l.accountLedgerId = accountLedgerId;
+END$$
+
+CREATE PROCEDURE AccountLedgerDuplicateName(IN accountLedgerName VARCHAR(200))
+BEGIN
+    SELECT l.accountLedgerId FROM AccountLedger l WHERE l.accountLedgerName = TRIM(accountLedgerName);
+END$$
+
+CREATE PROCEDURE AccountLedgerViewByGroupId(IN accountGroupId VARCHAR(50))
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`, l.accountGroupId AS `Account Group Id`,
+           l.accountLedgerName AS `Account Ledger Name`, l.openingBalance AS `Opening Balance`,
+           l.creditOrDebit AS `Credit Or Debit`, l.editableOrNot AS `Editable Or Not`,
+           IFNULL(l.description, '') AS `Description`, IFNULL(l.type, '') AS `Type`,
+           IFNULL(g.groupName, '') AS `Group Name`
+    FROM AccountLedger l LEFT JOIN AccountGroup g ON g.accountGroupId = l.accountGroupId
+    WHERE l.accountGroupId = accountGroupId
+    ORDER BY l.accountLedgerName;
+END$$
+
+-- True when the ledger may NOT be deleted: it is built in (not editable) or has postings.
+CREATE PROCEDURE AccountLedgerCheckForDelete(IN accountLedgerId VARCHAR(50))
+BEGIN
+    DECLARE inUse BOOLEAN DEFAULT FALSE;
+    SET inUse = EXISTS (SELECT 1 FROM AccountLedger l WHERE l.accountLedgerId = accountLedgerId AND l.editableOrNot = FALSE)
+             OR EXISTS (SELECT 1 FROM LedgerPosting lp WHERE lp.accountledgerId = accountLedgerId);
+    SELECT inUse;
+END$$
+
+CREATE PROCEDURE AccountLedgerViewAllForReport()
+BEGIN
+    SELECT l.accountLedgerId AS `Account Ledger Id`, l.accountLedgerName AS `Account Ledger Name`,
+           IFNULL(g.groupName, '') AS `Group Name`, l.openingBalance AS `Opening Balance`,
+           l.creditOrDebit AS `Credit Or Debit`
+    FROM AccountLedger l LEFT JOIN AccountGroup g ON g.accountGroupId = l.accountGroupId
+    ORDER BY l.accountLedgerName;
+END$$
+
+-- LedgerPosting: rows read by position: 0 serial, 1 ledger, 2 voucher no, 3 date, 4 voucher
+-- type, 5 debit, 6 credit.
+CREATE PROCEDURE LedgerPostingAdd(IN serialNo VARCHAR(50), IN accountledgerId VARCHAR(50), IN voucherNo VARCHAR(50), IN postingDate DATETIME, IN voucherType VARCHAR(100), IN debit DECIMAL(18,2), IN credit DECIMAL(18,2))
+BEGIN
+    INSERT INTO LedgerPosting (serialNo, accountledgerId, voucherNo, postingDate, voucherType, debit, credit)
+    VALUES (serialNo, IFNULL(accountledgerId, ''), IFNULL(voucherNo, ''), postingDate, IFNULL(voucherType, ''),
+            IFNULL(debit, 0), IFNULL(credit, 0));
+END$$
+
+CREATE PROCEDURE LedgerPostingEdit(IN serialNo VARCHAR(50), IN accountledgerId VARCHAR(50), IN voucherNo VARCHAR(50), IN postingDate DATETIME, IN voucherType VARCHAR(100), IN debit DECIMAL(18,2), IN credit DECIMAL(18,2))
+BEGIN
+    UPDATE LedgerPosting lp
+    SET lp.accountledgerId = IFNULL(accountledgerId, ''), lp.voucherNo = IFNULL(voucherNo, ''),
+        lp.postingDate = postingDate, lp.voucherType = IFNULL(voucherType, ''),
+        lp.debit = IFNULL(debit, 0), lp.credit = IFNULL(credit, 0)
+    WHERE lp.serialNo = serialNo;
+END$$
+
+CREATE PROCEDURE LedgerPostingViewbyVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    SELECT lp.serialNo, lp.accountledgerId, lp.voucherNo, lp.postingDate, lp.voucherType, lp.debit, lp.credit
+    FROM LedgerPosting lp
+    WHERE lp.voucherNo = voucherNo AND lp.voucherType = voucherType
+    ORDER BY CAST(lp.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE LedgerPostingViewAll()
+BEGIN
+    SELECT lp.serialNo, lp.accountledgerId, lp.voucherNo, lp.postingDate, lp.voucherType, lp.debit, lp.credit
+    FROM LedgerPosting lp
+    ORDER BY CAST(lp.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE LedgerPostingViewByLedger(IN accountledgerId VARCHAR(50))
+BEGIN
+    SELECT lp.serialNo, lp.accountledgerId, lp.voucherNo, lp.postingDate, lp.voucherType, lp.debit, lp.credit
+    FROM LedgerPosting lp
+    WHERE lp.accountledgerId = accountledgerId
+    ORDER BY lp.postingDate, CAST(lp.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE LedgerPostingView(IN serialNo VARCHAR(50))
+BEGIN
+    SELECT lp.serialNo, lp.accountledgerId, lp.voucherNo, lp.postingDate, lp.voucherType, lp.debit, lp.credit
+    FROM LedgerPosting lp
+    WHERE lp.serialNo = serialNo;
+END$$
+
+-- LedgerPostingSP.LedgerPostingDelete hands its serial number over as @voucherNo: one posting,
+-- found by its serial number, is deleted.
+CREATE PROCEDURE LedgerPostingDelete(IN voucherNo VARCHAR(50))
+BEGIN
+    DELETE lp FROM LedgerPosting lp WHERE lp.serialNo = voucherNo;
+END$$
+
+CREATE PROCEDURE LedgerPostingDeleteByVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    DELETE lp FROM LedgerPosting lp WHERE lp.voucherNo = voucherNo AND lp.voucherType = voucherType;
+END$$
+
+CREATE PROCEDURE LedgerPostingCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(lp.serialNo AS SIGNED)), 0) + 1 FROM LedgerPosting lp;
+END$$
+
+CREATE PROCEDURE LedgerPostingDeleteBySerialNo(IN serialNo VARCHAR(50))
+BEGIN
+    DELETE lp FROM LedgerPosting lp WHERE lp.serialNo = serialNo;
+END$$
+
+-- Ledger statements (reports): the postings of one ledger, or of every ledger, between two
+-- dates (days inclusive), with the ledger's name.
+CREATE PROCEDURE LedgerPostingByLedgerId(IN accountledgerId VARCHAR(50), IN `from` DATETIME, IN `to` DATETIME)
+BEGIN
+    SELECT lp.serialNo AS `Serial No`, lp.postingDate AS `Date`, lp.accountledgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, lp.voucherType AS `Voucher Type`,
+           lp.voucherNo AS `Voucher No`, lp.debit AS `Debit`, lp.credit AS `Credit`
+    FROM LedgerPosting lp LEFT JOIN AccountLedger l ON l.accountLedgerId = lp.accountledgerId
+    WHERE lp.accountledgerId = accountledgerId AND DATE(lp.postingDate) BETWEEN DATE(`from`) AND DATE(`to`)
+    ORDER BY lp.postingDate, CAST(lp.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE LedgerpostingByLedger(IN `from` DATETIME, IN `to` DATETIME)
+BEGIN
+    SELECT lp.serialNo AS `Serial No`, lp.postingDate AS `Date`, lp.accountledgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, lp.voucherType AS `Voucher Type`,
+           lp.voucherNo AS `Voucher No`, lp.debit AS `Debit`, lp.credit AS `Credit`
+    FROM LedgerPosting lp LEFT JOIN AccountLedger l ON l.accountLedgerId = lp.accountledgerId
+    WHERE DATE(lp.postingDate) BETWEEN DATE(`from`) AND DATE(`to`)
+    ORDER BY l.accountLedgerName, lp.postingDate, CAST(lp.serialNo AS SIGNED);
+END$$
+
+-- StockPosting: rows read by position: 0 serial, 1 product, 2 voucher no, 3 date, 4 voucher
+-- type, 5 inward, 6 outward, 7 rate. Stock = inward - outward.
+CREATE PROCEDURE StockPostingAdd(IN serialNo VARCHAR(50), IN productId VARCHAR(50), IN voucherNo VARCHAR(50), IN `date` DATETIME, IN voucherType VARCHAR(100), IN inwardQuantity INT, IN outwardQuantity INT, IN rate DECIMAL(18,2))
+BEGIN
+    INSERT INTO StockPosting (serialNo, productId, voucherNo, `date`, voucherType, inwardQuantity, outwardQuantity, rate)
+    VALUES (serialNo, IFNULL(productId, ''), IFNULL(voucherNo, ''), `date`, IFNULL(voucherType, ''),
+            IFNULL(inwardQuantity, 0), IFNULL(outwardQuantity, 0), IFNULL(rate, 0));
+END$$
+
+CREATE PROCEDURE StockPostingEdit(IN serialNo VARCHAR(50), IN productId VARCHAR(50), IN voucherNo VARCHAR(50), IN `date` DATETIME, IN voucherType VARCHAR(100), IN inwardQuantity INT, IN outwardQuantity INT, IN rate DECIMAL(18,2))
+BEGIN
+    UPDATE StockPosting sp
+    SET sp.productId = IFNULL(productId, ''), sp.voucherNo = IFNULL(voucherNo, ''), sp.`date` = `date`,
+        sp.voucherType = IFNULL(voucherType, ''), sp.inwardQuantity = IFNULL(inwardQuantity, 0),
+        sp.outwardQuantity = IFNULL(outwardQuantity, 0), sp.rate = IFNULL(rate, 0)
+    WHERE sp.serialNo = serialNo;
+END$$
+
+CREATE PROCEDURE StockPostingViewAll()
+BEGIN
+    SELECT sp.serialNo, sp.productId, sp.voucherNo, sp.`date`, sp.voucherType, sp.inwardQuantity, sp.outwardQuantity, sp.rate
+    FROM StockPosting sp
+    ORDER BY CAST(sp.serialNo AS SIGNED);
+END$$
+
+-- One row: [0] the product's stock (inward - outward), 0 when it has no postings.
+CREATE PROCEDURE StockPostingInmwdOutward(IN productId VARCHAR(50))
+BEGIN
+    SELECT CAST(IFNULL(SUM(sp.inwardQuantity - sp.outwardQuantity), 0) AS SIGNED) AS `Stock`
+    FROM StockPosting sp
+    WHERE sp.productId = productId;
+END$$
+
+CREATE PROCEDURE StockPostingTotalInward(IN productId VARCHAR(50))
+BEGIN
+    SELECT CAST(IFNULL(SUM(sp.inwardQuantity), 0) AS SIGNED) AS `Inward`
+    FROM StockPosting sp
+    WHERE sp.productId = productId;
+END$$
+
+-- The product's stock leaving one voucher out (NULL when there is nothing else). Read-only: the
+-- caller runs it three times.
+CREATE PROCEDURE StockPostingInmwdByPrdButNotVouhr(IN productId VARCHAR(50), IN voucherNo VARCHAR(50))
+BEGIN
+    SELECT CAST(SUM(sp.inwardQuantity - sp.outwardQuantity) AS SIGNED)
+    FROM StockPosting sp
+    WHERE sp.productId = productId AND sp.voucherNo <> voucherNo;
+END$$
+
+CREATE PROCEDURE StockPostingViewAllByVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    SELECT sp.serialNo, sp.productId, sp.voucherNo, sp.`date`, sp.voucherType, sp.inwardQuantity, sp.outwardQuantity, sp.rate
+    FROM StockPosting sp
+    WHERE sp.voucherNo = voucherNo AND sp.voucherType = voucherType
+    ORDER BY CAST(sp.serialNo AS SIGNED);
+END$$
+
+-- One row: [0] the product's stock up to and including the day given.
+CREATE PROCEDURE StockPostingTotalQtyByProductAndUpDate(IN productId VARCHAR(50), IN `date` DATETIME)
+BEGIN
+    SELECT CAST(IFNULL(SUM(sp.inwardQuantity - sp.outwardQuantity), 0) AS SIGNED) AS `Stock`
+    FROM StockPosting sp
+    WHERE sp.productId = productId AND DATE(sp.`date`) <= DATE(`date`);
+END$$
+
+CREATE PROCEDURE StockPostingView(IN serialNo VARCHAR(50))
+BEGIN
+    SELECT sp.serialNo, sp.productId, sp.voucherNo, sp.`date`, sp.voucherType, sp.inwardQuantity, sp.outwardQuantity, sp.rate
+    FROM StockPosting sp
+    WHERE sp.serialNo = serialNo;
+END$$
+
+CREATE PROCEDURE StockPostingDeletebyPdtVchrType(IN ProductId VARCHAR(50), IN VoucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    DELETE sp FROM StockPosting sp
+    WHERE sp.productId = ProductId AND sp.voucherNo = VoucherNo AND sp.voucherType = voucherType;
+END$$
+
+CREATE PROCEDURE StockPostingDeletebyVchrAndVchrType(IN VoucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    DELETE sp FROM StockPosting sp WHERE sp.voucherNo = VoucherNo AND sp.voucherType = voucherType;
+END$$
+
+CREATE PROCEDURE StockPostingDelete(IN serialNo VARCHAR(50))
+BEGIN
+    DELETE sp FROM StockPosting sp WHERE sp.serialNo = serialNo;
+END$$
+
+CREATE PROCEDURE StockPostingCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sp.serialNo AS SIGNED)), 0) + 1 FROM StockPosting sp;
+END$$
+
+-- ImeiCheck: one row per handset serial in stock. ImeiCheckView* give 0 serial, 1 product,
+-- 2 IMEI, 3 sold; the *intoTable views give 0 product, 1 IMEI, 2 sold, 3 serial
+-- (ImeiCheckViewByProductIdintoTable: the unsold ones; the *Sold* ones: the sold ones).
+CREATE PROCEDURE ImeiCheckAdd(IN SerialNo VARCHAR(50), IN productId VARCHAR(50), IN imeiNumber VARCHAR(100), IN Sold BOOLEAN)
+BEGIN
+    INSERT INTO ImeiCheck (serialNo, productId, imeiNumber, sold)
+    VALUES (SerialNo, IFNULL(productId, ''), IFNULL(imeiNumber, ''), IFNULL(Sold, FALSE));
+END$$
+
+CREATE PROCEDURE ImeiCheckEdit(IN SerialNo VARCHAR(50), IN productId VARCHAR(50), IN imeiNumber VARCHAR(100), IN Sold BOOLEAN)
+BEGIN
+    UPDATE ImeiCheck i
+    SET i.productId = IFNULL(productId, ''), i.imeiNumber = IFNULL(imeiNumber, ''), i.sold = IFNULL(Sold, FALSE)
+    WHERE i.serialNo = SerialNo;
+END$$
+
+CREATE PROCEDURE ImeiCheckCheckDuplicateIMEINo(IN imeiNumber VARCHAR(100))
+BEGIN
+    SELECT i.serialNo FROM ImeiCheck i WHERE i.imeiNumber = TRIM(imeiNumber);
+END$$
+
+CREATE PROCEDURE ImeiCheckCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(i.serialNo AS SIGNED)), 0) + 1 FROM ImeiCheck i;
+END$$
+
+CREATE PROCEDURE ImeiCheckDelete(IN SerialNo VARCHAR(50))
+BEGIN
+    DELETE i FROM ImeiCheck i WHERE i.serialNo = SerialNo;
+END$$
+
+-- True when the handset (its ImeiCheck serial, which sales lines store as their IMEI) may go on
+-- the sales invoice: it is unsold, or already on a line of that invoice.
+CREATE PROCEDURE ImeiCountCheck(IN imeiId VARCHAR(50), IN salesInvoiceId VARCHAR(50))
+BEGIN
+    DECLARE allowed BOOLEAN DEFAULT FALSE;
+    SET allowed = EXISTS (SELECT 1 FROM ImeiCheck i WHERE i.serialNo = imeiId AND i.sold = FALSE);
+    IF NOT allowed THEN
+        SET allowed = EXISTS (SELECT 1 FROM SalesDetailsTwo d2
+                              JOIN SalesDetailsOne d1 ON d1.salesDetailsOneId = d2.salesDetailsOneId
+                              WHERE d2.imeiNumber = imeiId AND d1.salesInvoiceId = salesInvoiceId);
+    END IF;
+    SELECT allowed;
+END$$
+
+-- The same for a damage-stock entry.
+CREATE PROCEDURE ImeiCountCheckForDamage(IN imeiId VARCHAR(50), IN damageStockMasterId VARCHAR(50))
+BEGIN
+    DECLARE allowed BOOLEAN DEFAULT FALSE;
+    SET allowed = EXISTS (SELECT 1 FROM ImeiCheck i WHERE i.serialNo = imeiId AND i.sold = FALSE);
+    IF NOT allowed THEN
+        SET allowed = EXISTS (SELECT 1 FROM DamageStockMobileDetailsTwo d2
+                              JOIN DamageStockDetailsOne d1 ON d1.DamageStockDetailsOneId = d2.damageStockDetailsOneId
+                              WHERE d2.imeiNumber = imeiId AND d1.DamageStockMasteId = damageStockMasterId);
+    END IF;
+    SELECT allowed;
+END$$
+
+CREATE PROCEDURE ImeiCheckViewAll()
+BEGIN
+    SELECT i.serialNo, i.productId, i.imeiNumber, i.sold
+    FROM ImeiCheck i
+    ORDER BY CAST(i.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE ImeiCheckViewBySerialNoSoldintoTable(IN SerialNo VARCHAR(50))
+BEGIN
+    SELECT i.productId, i.imeiNumber, i.sold, i.serialNo
+    FROM ImeiCheck i
+    WHERE i.serialNo = SerialNo AND i.sold = TRUE;
+END$$
+
+CREATE PROCEDURE ImeiCheckView(IN SerialNo VARCHAR(50))
+BEGIN
+    SELECT i.serialNo, i.productId, i.imeiNumber, i.sold
+    FROM ImeiCheck i
+    WHERE i.serialNo = SerialNo;
+END$$
+
+CREATE PROCEDURE ImeiCheckViewByImeiNo(IN imeiNo VARCHAR(100))
+BEGIN
+    SELECT i.serialNo, i.productId, i.imeiNumber, i.sold
+    FROM ImeiCheck i
+    WHERE i.imeiNumber = imeiNo;
+END$$
+
+CREATE PROCEDURE ImeiCheckViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT i.serialNo, i.productId, i.imeiNumber, i.sold
+    FROM ImeiCheck i
+    WHERE i.productId = productId
+    ORDER BY CAST(i.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE ImeiCheckViewByProductIdintoTable(IN productId VARCHAR(50))
+BEGIN
+    SELECT i.productId, i.imeiNumber, i.sold, i.serialNo
+    FROM ImeiCheck i
+    WHERE i.productId = productId AND i.sold = FALSE
+    ORDER BY CAST(i.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE ImeiCheckViewByProductIdSoldintoTable(IN productId VARCHAR(50))
+BEGIN
+    SELECT i.productId, i.imeiNumber, i.sold, i.serialNo
+    FROM ImeiCheck i
+    WHERE i.productId = productId AND i.sold = TRUE
+    ORDER BY CAST(i.serialNo AS SIGNED);
+END$$
+
+DELIMITER ;
