@@ -1266,6 +1266,7 @@ namespace RenriTec
             this.Controls.Add(this.menuStrip1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "MDIRenriTec";
             this.Text = "Dravitro Mobile Shop";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

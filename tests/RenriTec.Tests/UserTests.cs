@@ -80,6 +80,11 @@ namespace RenriTec.Tests
             Assert.Single(rows);
             Assert.Equal("c2", rows[0][1].ToString());
             Assert.Equal("User", rows[0][2].ToString());
+
+            FinancialYearInfo._actingFinancialYear = false;
+            SaveUser("cashier", "c3", "User");
+            Assert.Equal("The selected financial year has been closed", boxes.Texts.Last());
+            Assert.Empty(new UserLoginSP().UserLoginViewAll().Select("userName = 'cashier'"));
         }
 
         [Fact]
@@ -88,6 +93,9 @@ namespace RenriTec.Tests
             frmUserPrivilegSettings privileges = SaveClerkPrivileges();
             Field<Button>(privileges, "btnASave").PerformClick();
             Assert.Equal(Demo, boxes.Texts.Last());
+            Field<Button>(privileges, "btnADelete").PerformClick();
+            Assert.Equal(Demo, boxes.Texts.Last());
+            Assert.Equal(4, new PrivilegeSP().PrivilegeViewByUserName("clerk").Rows.Count);
 
             foreach (Form child in mdi.MdiChildren)
             {
@@ -142,6 +150,18 @@ namespace RenriTec.Tests
             Assert.Equal(0, new PrivilegeSP().PrivilegeViewByUserName("clerk").Rows.Count);
             Assert.Empty(new UserLoginSP().UserLoginViewAll().Select("userName = 'clerk'"));
             Assert.Equal(1, grid.RowCount);
+        }
+
+        [Fact]
+        public void WindowsListsTheOpenScreens()
+        {
+            OpenDisabled<frmUserCreation>("userCreationToolStripMenuItem");
+            OpenDisabled<frmUserPrivilegSettings>("privilegeSettingsToolStripMenuItem");
+            ToolStripMenuItem windows = Item("windowsToolStripMenuItem");
+            Application.DoEvents();
+            string[] texts = windows.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+            Assert.Contains(texts, t => t.EndsWith("User Creation"));
+            Assert.Contains(texts, t => t.EndsWith("Privilege Settings"));
         }
     }
 }
