@@ -1,12 +1,274 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace RenriTec
 {
+    /// <summary>
+    /// Reports › Ledger Report: the postings of a ledger (or of all) between two dates, with totals and balance.
+    /// </summary>
     public partial class rptLedgerwise : Form
     {
+        #region constructor
+
         public rptLedgerwise()
         {
             InitializeComponent();
         }
+
+        #endregion constructor
+
+        #region Functions
+
+        /// <summary>
+        /// Header from the first company row: 1 name, 2 address (its first two lines), 7 phone.
+        /// </summary>
+        public void FillCompanyDetails()
+        {
+            DataTable dtbl = new CompanySP().CompanyViewAll();
+            if (dtbl.Rows.Count > 0)
+            {
+                string[] words = Regex.Split(dtbl.Rows[0].ItemArray[2].ToString(), "\r\n");
+                lblCompany.Text = dtbl.Rows[0].ItemArray[1].ToString();
+                lblAddress1.Text = words[0];
+                lblAddress2.Text = words.Length > 1 ? words[1] : "";
+                lblPhone.Text = dtbl.Rows[0].ItemArray[7].ToString();
+            }
+        }
+
+        /// <summary>
+        /// Columns headers are hidden: row 0 is a frozen row holding the captions, as in the other
+        /// reports.
+        /// </summary>
+        private void FillGridHeader(params string[] captions)
+        {
+            Font boldFont = new Font(dgvReport.Font, FontStyle.Bold);
+            dgvReport.Columns.Clear();
+            for (int i = 0; i < captions.Length; i++)
+            {
+                dgvReport.Columns.Add(i.ToString(), captions[i]);
+            }
+            dgvReport.Rows.Add(captions);
+            dgvReport.Rows[0].DefaultCellStyle.ForeColor = Color.White;
+            dgvReport.Rows[0].DefaultCellStyle.BackColor = Color.DeepSkyBlue;
+            dgvReport.Rows[0].DefaultCellStyle.SelectionForeColor = Color.White;
+            dgvReport.Rows[0].DefaultCellStyle.SelectionBackColor = Color.DeepSkyBlue;
+            dgvReport.Rows[0].DefaultCellStyle.Font = boldFont;
+            dgvReport.Rows[0].Frozen = true;
+        }
+
+        /// <summary>
+        /// A separator under the given columns, then their totals in bold.
+        /// </summary>
+        private void AddTotalRows(string[] totals)
+        {
+            object[] line = new object[dgvReport.Columns.Count];
+            for (int i = 0; i < totals.Length; i++)
+            {
+                if (totals[i] != null)
+                {
+                    line[i] = "______________";
+                }
+            }
+            dgvReport.Rows.Add(line);
+            int k = dgvReport.Rows.Add(totals);
+            dgvReport.Rows[k].DefaultCellStyle.Font = new Font(dgvReport.Font, FontStyle.Bold);
+        }
+
+        /// <summary>
+        /// Ledgers with "All" first; binding selects it and draws the grid.
+        /// </summary>
+        public void FillLedgerCombo()
+        {
+            DataTable dtbl = new AccountLedgerSP().AccountLedgerViewAllForReport();
+            DataRow dr = dtbl.NewRow();
+            dr["Account Ledger Id"] = "0";
+            dr["Account Ledger Name"] = "All";
+            dtbl.Rows.InsertAt(dr, 0);
+            cmbLedger.DataSource = dtbl;
+            cmbLedger.DisplayMember = "Account Ledger Name";
+            cmbLedger.ValueMember = "Account Ledger Id";
+        }
+
+        /// <summary>
+        /// Debit balances are shown with "Dr", credit balances with "Cr".
+        /// </summary>
+        private string BalanceText(decimal decBalance)
+        {
+            return Math.Abs(decBalance).ToString("0.00") + (decBalance >= 0 ? " Dr" : " Cr");
+        }
+
+        /// <summary>
+        /// One ledger: its balance at the start (opening balance and the postings before the first
+        /// date), each posting between the dates with the running balance, then the totals and the
+        /// closing balance. All: every posting between the dates, by ledger, with the totals.
+        /// </summary>
+        public void FillGrid()
+        {
+            FillGridHeader("Date", "Ledger", "Voucher Type", "Voucher No", "Debit", "Credit", "Balance");
+            if (cmbLedger.SelectedIndex > -1 && cmbLedger.SelectedValue != null)
+            {
+                LedgerPostingSP lpSP = new LedgerPostingSP();
+                DataTable dt = new DataTable();
+                decimal decDebit = 0;
+                decimal decCredit = 0;
+                decimal decBalance = 0;
+                bool isAll = cmbLedger.Text == "All";
+                if (isAll)
+                {
+                    dgvReport.Columns[6].Visible = false;
+                    dt = lpSP.LedgerpostingByLedger("", dtpFrom.Value.Date, dtpTo.Value.Date);
+                }
+                else
+                {
+                    string strLedgerId = cmbLedger.SelectedValue.ToString();
+                    dgvReport.Columns[1].Visible = false;
+                    AccountLedgerInfo ledInfo = new AccountLedgerSP().AccountLedgerView(strLedgerId);
+                    decBalance = ledInfo.CreditOrDebit == "Cr" ? -ledInfo.OpeningBalance : ledInfo.OpeningBalance;
+                    if (dtpFrom.Value.Date > new DateTime(1900, 1, 1))
+                    {
+                        foreach (DataRow drow in lpSP.LedgerPostingByLedgerId(strLedgerId, new DateTime(1900, 1, 1), dtpFrom.Value.Date.AddDays(-1)).Rows)
+                        {
+                            decBalance += decimal.Parse(drow["Debit"].ToString()) - decimal.Parse(drow["Credit"].ToString());
+                        }
+                    }
+                    dgvReport.Rows.Add(null, null, "Opening Balance", null, null, null, BalanceText(decBalance));
+                    dt = lpSP.LedgerPostingByLedgerId(strLedgerId, dtpFrom.Value.Date, dtpTo.Value.Date);
+                }
+                foreach (DataRow drow in dt.Rows)
+                {
+                    decimal decRowDebit = decimal.Parse(drow["Debit"].ToString());
+                    decimal decRowCredit = decimal.Parse(drow["Credit"].ToString());
+                    decDebit += decRowDebit;
+                    decCredit += decRowCredit;
+                    decBalance += decRowDebit - decRowCredit;
+                    dgvReport.Rows.Add(((DateTime)drow["Date"]).ToString("dd-MMM-yyyy"), drow["Account Ledger Name"].ToString(), drow["Voucher Type"].ToString(), drow["Voucher No"].ToString(), decRowDebit.ToString("0.00"), decRowCredit.ToString("0.00"), BalanceText(decBalance));
+                }
+                if (dt.Rows.Count > 0 || !isAll)
+                {
+                    AddTotalRows(new string[] { null, null, isAll ? null : "Closing Balance", null, decDebit.ToString("0.00"), decCredit.ToString("0.00"), isAll ? null : BalanceText(decBalance) });
+                }
+            }
+        }
+
+        #endregion Functions
+
+        #region Events
+
+        private void rptLedgerwise_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dtpFrom.MinDate = FinancialYearInfo._financialYearStartingDate;
+                dtpFrom.MaxDate = FinancialYearInfo._financialYearEndingDate;
+                dtpTo.MinDate = FinancialYearInfo._financialYearStartingDate;
+                dtpTo.MaxDate = FinancialYearInfo._financialYearEndingDate;
+                dtpFrom.Value = FinancialYearInfo._financialYearStartingDate;
+                FillCompanyDetails();
+                FillLedgerCombo();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void cmbLedger_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                FillGrid();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void dtpFrom_ValueChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                FillGrid();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void dtpTo_ValueChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                FillGrid();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cmbExport.SelectedIndex == -1)
+                {
+                    MessageBox.Show("Select export format", "Mobile Shop", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    cmbExport.Focus();
+                }
+                else
+                {
+                    new ExportToExcel().ExportExcel(dgvReport, "Ledger Report", 1, 0, cmbExport.Text, cmbLedger.Text + " : " + dtpFrom.Text + " - " + dtpTo.Text);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dtpFrom.Value = FinancialYearInfo._financialYearStartingDate;
+                dtpTo.Value = DateTime.Today < dtpTo.MaxDate ? (DateTime.Today > dtpTo.MinDate ? DateTime.Today : dtpTo.MinDate) : dtpTo.MaxDate;
+                cmbExport.SelectedIndex = -1;
+                FillLedgerCombo();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// KeyPreview is on, so Escape closes the report from any control.
+        /// </summary>
+        private void rptLedgerwise_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if (e.KeyCode == Keys.Escape)
+                {
+                    Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        #endregion Events
     }
 }
