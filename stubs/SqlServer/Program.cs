@@ -363,21 +363,31 @@ class Session
     {
         Tuple<string, List<string>> info;
         if (procs.TryGetValue(db + "\0" + name, out info)) return info;
+        // mysql.proc is read by its key: information_schema.PARAMETERS scans every routine of
+        // every database, which grows slow with many company databases.
         var cmd = new MySqlCommand(
-            "SELECT r.ROUTINE_NAME, p.PARAMETER_NAME FROM information_schema.ROUTINES r " +
-            "LEFT JOIN information_schema.PARAMETERS p ON p.SPECIFIC_SCHEMA = r.ROUTINE_SCHEMA " +
-            "AND p.SPECIFIC_NAME = r.ROUTINE_NAME AND p.ROUTINE_TYPE = 'PROCEDURE' AND p.ORDINAL_POSITION > 0 " +
-            "WHERE r.ROUTINE_SCHEMA = @db AND r.ROUTINE_NAME = @n AND r.ROUTINE_TYPE = 'PROCEDURE' " +
-            "ORDER BY p.ORDINAL_POSITION", my);
+            "SELECT name, CONVERT(param_list USING utf8mb4) FROM mysql.proc WHERE db = @db AND name = @n AND type = 'PROCEDURE'", my);
         cmd.Parameters.AddWithValue("@db", db);
         cmd.Parameters.AddWithValue("@n", name);
         info = Tuple.Create(name, new List<string>());
         using (var r = cmd.ExecuteReader())
         {
-            while (r.Read())
+            if (r.Read())
             {
                 info = Tuple.Create(r.GetString(0), info.Item2);
-                if (!r.IsDBNull(1)) info.Item2.Add(r.GetString(1));
+                int depth = 0, start = 0;
+                string list = r.GetString(1) + ",";
+                for (int i = 0; i < list.Length; i++)
+                {
+                    if (list[i] == '(') depth++;
+                    else if (list[i] == ')') depth--;
+                    else if (list[i] == ',' && depth == 0)
+                    {
+                        var m = Regex.Match(list.Substring(start, i - start), @"^\s*(?:(?:IN|OUT|INOUT)\s+)?(`[^`]+`|\S+)", RegexOptions.IgnoreCase);
+                        if (m.Success) info.Item2.Add(m.Groups[1].Value.Trim('`'));
+                        start = i + 1;
+                    }
+                }
             }
         }
         procs[db + "\0" + name] = info;
