@@ -1,5 +1,3 @@
-using System;
-
 namespace RenriTec
 {
     class EmployeeInfo
@@ -42,14 +40,6 @@ namespace RenriTec
         {
             get { return _phone; }
             set { _phone = value; }
-        }
-
-        private DateTime _joiningDate;
-
-        public DateTime JoiningDate
-        {
-            get { return _joiningDate; }
-            set { _joiningDate = value; }
         }
 
         private bool _activeOrNot;

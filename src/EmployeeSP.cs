@@ -117,8 +117,6 @@ namespace RenriTec
             pr.Value = employeeinfo.Address;
             pr = sqlcmd.Parameters.Add("@phone", SqlDbType.VarChar);
             pr.Value = employeeinfo.Phone;
-            pr = sqlcmd.Parameters.Add("@joiningDate", SqlDbType.DateTime);
-            pr.Value = employeeinfo.JoiningDate;
             pr = sqlcmd.Parameters.Add("@activeOrNot", SqlDbType.Bit);
             pr.Value = employeeinfo.ActiveOrNot;
             pr = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
@@ -169,9 +167,8 @@ namespace RenriTec
                     employeeinfo.DesignationId = dr[2].ToString();
                     employeeinfo.Address = dr[3].ToString();
                     employeeinfo.Phone = dr[4].ToString();
-                    employeeinfo.JoiningDate = DateTime.Parse(dr[5].ToString());
-                    employeeinfo.ActiveOrNot = bool.Parse(dr[6].ToString());
-                    employeeinfo.Description = dr[7].ToString();
+                    employeeinfo.ActiveOrNot = bool.Parse(dr[5].ToString());
+                    employeeinfo.Description = dr[6].ToString();
                 }
                 dr.Close();
             }
@@ -245,7 +242,7 @@ namespace RenriTec
         }
 
         /// <summary>
-        /// True when the employee has attendance, advances or salary settings.
+        /// True when the employee has advances or salary settings.
         /// </summary>
         public bool EmployeeCheckForDelete(string pEmployeeId)
         {

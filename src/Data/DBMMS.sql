@@ -326,7 +326,6 @@ CREATE TABLE Employee (
     designationId VARCHAR(50) NOT NULL,
     address VARCHAR(500),
     phone VARCHAR(50),
-    joiningDate DATETIME NOT NULL,
     activeOrNot BOOLEAN NOT NULL,
     description VARCHAR(500)
 );
@@ -581,27 +580,25 @@ BEGIN
     SELECT IFNULL(MAX(CAST(d.designationDetailsId AS SIGNED)), 0) + 1 FROM DesignationDetails d;
 END$$
 
--- Employee: 0 id, 1 name, 2 designation id, 3 address, 4 phone, 5 joining date, 6 active,
--- 7 description; the lists give "Employee Id", "Employee Name" first.
-CREATE PROCEDURE EmployeeAdd(IN employeeId VARCHAR(50), IN employeeName VARCHAR(200), IN designationId VARCHAR(50), IN address VARCHAR(500), IN phone VARCHAR(50), IN joiningDate DATETIME, IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+-- Employee: 0 id, 1 name, 2 designation id, 3 address, 4 phone, 5 active, 6 description; the lists give "Employee Id", "Employee Name" first.
+CREATE PROCEDURE EmployeeAdd(IN employeeId VARCHAR(50), IN employeeName VARCHAR(200), IN designationId VARCHAR(50), IN address VARCHAR(500), IN phone VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
 BEGIN
-    INSERT INTO Employee (employeeId, employeeName, designationId, address, phone, joiningDate, activeOrNot, description)
-    VALUES (employeeId, employeeName, designationId, address, phone, joiningDate, IFNULL(activeOrNot, TRUE), description);
+    INSERT INTO Employee (employeeId, employeeName, designationId, address, phone, activeOrNot, description)
+    VALUES (employeeId, employeeName, designationId, address, phone, IFNULL(activeOrNot, TRUE), description);
 END$$
 
-CREATE PROCEDURE EmployeeEdit(IN employeeId VARCHAR(50), IN employeeName VARCHAR(200), IN designationId VARCHAR(50), IN address VARCHAR(500), IN phone VARCHAR(50), IN joiningDate DATETIME, IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+CREATE PROCEDURE EmployeeEdit(IN employeeId VARCHAR(50), IN employeeName VARCHAR(200), IN designationId VARCHAR(50), IN address VARCHAR(500), IN phone VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
 BEGIN
     UPDATE Employee e
     SET e.employeeName = employeeName, e.designationId = designationId, e.address = address, e.phone = phone,
-        e.joiningDate = joiningDate, e.activeOrNot = IFNULL(activeOrNot, TRUE), e.description = description
+        e.activeOrNot = IFNULL(activeOrNot, TRUE), e.description = description
     WHERE e.employeeId = employeeId;
 END$$
 
 CREATE PROCEDURE EmployeeViewAll()
 BEGIN
     SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`, IFNULL(m.designationName, '') AS `Designation`,
-           IFNULL(e.address, '') AS `Address`, IFNULL(e.phone, '') AS `Phone`, e.joiningDate AS `Joining Date`,
-           e.activeOrNot AS `Active`, e.designationId AS `Designation Id`
+           IFNULL(e.address, '') AS `Address`, IFNULL(e.phone, '') AS `Phone`, e.activeOrNot AS `Active`, e.designationId AS `Designation Id`
     FROM Employee e
     LEFT JOIN DesignationMaster m ON m.designationMasterId = e.designationId
     ORDER BY CAST(e.employeeId AS SIGNED);
@@ -610,7 +607,7 @@ END$$
 CREATE PROCEDURE EmployeeView(IN employeeId VARCHAR(50))
 BEGIN
     SELECT e.employeeId, e.employeeName, e.designationId, IFNULL(e.address, ''), IFNULL(e.phone, ''),
-           e.joiningDate, e.activeOrNot, IFNULL(e.description, '')
+           e.activeOrNot, IFNULL(e.description, '')
     FROM Employee e
     WHERE e.employeeId = employeeId;
 END$$
@@ -626,8 +623,7 @@ END$$
 CREATE PROCEDURE EmployeeViewByDesigantion(IN designationId VARCHAR(50))
 BEGIN
     SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`, IFNULL(m.designationName, '') AS `Designation`,
-           IFNULL(e.address, '') AS `Address`, IFNULL(e.phone, '') AS `Phone`, e.joiningDate AS `Joining Date`,
-           e.activeOrNot AS `Active`, e.designationId AS `Designation Id`
+           IFNULL(e.address, '') AS `Address`, IFNULL(e.phone, '') AS `Phone`, e.activeOrNot AS `Active`, e.designationId AS `Designation Id`
     FROM Employee e
     LEFT JOIN DesignationMaster m ON m.designationMasterId = e.designationId
     WHERE e.designationId = designationId AND e.activeOrNot = TRUE
@@ -649,11 +645,10 @@ BEGIN
     SELECT e.employeeId FROM Employee e WHERE e.employeeName = employeeName;
 END$$
 
--- In use: any attendance, advance or salary setting of the employee.
+-- In use: any advance or salary setting of the employee (attendance: CheckAttendanceEmployeeExist).
 CREATE PROCEDURE EmployeeCheckForDelete(IN employeeId VARCHAR(50))
 BEGIN
-    SELECT a.employeeId FROM AttendanceDetails a WHERE a.employeeId = employeeId
-    UNION SELECT s.employeeId FROM Salary s WHERE s.employeeId = employeeId
+    SELECT s.employeeId FROM Salary s WHERE s.employeeId = employeeId
     UNION SELECT t.employeeId FROM SalarySettingsMaster t WHERE t.employeeId = employeeId
     LIMIT 1;
 END$$
