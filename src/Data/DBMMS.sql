@@ -622,10 +622,8 @@ END$$
 
 CREATE PROCEDURE EmployeeViewByDesigantion(IN designationId VARCHAR(50))
 BEGIN
-    SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`, IFNULL(m.designationName, '') AS `Designation`,
-           IFNULL(e.address, '') AS `Address`, IFNULL(e.phone, '') AS `Phone`, e.activeOrNot AS `Active`, e.designationId AS `Designation Id`
+    SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`
     FROM Employee e
-    LEFT JOIN DesignationMaster m ON m.designationMasterId = e.designationId
     WHERE e.designationId = designationId AND e.activeOrNot = TRUE
     ORDER BY e.employeeName;
 END$$
