@@ -53,8 +53,8 @@ namespace RenriTec.Tests
             Field<TextBox>(form, "txtEmployeeName").Text = name;
             Field<ComboBox>(form, "cmbDesignation").SelectedValue = designationId;
             form.SaveFunction();
-            return new EmployeeSP().EmployeeViewAll().Rows.Cast<DataRow>()
-                .First(r => r["Employee Name"].ToString() == name)["Employee Id"].ToString();
+            DataRow row = new EmployeeSP().EmployeeViewAll().Rows.Cast<DataRow>().FirstOrDefault(r => r["Employee Name"].ToString() == name);
+            return row == null ? null : row["Employee Id"].ToString();
         }
 
         [Fact]
@@ -80,7 +80,7 @@ namespace RenriTec.Tests
             AddPayhead("House Rent", "Earnings");
             Assert.Equal("Pay head name existed", boxes.Texts.Last());
             FinancialYearInfo._actingFinancialYear = false;
-            AddEmployee("Chandra", "1");
+            Assert.Null(AddEmployee("Chandra", "1"));
             Assert.Equal("The selected financial year has been closed", boxes.Texts.Last());
         }
 
