@@ -148,6 +148,7 @@ namespace RenriTec
             this.dgvHistory.ReadOnly = true;
             this.dgvHistory.Location = new System.Drawing.Point(550, 15);
             this.dgvHistory.Name = "dgvHistory";
+            this.dgvHistory.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvHistory_DataBindingComplete);
             this.dgvHistory.Size = new System.Drawing.Size(235, 480);
             this.dgvHistory.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvHistory_CellClick);
             // 

@@ -100,7 +100,6 @@ namespace RenriTec
         public void FillHistory()
         {
             dgvHistory.DataSource = new SalarySettingsMasterSP().SalarySettingsMasterViewByDistinctDates(cmbEmployee.SelectedValue.ToString());
-            dgvHistory.Columns[0].Visible = false;
         }
 
         /// <summary>
@@ -282,6 +281,18 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvHistory_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvHistory.Columns.Count > 0)
+            {
+                dgvHistory.Columns[0].Visible = false;
             }
         }
 

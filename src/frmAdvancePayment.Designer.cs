@@ -159,6 +159,7 @@ namespace RenriTec
             this.dgvAdvance.ReadOnly = true;
             this.dgvAdvance.Location = new System.Drawing.Point(15, 220);
             this.dgvAdvance.Name = "dgvAdvance";
+            this.dgvAdvance.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvAdvance_DataBindingComplete);
             this.dgvAdvance.Size = new System.Drawing.Size(770, 315);
             this.dgvAdvance.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAdvance_CellClick);
             // 

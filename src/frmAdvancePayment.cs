@@ -41,11 +41,6 @@ namespace RenriTec
         public void FillGrid()
         {
             dgvAdvance.DataSource = new SalarySP().SalaryViewAll();
-            dgvAdvance.Columns[0].Visible = false;
-            dgvAdvance.Columns[1].Visible = false;
-            dgvAdvance.Columns[5].Visible = false;
-            dgvAdvance.Columns[6].Visible = false;
-            dgvAdvance.Columns[7].DisplayIndex = 0;
         }
 
         public void FillControls()
@@ -205,6 +200,22 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvAdvance_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvAdvance.Columns.Count > 0)
+            {
+                dgvAdvance.Columns[0].Visible = false;
+                dgvAdvance.Columns[1].Visible = false;
+                dgvAdvance.Columns[5].Visible = false;
+                dgvAdvance.Columns[6].Visible = false;
+                dgvAdvance.Columns[7].DisplayIndex = 0;
             }
         }
 

@@ -30,6 +30,10 @@ namespace RenriTec
             this.btnClose = new System.Windows.Forms.Button();
             this.lblRegister = new System.Windows.Forms.Label();
             this.dgvRegister = new System.Windows.Forms.DataGridView();
+            this.dgvcDetailsId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcEmployeeId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcEmployee = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcPresent = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvAttendance)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRegister)).BeginInit();
             this.SuspendLayout();
@@ -80,8 +84,35 @@ namespace RenriTec
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(250, 40);
             // 
+            // dgvcDetailsId
+            // 
+            this.dgvcDetailsId.HeaderText = "Details Id";
+            this.dgvcDetailsId.Name = "dgvcDetailsId";
+            this.dgvcDetailsId.Visible = false;
+            // 
+            // dgvcEmployeeId
+            // 
+            this.dgvcEmployeeId.HeaderText = "Employee Id";
+            this.dgvcEmployeeId.Name = "dgvcEmployeeId";
+            this.dgvcEmployeeId.Visible = false;
+            // 
+            // dgvcEmployee
+            // 
+            this.dgvcEmployee.HeaderText = "Employee";
+            this.dgvcEmployee.Name = "dgvcEmployee";
+            this.dgvcEmployee.ReadOnly = true;
+            // 
+            // dgvcPresent
+            // 
+            this.dgvcPresent.HeaderText = "Days present";
+            this.dgvcPresent.Name = "dgvcPresent";
+            // 
             // dgvAttendance
             // 
+            this.dgvAttendance.Columns.Add(this.dgvcDetailsId);
+            this.dgvAttendance.Columns.Add(this.dgvcEmployeeId);
+            this.dgvAttendance.Columns.Add(this.dgvcEmployee);
+            this.dgvAttendance.Columns.Add(this.dgvcPresent);
             this.dgvAttendance.AllowUserToAddRows = false;
             this.dgvAttendance.AllowUserToDeleteRows = false;
             this.dgvAttendance.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
@@ -147,6 +178,7 @@ namespace RenriTec
             this.dgvRegister.ReadOnly = true;
             this.dgvRegister.Location = new System.Drawing.Point(500, 15);
             this.dgvRegister.Name = "dgvRegister";
+            this.dgvRegister.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvRegister_DataBindingComplete);
             this.dgvRegister.Size = new System.Drawing.Size(285, 480);
             this.dgvRegister.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRegister_CellClick);
             // 
@@ -196,5 +228,9 @@ namespace RenriTec
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Label lblRegister;
         private System.Windows.Forms.DataGridView dgvRegister;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcDetailsId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcEmployeeId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcEmployee;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvcPresent;
     }
 }

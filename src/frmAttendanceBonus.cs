@@ -50,9 +50,6 @@ namespace RenriTec
         public void FillRegister()
         {
             dgvRegister.DataSource = new AttendanceBonusMasterSP().AttendanceBonusMasterViewAll();
-            dgvRegister.Columns[0].Visible = false;
-            dgvRegister.Columns[2].Visible = false;
-            dgvRegister.Columns[4].Visible = false;
         }
 
         public void FillControls()
@@ -203,13 +200,6 @@ namespace RenriTec
             {
                 dtpMonth.MinDate = FinancialYearInfo._financialYearStartingDate;
                 dtpMonth.MaxDate = FinancialYearInfo._financialYearEndingDate;
-                dgvAttendance.Columns.Add("DetailsId", "Details Id");
-                dgvAttendance.Columns.Add("EmployeeId", "Employee Id");
-                dgvAttendance.Columns.Add("Employee", "Employee");
-                dgvAttendance.Columns.Add("Present", "Days present");
-                dgvAttendance.Columns[0].Visible = false;
-                dgvAttendance.Columns[1].Visible = false;
-                dgvAttendance.Columns[2].ReadOnly = true;
                 ClearFunction();
             }
             catch (Exception ex)
@@ -233,6 +223,20 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvRegister_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvRegister.Columns.Count > 0)
+            {
+                dgvRegister.Columns[0].Visible = false;
+                dgvRegister.Columns[2].Visible = false;
+                dgvRegister.Columns[4].Visible = false;
             }
         }
 

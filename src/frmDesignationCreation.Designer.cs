@@ -139,6 +139,7 @@ namespace RenriTec
             this.dgvDesignation.ReadOnly = true;
             this.dgvDesignation.Location = new System.Drawing.Point(15, 195);
             this.dgvDesignation.Name = "dgvDesignation";
+            this.dgvDesignation.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvDesignation_DataBindingComplete);
             this.dgvDesignation.Size = new System.Drawing.Size(570, 240);
             this.dgvDesignation.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDesignation_CellClick);
             // 

@@ -47,7 +47,6 @@ namespace RenriTec
         public void FillGrid()
         {
             dgvDesignation.DataSource = new DesignationMasterSP().DesignationMasterViewAll();
-            dgvDesignation.Columns[0].Visible = false;
         }
 
         public void FillControls()
@@ -217,6 +216,18 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvDesignation_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvDesignation.Columns.Count > 0)
+            {
+                dgvDesignation.Columns[0].Visible = false;
             }
         }
 

@@ -166,6 +166,7 @@ namespace RenriTec
             this.dgvEmployee.ReadOnly = true;
             this.dgvEmployee.Location = new System.Drawing.Point(15, 195);
             this.dgvEmployee.Name = "dgvEmployee";
+            this.dgvEmployee.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvEmployee_DataBindingComplete);
             this.dgvEmployee.Size = new System.Drawing.Size(570, 240);
             this.dgvEmployee.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvEmployee_CellClick);
             // 

@@ -37,8 +37,6 @@ namespace RenriTec
         public void FillGrid()
         {
             dgvEmployee.DataSource = new EmployeeSP().EmployeeViewAll();
-            dgvEmployee.Columns[0].Visible = false;
-            dgvEmployee.Columns[6].Visible = false;
         }
 
         public void FillControls()
@@ -175,6 +173,19 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvEmployee_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvEmployee.Columns.Count > 0)
+            {
+                dgvEmployee.Columns[0].Visible = false;
+                dgvEmployee.Columns[6].Visible = false;
             }
         }
 

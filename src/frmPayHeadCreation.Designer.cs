@@ -137,6 +137,7 @@ namespace RenriTec
             this.dgvCommissionTypes.ReadOnly = true;
             this.dgvCommissionTypes.Location = new System.Drawing.Point(350, 15);
             this.dgvCommissionTypes.Name = "dgvCommissionTypes";
+            this.dgvCommissionTypes.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvCommissionTypes_DataBindingComplete);
             this.dgvCommissionTypes.Size = new System.Drawing.Size(235, 135);
             // 
             // dgvPayhead
@@ -150,6 +151,7 @@ namespace RenriTec
             this.dgvPayhead.ReadOnly = true;
             this.dgvPayhead.Location = new System.Drawing.Point(15, 195);
             this.dgvPayhead.Name = "dgvPayhead";
+            this.dgvPayhead.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPayhead_DataBindingComplete);
             this.dgvPayhead.Size = new System.Drawing.Size(570, 240);
             this.dgvPayhead.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPayhead_CellClick);
             // 

@@ -30,7 +30,6 @@ namespace RenriTec
         public void FillGrid()
         {
             dgvPayhead.DataSource = new PayheadSP().PayheadViewAll();
-            dgvPayhead.Columns[0].Visible = false;
         }
 
         /// <summary>
@@ -39,9 +38,6 @@ namespace RenriTec
         public void FillCommissionTypes()
         {
             dgvCommissionTypes.DataSource = new CommissionTypesSP().CommissionTypesViewAll();
-            dgvCommissionTypes.Columns[0].Visible = false;
-            dgvCommissionTypes.Columns[2].Visible = false;
-            dgvCommissionTypes.Columns[3].Visible = false;
         }
 
         public void FillControls()
@@ -179,6 +175,32 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvPayhead_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvPayhead.Columns.Count > 0)
+            {
+                dgvPayhead.Columns[0].Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Hides the id columns each time the grid is bound (Mono binds again when the screen
+        /// is first shown).
+        /// </summary>
+        private void dgvCommissionTypes_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvCommissionTypes.Columns.Count > 0)
+            {
+                dgvCommissionTypes.Columns[0].Visible = false;
+                dgvCommissionTypes.Columns[2].Visible = false;
+                dgvCommissionTypes.Columns[3].Visible = false;
             }
         }
 

@@ -667,7 +667,8 @@ END$$
 
 CREATE PROCEDURE AttendanceBonusMasterViewAll()
 BEGIN
-    SELECT a.attendanceMasterId, a.monthAndYear, a.date, a.totalWorkingDays, IFNULL(a.exDescription, '')
+    SELECT a.attendanceMasterId AS `Attendance Id`, a.monthAndYear AS `Month`, a.date AS `Date`,
+           a.totalWorkingDays AS `Working Days`, IFNULL(a.exDescription, '') AS `Description`
     FROM AttendanceBonusMaster a
     ORDER BY a.date;
 END$$
@@ -782,8 +783,9 @@ END$$
 
 CREATE PROCEDURE SalaryViewAll()
 BEGIN
-    SELECT s.salaryId, s.employeeId, s.salaryDate, s.month, s.salary, s.paidOrPending, IFNULL(s.exDescription, ''),
-           IFNULL(e.employeeName, '')
+    SELECT s.salaryId AS `Salary Id`, s.employeeId AS `Employee Id`, s.salaryDate AS `Date`, s.month AS `Salary Month`,
+           s.salary AS `Amount`, s.paidOrPending AS `Deducted`, IFNULL(s.exDescription, '') AS `Description`,
+           IFNULL(e.employeeName, '') AS `Employee`
     FROM Salary s
     LEFT JOIN Employee e ON e.employeeId = s.employeeId
     ORDER BY s.salaryDate, CAST(s.salaryId AS SIGNED);
