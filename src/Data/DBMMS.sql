@@ -276,44 +276,6 @@ END$$
 
 DELIMITER ;
 
--- =============================================================================================
--- Issue 8: masters (brands, service providers and their CAF periods, plan features, plans with
--- their feature lines, tax rates)
--- =============================================================================================
-
-CREATE TABLE Brand (
-    brandId VARCHAR(50) NOT NULL PRIMARY KEY,
-    brandName VARCHAR(100) NOT NULL,
-    description VARCHAR(500)
-);
-
-CREATE TABLE ServiceProviderMaster (
-    serviceProviderMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderName VARCHAR(100) NOT NULL,
-    customerCareNo VARCHAR(50),
-    description VARCHAR(500)
-);
-
-CREATE TABLE ServiceProviderDetails (
-    serviceProviderDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    cafPeriod INT NOT NULL,
-    effectiveFrom DATETIME NOT NULL,
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE Feature (
-    featureId VARCHAR(50) NOT NULL PRIMARY KEY,
-    featureName VARCHAR(100) NOT NULL,
-    description VARCHAR(500)
-);
-
-CREATE TABLE PlanMaster (
-    planMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    planName VARCHAR(100) NOT NULL,
-    amount DECIMAL(18,2) NOT NULL,
-    actveOrNot BOOLEAN NOT NULL,
 -- ---------------------------------------------------------------------------------------------
 -- Core: postings and accounts (AccountGroup, AccountLedger, LedgerPosting, StockPosting,
 -- ImeiCheck). Built-in account groups 1-28 (27 Sundry Creditors, 28 Sundry Debtors) and
@@ -923,6 +885,122 @@ CREATE TABLE Payment (
     description VARCHAR(500)
 );
 
+DELIMITER $$
+
+CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
+    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
+END$$
+
+CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE Payment p
+    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
+    WHERE p.paymentId = paymentId;
+END$$
+
+-- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
+CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAll()
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
+BEGIN
+    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
+    FROM Payment p
+    WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
+BEGIN
+    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
+END$$
+
+DELIMITER ;
+
+-- =============================================================================================
+-- Issue 8: masters (brands, service providers and their CAF periods, plan features, plans with
+-- their feature lines, tax rates)
+-- =============================================================================================
+
+CREATE TABLE Brand (
+    brandId VARCHAR(50) NOT NULL PRIMARY KEY,
+    brandName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceProviderMaster (
+    serviceProviderMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderName VARCHAR(100) NOT NULL,
+    customerCareNo VARCHAR(50),
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceProviderDetails (
+    serviceProviderDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    cafPeriod INT NOT NULL,
+    effectiveFrom DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE Feature (
+    featureId VARCHAR(50) NOT NULL PRIMARY KEY,
+    featureName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PlanMaster (
+    planMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    planName VARCHAR(100) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    actveOrNot BOOLEAN NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
 CREATE TABLE PlanDetails (
     planDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
     planMasterId VARCHAR(50) NOT NULL,
@@ -1367,76 +1445,6 @@ END$$
 CREATE PROCEDURE TaxDuplicateName(IN taxName VARCHAR(100))
 BEGIN
     SELECT t.taxId FROM Tax t WHERE t.taxName = taxName;
-DELIMITER $$
-
-CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
-    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
-END$$
-
-CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    UPDATE Payment p
-    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
-    WHERE p.paymentId = paymentId;
-END$$
-
--- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
-CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAll()
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
-BEGIN
-    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
-    FROM Payment p
-    WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
-BEGIN
-    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
 END$$
 
 DELIMITER ;
