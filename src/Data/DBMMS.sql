@@ -275,3 +275,460 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 9: contacts and accounts
+-- Contacts with their pricing level, TIN/CST and executive company rows; the purchase master
+-- tables whose supplier (a ledger id) frmContacts checks before a delete.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE Contacts (
+    contactId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50),
+    name VARCHAR(200) NOT NULL,
+    address VARCHAR(500),
+    city VARCHAR(100),
+    state VARCHAR(100),
+    country VARCHAR(100),
+    phone VARCHAR(50),
+    mobile VARCHAR(50),
+    fax VARCHAR(50),
+    emailId VARCHAR(100),
+    webAddress VARCHAR(100),
+    type VARCHAR(50) NOT NULL,
+    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PricingLevel (
+    pricingLevelId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    pricingLevels VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE TinAndCst (
+    tinAndCstId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    tinNo VARCHAR(50),
+    cstNo VARCHAR(50),
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ExecutiveCompany (
+    executivecompanyId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    brandOrSpId VARCHAR(50) NOT NULL,
+    brandOrSp VARCHAR(10) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+-- Coupon purchase header (CouponPurchaseMasterInfo); accountLedgerId is the supplier.
+CREATE TABLE CouponPurchaseMaster (
+    couponPurchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    InvoiceNo VARCHAR(50),
+    description VARCHAR(500)
+);
+
+-- Flexi (top-up) purchase voucher: the supplier ledger, the provider, the voucher number its
+-- FlexiPosting rows carry, the date and the top-up amount bought (FlexiPostingInfo.InwardTopup).
+CREATE TABLE FlexiPurchase (
+    flexiPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    inwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    description VARCHAR(500)
+);
+
+-- SIM purchase header (SimPurchaseMasterInfo, in its order); accountLedgerId is the supplier.
+CREATE TABLE SimPurchaseMaster (
+    simPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- Contacts: every register view returns the ContactsView columns in RegisterEnum order.
+
+CREATE PROCEDURE ContactsAdd(IN contactId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN name VARCHAR(200), IN address VARCHAR(500), IN city VARCHAR(100), IN state VARCHAR(100), IN country VARCHAR(100), IN phone VARCHAR(50), IN mobile VARCHAR(50), IN fax VARCHAR(50), IN emailId VARCHAR(100), IN webAddress VARCHAR(100), IN type VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Contacts (contactId, accountLedgerId, name, address, city, state, country, phone, mobile, fax, emailId, webAddress, type, activeOrNot, description)
+    VALUES (contactId, accountLedgerId, name, address, city, state, country, phone, mobile, fax, emailId, webAddress, type, IFNULL(activeOrNot, TRUE), description);
+END$$
+
+CREATE PROCEDURE ContactsEdit(IN contactId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN name VARCHAR(200), IN address VARCHAR(500), IN city VARCHAR(100), IN state VARCHAR(100), IN country VARCHAR(100), IN phone VARCHAR(50), IN mobile VARCHAR(50), IN fax VARCHAR(50), IN emailId VARCHAR(100), IN webAddress VARCHAR(100), IN type VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE Contacts c
+    SET c.accountLedgerId = accountLedgerId, c.name = name, c.address = address, c.city = city,
+        c.state = state, c.country = country, c.phone = phone, c.mobile = mobile, c.fax = fax,
+        c.emailId = emailId, c.webAddress = webAddress, c.type = type,
+        c.activeOrNot = IFNULL(activeOrNot, TRUE), c.description = description
+    WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsViewAll()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsView(IN contactId VARCHAR(50))
+BEGIN
+    SELECT c.contactId, c.accountLedgerId, c.name, c.address, c.city, c.state, c.country, c.phone,
+           c.mobile, c.fax, c.emailId, c.webAddress, c.type, c.activeOrNot, c.description
+    FROM Contacts c
+    WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsViewByLedger(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT c.contactId, c.accountLedgerId, c.name, c.address, c.city, c.state, c.country, c.phone,
+           c.mobile, c.fax, c.emailId, c.webAddress, c.type, c.activeOrNot, c.description
+    FROM Contacts c
+    WHERE c.accountLedgerId = accountLedgerId;
+END$$
+
+CREATE PROCEDURE ContactsDelete(IN contactId VARCHAR(50))
+BEGIN
+    DELETE c FROM Contacts c WHERE c.contactId = contactId;
+END$$
+
+-- The contact with its pricing level, TIN/CST and executive rows and its own ledger.
+CREATE PROCEDURE ContactsAllDelete(IN contactId VARCHAR(50))
+BEGIN
+    DELETE al FROM AccountLedger al
+    WHERE al.accountLedgerId = (SELECT c.accountLedgerId FROM Contacts c WHERE c.contactId = contactId);
+    DELETE p FROM PricingLevel p WHERE p.contactId = contactId;
+    DELETE t FROM TinAndCst t WHERE t.contactId = contactId;
+    DELETE e FROM ExecutiveCompany e WHERE e.contactId = contactId;
+    DELETE c FROM Contacts c WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(c.contactId AS SIGNED)), 0) + 1 FROM Contacts c;
+END$$
+
+CREATE PROCEDURE ContactsDuplicateName(IN name VARCHAR(200))
+BEGIN
+    SELECT c.contactId FROM Contacts c WHERE c.name = TRIM(name);
+END$$
+
+CREATE PROCEDURE ContactsViewByCustomer()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Customer'
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByVendor()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Vendor'
+    ORDER BY c.name;
+END$$
+
+-- Called without activeOrNot by the register (all executives) and with it by the address book.
+CREATE PROCEDURE ContactsViewByExicutive(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Executive'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByOther()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Other'
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByAgency()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Agency'
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewActiveVendor()
+BEGIN
+    SELECT c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`, c.contactId AS `Contact Id`
+    FROM Contacts c
+    WHERE c.type = 'Vendor' AND c.activeOrNot = TRUE
+    ORDER BY c.name;
+END$$
+
+-- Customer combos: 0 name, 1 contact id, 2 mobile, 3 ledger id (rptSalesReturn writes [0] and [3]).
+CREATE PROCEDURE ContactsByCustomer()
+BEGIN
+    SELECT c.name AS `Name`, c.contactId AS `Contact Id`, c.mobile AS `Mobile`, c.accountLedgerId AS `Ledger Id`
+    FROM Contacts c
+    WHERE c.type = 'Customer' AND c.activeOrNot = TRUE
+    ORDER BY c.name;
+END$$
+
+-- Read by position: 1 address, 2 contact id, 3 ledger id, 4 mobile, 6 pricing level.
+CREATE PROCEDURE ContactsCustomerDetailsById(IN contactId VARCHAR(50))
+BEGIN
+    SELECT c.name AS `Name`, c.address AS `Address`, c.contactId AS `Contact Id`, c.accountLedgerId AS `Ledger Id`,
+           c.mobile AS `Mobile`, c.phone AS `Phone`, IFNULL(p.pricingLevels, '') AS `Pricing Level`
+    FROM Contacts c
+    LEFT JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsGetIdByName(IN name VARCHAR(200))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`
+    FROM Contacts c
+    WHERE c.name = TRIM(name);
+END$$
+
+-- Executives of one service provider (their ledgers supply flexi, coupons and SIMs).
+CREATE PROCEDURE ContactsViewByExicutiveForSP(IN brandOrSpId VARCHAR(50))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`
+    FROM Contacts c
+    INNER JOIN ExecutiveCompany e ON e.contactId = c.contactId
+    WHERE c.type = 'Executive' AND c.activeOrNot = TRUE AND e.brandOrSp = 'SP' AND e.brandOrSpId = brandOrSpId
+    ORDER BY c.name;
+END$$
+
+-- Address book filters: activeOrNot is 'All' (or empty), 'Active' or 'Inactive'; the rows have
+-- the register columns.
+
+CREATE PROCEDURE ContactsViewAllbyActive(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByCustomeractiveornot(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Customer'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewbywholesale(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    INNER JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.type = 'Customer' AND p.pricingLevels = 'Wholesale'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewbyretailer(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    INNER JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.type = 'Customer' AND p.pricingLevels = 'Retail'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewbyconsumer(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    INNER JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.type = 'Customer' AND p.pricingLevels = 'Consumer'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewActiveornotvendor(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Vendor'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByactiveExicutive(IN activeOrNot VARCHAR(20))
+BEGIN
+    CALL ContactsViewByExicutive(activeOrNot);
+END$$
+
+CREATE PROCEDURE ContactsViewByActiveOther(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Other'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+-- PricingLevel: one row per customer ("Wholesale", "Retail" or "Consumer").
+
+CREATE PROCEDURE PricingLevelAdd(IN pricingLevelId VARCHAR(50), IN contactId VARCHAR(50), IN pricingLevels VARCHAR(50))
+BEGIN
+    INSERT INTO PricingLevel (pricingLevelId, contactId, pricingLevels) VALUES (pricingLevelId, contactId, pricingLevels);
+END$$
+
+CREATE PROCEDURE PricingLevelEdit(IN pricingLevelId VARCHAR(50), IN contactId VARCHAR(50), IN pricingLevels VARCHAR(50))
+BEGIN
+    UPDATE PricingLevel p SET p.contactId = contactId, p.pricingLevels = pricingLevels
+    WHERE p.pricingLevelId = pricingLevelId;
+END$$
+
+CREATE PROCEDURE PricingLevelDelete(IN pricingLevelId VARCHAR(50))
+BEGIN
+    DELETE p FROM PricingLevel p WHERE p.pricingLevelId = pricingLevelId;
+END$$
+
+CREATE PROCEDURE PricingLevelCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.pricingLevelId AS SIGNED)), 0) + 1 FROM PricingLevel p;
+END$$
+
+CREATE PROCEDURE PricingLevelViewByContactId(IN contactId VARCHAR(50))
+BEGIN
+    SELECT p.pricingLevelId, p.contactId, p.pricingLevels FROM PricingLevel p WHERE p.contactId = contactId;
+END$$
+
+-- TinAndCst: a contact's TIN and CST numbers.
+
+CREATE PROCEDURE TinAndCstAdd(IN tinAndCstId VARCHAR(50), IN contactId VARCHAR(50), IN tinNo VARCHAR(50), IN cstNo VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO TinAndCst (tinAndCstId, contactId, tinNo, cstNo, exDescription) VALUES (tinAndCstId, contactId, tinNo, cstNo, exDescription);
+END$$
+
+CREATE PROCEDURE TinAndCstEdit(IN tinAndCstId VARCHAR(50), IN contactId VARCHAR(50), IN tinNo VARCHAR(50), IN cstNo VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE TinAndCst t SET t.contactId = contactId, t.tinNo = tinNo, t.cstNo = cstNo, t.exDescription = exDescription
+    WHERE t.tinAndCstId = tinAndCstId;
+END$$
+
+CREATE PROCEDURE TinAndCstDelete(IN tinAndCstId VARCHAR(50))
+BEGIN
+    DELETE t FROM TinAndCst t WHERE t.tinAndCstId = tinAndCstId;
+END$$
+
+CREATE PROCEDURE TinAndCstCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(t.tinAndCstId AS SIGNED)), 0) + 1 FROM TinAndCst t;
+END$$
+
+CREATE PROCEDURE TinAndCstViewByContactId(IN contactId VARCHAR(50))
+BEGIN
+    SELECT t.tinAndCstId, t.contactId, t.tinNo, t.cstNo, t.exDescription FROM TinAndCst t WHERE t.contactId = contactId;
+END$$
+
+-- ExecutiveCompany: the brand ("Brand") or service provider ("SP") an executive works for.
+
+CREATE PROCEDURE ExecutiveCompanyAdd(IN executivecompanyId VARCHAR(50), IN contactId VARCHAR(50), IN brandOrSpId VARCHAR(50), IN brandOrSp VARCHAR(10), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ExecutiveCompany (executivecompanyId, contactId, brandOrSpId, brandOrSp, exDescription)
+    VALUES (executivecompanyId, contactId, brandOrSpId, brandOrSp, exDescription);
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyEdit(IN executivecompanyId VARCHAR(50), IN contactId VARCHAR(50), IN brandOrSpId VARCHAR(50), IN brandOrSp VARCHAR(10), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ExecutiveCompany e
+    SET e.contactId = contactId, e.brandOrSpId = brandOrSpId, e.brandOrSp = brandOrSp, e.exDescription = exDescription
+    WHERE e.executivecompanyId = executivecompanyId;
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyDelete(IN executivecompanyId VARCHAR(50))
+BEGIN
+    DELETE e FROM ExecutiveCompany e WHERE e.executivecompanyId = executivecompanyId;
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(e.executivecompanyId AS SIGNED)), 0) + 1 FROM ExecutiveCompany e;
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyViewByContactId(IN contactId VARCHAR(50))
+BEGIN
+    SELECT e.executivecompanyId, e.contactId, e.brandOrSpId, e.brandOrSp, e.exDescription
+    FROM ExecutiveCompany e WHERE e.contactId = contactId;
+END$$
+
+-- The purchase masters' full lists; the supplier ledger id sits at CouponPurchaseEnum.Supplier
+-- (1), FlexiPurchaseEnum.Supplier (1) and SimPurchaseEnum.Supplier (2).
+
+CREATE PROCEDURE CouponPurchaseMasterViewAll()
+BEGIN
+    SELECT m.couponPurchaseMasterId, m.accountLedgerId, m.serviceProviderMasterId, m.date, m.InvoiceNo, m.description
+    FROM CouponPurchaseMaster m
+    ORDER BY m.date, CAST(m.couponPurchaseMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE FlexiPurchaseViewAll()
+BEGIN
+    SELECT f.flexiPurchaseId, f.accountLedgerId, f.serviceProviderMasterId, f.voucherNo, f.date, f.inwardTopup, f.description
+    FROM FlexiPurchase f
+    ORDER BY f.date, CAST(f.flexiPurchaseId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SimPurchaseMasterViewAll()
+BEGIN
+    SELECT s.simPurchaseId, s.serviceProviderMasterId, s.accountLedgerId, s.date, s.description
+    FROM SimPurchaseMaster s
+    ORDER BY s.date, CAST(s.simPurchaseId AS SIGNED);
+END$$
+
+DELIMITER ;
