@@ -2204,8 +2204,8 @@ namespace RenriTec
                         }
                         ledInfo.AccountLedgerName = txtName.Text.Trim();
 
-                        // An emptied balance is stored as 0 with an empty Cr/Dr value. A filled
-                        // one takes the selected Cr/Dr item.
+                        // An emptied balance is stored as 0 with "Cr", as SaveAccountLedger does. A
+                        // filled one takes the selected Cr/Dr item.
                         if (txtOpeningBalance.Text != "")
                         {
                             ledInfo.OpeningBalance = decimal.Parse(txtOpeningBalance.Text.Trim());
@@ -2216,7 +2216,7 @@ namespace RenriTec
                         else
                         {
                             ledInfo.OpeningBalance = 0;
-                            ledInfo.CreditOrDebit = "";
+                            ledInfo.CreditOrDebit = "Cr";
                         }
                         ledInfo.EditableOrNot = true;
                         ledInfo.Description = txtDescription.Text.Trim();

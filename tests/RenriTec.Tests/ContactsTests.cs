@@ -14,6 +14,12 @@ namespace RenriTec.Tests
     {
         const string DemoNotice = " Thank you for using Mobile Shop demo.\n To gain access please buy full version.";
 
+        public ContactsTests()
+        {
+            // The company creation of the base leaves its own message behind.
+            boxes.Texts.Clear();
+        }
+
         frmContacts OpenContacts()
         {
             return Open<frmContacts>("contactsToolStripMenuItem");
@@ -39,7 +45,7 @@ namespace RenriTec.Tests
         static void ClickRow(Form form, string name)
         {
             DataGridView grid = Field<DataGridView>(form, "dgvRegister");
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == name || r.Cells[2].Value.ToString() == name);
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => c.Visible && c.Value.ToString() == name));
             grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             form.GetType().GetMethod("dgvRegister_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
@@ -102,12 +108,14 @@ namespace RenriTec.Tests
             ClickRow(form, "Anu Stores");
             Field<TextBox>(form, "txtOpeningBalance").Text = "";
             form.SaveFunction();
+            string ledgerId = ContactByName("Anu Stores").AccountLedgerId;
+            Assert.Equal("Cr", new AccountLedgerSP().AccountLedgerView(ledgerId).CreditOrDebit);
             ClickRow(form, "Anu Stores");
             Field<TextBox>(form, "txtName").Text = "Anu Super Stores";
             form.SaveFunction();
 
             Assert.Equal(new[] { "Saved successfully", "Updated successfully", "Updated successfully" }, boxes.Texts);
-            AccountLedgerInfo ledger = new AccountLedgerSP().AccountLedgerView(ContactByName("Anu Super Stores").AccountLedgerId);
+            AccountLedgerInfo ledger = new AccountLedgerSP().AccountLedgerView(ledgerId);
             Assert.Equal("Anu Super Stores", ledger.AccountLedgerName);
             Assert.Equal(0m, ledger.OpeningBalance);
             Assert.Equal("Cr", ledger.CreditOrDebit);
@@ -143,6 +151,7 @@ namespace RenriTec.Tests
             Assert.Equal("Cannot delete,reference exist", boxes.Texts.Last());
 
             // Without references the contact goes with its ledger.
+            Field<Button>(form, "btnClear").PerformClick();
             SaveContact(form, "Free Vendor", "Vendor", "", "Cr");
             ContactsInfo vendor = ContactByName("Free Vendor");
             ClickRow(form, "Free Vendor");
