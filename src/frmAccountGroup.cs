@@ -170,7 +170,8 @@ namespace RenriTec
             AccountGroupSP grpSP = new AccountGroupSP();
             foreach (DataRow dr in grpSP.AccountGroupViewAll().Rows)
             {
-                if (grpSP.AccountGroupView(dr.ItemArray[0].ToString()).GroupUnderId == strId)
+                // 3 is the id of the group it is under.
+                if (dr.ItemArray[3].ToString() == strId)
                 {
                     return true;
                 }

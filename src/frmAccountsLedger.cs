@@ -50,7 +50,7 @@ namespace RenriTec
         }
 
         /// <summary>
-        /// Every ledger: 0 id, 1 name (the only column shown).
+        /// Every ledger: 0 id, 2 name (the only column shown).
         /// </summary>
         public void FillGridRegister()
         {
@@ -60,7 +60,7 @@ namespace RenriTec
                 dgvRegister.DataSource = ledSP.AccountLedgerViewAll();
                 for (int i = 0; i < dgvRegister.Columns.Count; i++)
                 {
-                    dgvRegister.Columns[i].Visible = (i == 1);
+                    dgvRegister.Columns[i].Visible = (i == 2);
                 }
             }
             catch (Exception ex)
@@ -185,6 +185,9 @@ namespace RenriTec
             }
         }
 
+        /// <summary>
+        /// AccountLedgerCheckForDelete answers true for a ledger in use (postings, or built in).
+        /// </summary>
         public void DeleteFunction()
         {
             try
@@ -197,7 +200,7 @@ namespace RenriTec
                         MessageBox.Show("The selected financial year has been closed", "Mobile Shop",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    else if (ledSP.AccountLedgerCheckForDelete(strLedgerId) == false)
+                    else if (ledSP.AccountLedgerCheckForDelete(strLedgerId) == true)
                     {
                         MessageBox.Show("Cannot delete,reference exist", "Mobile Shop",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -277,78 +277,6 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 9: contacts and accounts
--- Contacts with their pricing level, TIN/CST and executive company rows; the purchase master
--- tables whose supplier (a ledger id) frmContacts checks before a delete.
--- ---------------------------------------------------------------------------------------------
-
-CREATE TABLE Contacts (
-    contactId VARCHAR(50) NOT NULL PRIMARY KEY,
-    accountLedgerId VARCHAR(50),
-    name VARCHAR(200) NOT NULL,
-    address VARCHAR(500),
-    city VARCHAR(100),
-    state VARCHAR(100),
-    country VARCHAR(100),
-    phone VARCHAR(50),
-    mobile VARCHAR(50),
-    fax VARCHAR(50),
-    emailId VARCHAR(100),
-    webAddress VARCHAR(100),
-    type VARCHAR(50) NOT NULL,
-    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE,
-    description VARCHAR(500)
-);
-
-CREATE TABLE PricingLevel (
-    pricingLevelId VARCHAR(50) NOT NULL PRIMARY KEY,
-    contactId VARCHAR(50) NOT NULL,
-    pricingLevels VARCHAR(50) NOT NULL
-);
-
-CREATE TABLE TinAndCst (
-    tinAndCstId VARCHAR(50) NOT NULL PRIMARY KEY,
-    contactId VARCHAR(50) NOT NULL,
-    tinNo VARCHAR(50),
-    cstNo VARCHAR(50),
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE ExecutiveCompany (
-    executivecompanyId VARCHAR(50) NOT NULL PRIMARY KEY,
-    contactId VARCHAR(50) NOT NULL,
-    brandOrSpId VARCHAR(50) NOT NULL,
-    brandOrSp VARCHAR(10) NOT NULL,
-    exDescription VARCHAR(500)
-);
-
--- Coupon purchase header (CouponPurchaseMasterInfo); accountLedgerId is the supplier.
-CREATE TABLE CouponPurchaseMaster (
-    couponPurchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    accountLedgerId VARCHAR(50) NOT NULL,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    date DATETIME NOT NULL,
-    InvoiceNo VARCHAR(50),
-    description VARCHAR(500)
-);
-
--- Flexi (top-up) purchase voucher: the supplier ledger, the provider, the voucher number its
--- FlexiPosting rows carry, the date and the top-up amount bought (FlexiPostingInfo.InwardTopup).
-CREATE TABLE FlexiPurchase (
-    flexiPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
-    accountLedgerId VARCHAR(50) NOT NULL,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    voucherNo VARCHAR(50) NOT NULL,
-    date DATETIME NOT NULL,
-    inwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
-    description VARCHAR(500)
-);
-
--- SIM purchase header (SimPurchaseMasterInfo, in its order); accountLedgerId is the supplier.
-CREATE TABLE SimPurchaseMaster (
-    simPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    accountLedgerId VARCHAR(50) NOT NULL,
 -- Core: postings and accounts (AccountGroup, AccountLedger, LedgerPosting, StockPosting,
 -- ImeiCheck). Built-in account groups 1-28 (27 Sundry Creditors, 28 Sundry Debtors) and
 -- ledgers 1-24, whose ids the code compares with fixed values: 4 Cash, 5 Cess, 16 Purchase,
@@ -959,6 +887,157 @@ CREATE TABLE Payment (
 
 DELIMITER $$
 
+CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
+    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
+END$$
+
+CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE Payment p
+    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
+    WHERE p.paymentId = paymentId;
+END$$
+
+-- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
+CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAll()
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
+BEGIN
+    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
+    FROM Payment p
+    WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
+BEGIN
+    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 9: contacts and accounts
+-- Contacts with their pricing level, TIN/CST and executive company rows; the purchase master
+-- tables whose supplier (a ledger id) frmContacts checks before a delete.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE Contacts (
+    contactId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50),
+    name VARCHAR(200) NOT NULL,
+    address VARCHAR(500),
+    city VARCHAR(100),
+    state VARCHAR(100),
+    country VARCHAR(100),
+    phone VARCHAR(50),
+    mobile VARCHAR(50),
+    fax VARCHAR(50),
+    emailId VARCHAR(100),
+    webAddress VARCHAR(100),
+    type VARCHAR(50) NOT NULL,
+    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PricingLevel (
+    pricingLevelId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    pricingLevels VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE TinAndCst (
+    tinAndCstId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    tinNo VARCHAR(50),
+    cstNo VARCHAR(50),
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ExecutiveCompany (
+    executivecompanyId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    brandOrSpId VARCHAR(50) NOT NULL,
+    brandOrSp VARCHAR(10) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+-- Coupon purchase header (CouponPurchaseMasterInfo); accountLedgerId is the supplier.
+CREATE TABLE CouponPurchaseMaster (
+    couponPurchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    InvoiceNo VARCHAR(50),
+    description VARCHAR(500)
+);
+
+-- Flexi (top-up) purchase voucher: the supplier ledger, the provider, the voucher number its
+-- FlexiPosting rows carry, the date and the top-up amount bought (FlexiPostingInfo.InwardTopup).
+CREATE TABLE FlexiPurchase (
+    flexiPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    inwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    description VARCHAR(500)
+);
+
+-- SIM purchase header (SimPurchaseMasterInfo, in its order); accountLedgerId is the supplier.
+CREATE TABLE SimPurchaseMaster (
+    simPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
+DELIMITER $$
+
 -- Contacts: every register view returns the ContactsView columns in RegisterEnum order.
 
 CREATE PROCEDURE ContactsAdd(IN contactId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN name VARCHAR(200), IN address VARCHAR(500), IN city VARCHAR(100), IN state VARCHAR(100), IN country VARCHAR(100), IN phone VARCHAR(50), IN mobile VARCHAR(50), IN fax VARCHAR(50), IN emailId VARCHAR(100), IN webAddress VARCHAR(100), IN type VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
@@ -1333,74 +1412,6 @@ BEGIN
     SELECT s.simPurchaseId, s.serviceProviderMasterId, s.accountLedgerId, s.date, s.description
     FROM SimPurchaseMaster s
     ORDER BY s.date, CAST(s.simPurchaseId AS SIGNED);
-CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
-    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
-END$$
-
-CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    UPDATE Payment p
-    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
-    WHERE p.paymentId = paymentId;
-END$$
-
--- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
-CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAll()
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
-BEGIN
-    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
-    FROM Payment p
-    WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
-BEGIN
-    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
 END$$
 
 DELIMITER ;

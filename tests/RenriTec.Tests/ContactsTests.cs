@@ -207,7 +207,7 @@ namespace RenriTec.Tests
             form.SaveFunction();
             Assert.Equal(new[] { "Saved successfully", "Ledger name existed", "Check opening balance" }, boxes.Texts);
 
-            DataRow row = new AccountLedgerSP().AccountLedgerViewAll().Rows.Cast<DataRow>().First(r => r[1].ToString() == "Shop Rent");
+            DataRow row = new AccountLedgerSP().AccountLedgerViewAll().Rows.Cast<DataRow>().First(r => r[2].ToString() == "Shop Rent");
             AccountLedgerInfo ledger = new AccountLedgerSP().AccountLedgerView(row[0].ToString());
             Assert.Equal("28", ledger.AccountGroupId);
             Assert.Equal(2500m, ledger.OpeningBalance);
