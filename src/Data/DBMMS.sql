@@ -2534,3 +2534,271 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 15: flexi and coupons
+-- FlexiPosting: the top-up rows of every flexi voucher (inward for "Flexi Purchase", outward for "Flexi Sale"), a provider's balance being inward - outward.
+-- FlexiPurchase (issue 9's table) keeps the supplier of a flexi purchase, its voucherNo the
+-- FlexiPosting voucher. CouponPurchaseMaster (issue 9's table) with CouponPurchaseDetails lines.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE FlexiPosting (
+    serialNo VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    voucherType VARCHAR(100) NOT NULL,
+    inwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    outwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    KEY ixFlexiPostingVoucher (voucherNo, voucherType)
+);
+
+CREATE TABLE CouponPurchaseDetails (
+    couponPurchaseDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    couponPurchaseMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    quantity INT NOT NULL DEFAULT 0,
+    free INT NOT NULL DEFAULT 0,
+    claim INT NOT NULL DEFAULT 0,
+    amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    KEY ixCouponPurchaseDetailsMaster (couponPurchaseMasterId)
+);
+
+DELIMITER $$
+
+-- FlexiPosting: views give 0 serial, 1 provider id, 2 voucher no, 3 date, 4 voucher type,
+-- 5 inward, 6 outward; FlexiPostingViewAll adds the provider's name and the party (the ledger of
+-- the voucher's postings other than Purchase "16" and Sales "20").
+CREATE PROCEDURE FlexiPostingAdd(IN serialNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN voucherType VARCHAR(100), IN inwardTopup DECIMAL(18,2), IN outwardTopup DECIMAL(18,2))
+BEGIN
+    INSERT INTO FlexiPosting (serialNo, serviceProviderMasterId, voucherNo, date, voucherType, inwardTopup, outwardTopup)
+    VALUES (serialNo, serviceProviderMasterId, voucherNo, date, voucherType, IFNULL(inwardTopup, 0), IFNULL(outwardTopup, 0));
+END$$
+
+CREATE PROCEDURE FlexiPostingEdit(IN serialNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN voucherType VARCHAR(100), IN inwardTopup DECIMAL(18,2), IN outwardTopup DECIMAL(18,2))
+BEGIN
+    UPDATE FlexiPosting f
+    SET f.serviceProviderMasterId = serviceProviderMasterId, f.voucherNo = voucherNo, f.date = date,
+        f.voucherType = voucherType, f.inwardTopup = IFNULL(inwardTopup, 0), f.outwardTopup = IFNULL(outwardTopup, 0)
+    WHERE f.serialNo = serialNo;
+END$$
+
+CREATE PROCEDURE FlexiPostingDeleteByVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    DELETE f FROM FlexiPosting f WHERE f.voucherNo = voucherNo AND f.voucherType = voucherType;
+END$$
+
+CREATE PROCEDURE FlexiPostingViewAll()
+BEGIN
+    SELECT f.serialNo AS `Serial No`, f.serviceProviderMasterId AS `Service Provider Id`, f.voucherNo AS `Voucher No`,
+           f.date AS `Date`, f.voucherType AS `Voucher Type`, f.inwardTopup AS `Inward`, f.outwardTopup AS `Outward`,
+           IFNULL(s.serviceProviderName, '') AS `Service Provider`,
+           IFNULL((SELECT al.accountLedgerName FROM LedgerPosting lp
+                   JOIN AccountLedger al ON al.accountLedgerId = lp.accountledgerId
+                   WHERE lp.voucherNo = f.voucherNo AND lp.voucherType = f.voucherType AND lp.accountledgerId NOT IN ('16', '20')
+                   ORDER BY CAST(lp.serialNo AS SIGNED) LIMIT 1), '') AS `Party`
+    FROM FlexiPosting f
+    LEFT JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = f.serviceProviderMasterId
+    ORDER BY f.date, CAST(f.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE FlexiPostingViewByVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    SELECT f.serialNo, f.serviceProviderMasterId, f.voucherNo, f.date, f.voucherType, f.inwardTopup, f.outwardTopup
+    FROM FlexiPosting f
+    WHERE f.voucherNo = voucherNo AND f.voucherType = voucherType
+    ORDER BY CAST(f.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE FlexiPostingView(IN flexiPostingId VARCHAR(50))
+BEGIN
+    SELECT f.serialNo, f.serviceProviderMasterId, f.voucherNo, f.date, f.voucherType, f.inwardTopup, f.outwardTopup
+    FROM FlexiPosting f
+    WHERE f.serialNo = flexiPostingId;
+END$$
+
+-- The provider's remaining balance (inward - outward); read only, as the caller runs it 3 times.
+CREATE PROCEDURE FlexiPostingTotalBalanceBySPId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT IFNULL(SUM(f.inwardTopup - f.outwardTopup), 0)
+    FROM FlexiPosting f
+    WHERE f.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE FlexiPostingCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(f.serialNo AS SIGNED)), 0) + 1 FROM FlexiPosting f;
+END$$
+
+-- FlexiPurchase (FlexiPurchaseInfo): view gives 0 id, 1 ledger, 2 provider, 3 voucher no,
+-- 4 date, 5 amount, 6 description.
+CREATE PROCEDURE FlexiPurchaseAdd(IN flexiPurchaseId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN inwardTopup DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO FlexiPurchase (flexiPurchaseId, accountLedgerId, serviceProviderMasterId, voucherNo, date, inwardTopup, description)
+    VALUES (flexiPurchaseId, accountLedgerId, serviceProviderMasterId, voucherNo, date, IFNULL(inwardTopup, 0), IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE FlexiPurchaseEdit(IN flexiPurchaseId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN inwardTopup DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    UPDATE FlexiPurchase f
+    SET f.accountLedgerId = accountLedgerId, f.serviceProviderMasterId = serviceProviderMasterId, f.voucherNo = voucherNo,
+        f.date = date, f.inwardTopup = IFNULL(inwardTopup, 0), f.description = IFNULL(description, '')
+    WHERE f.flexiPurchaseId = flexiPurchaseId;
+END$$
+
+CREATE PROCEDURE FlexiPurchaseView(IN flexiPurchaseId VARCHAR(50))
+BEGIN
+    SELECT f.flexiPurchaseId, f.accountLedgerId, f.serviceProviderMasterId, f.voucherNo, f.date, f.inwardTopup, IFNULL(f.description, '')
+    FROM FlexiPurchase f
+    WHERE f.flexiPurchaseId = flexiPurchaseId;
+END$$
+
+CREATE PROCEDURE FlexiPurchaseDelete(IN flexiPurchaseId VARCHAR(50))
+BEGIN
+    DELETE f FROM FlexiPurchase f WHERE f.flexiPurchaseId = flexiPurchaseId;
+END$$
+
+-- CouponPurchaseMaster: view gives 0 id, 1 ledger, 2 provider, 3 date, 4 invoice no,
+-- 5 description; the delete takes the lines along.
+CREATE PROCEDURE CouponPurchaseMasterAdd(IN couponPurchaseMasterId VARCHAR(50), IN InvoiceNo VARCHAR(50), IN accountLedgerId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO CouponPurchaseMaster (couponPurchaseMasterId, accountLedgerId, serviceProviderMasterId, date, InvoiceNo, description)
+    VALUES (couponPurchaseMasterId, accountLedgerId, serviceProviderMasterId, date, IFNULL(InvoiceNo, ''), IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterEdit(IN couponPurchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN InvoiceNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE CouponPurchaseMaster m
+    SET m.accountLedgerId = accountLedgerId, m.InvoiceNo = IFNULL(InvoiceNo, ''), m.serviceProviderMasterId = serviceProviderMasterId,
+        m.date = date, m.description = IFNULL(description, '')
+    WHERE m.couponPurchaseMasterId = couponPurchaseMasterId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterView(IN couponPurchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT m.couponPurchaseMasterId, m.accountLedgerId, m.serviceProviderMasterId, m.date, m.InvoiceNo, IFNULL(m.description, '')
+    FROM CouponPurchaseMaster m
+    WHERE m.couponPurchaseMasterId = couponPurchaseMasterId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterDelete(IN couponPurchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE d FROM CouponPurchaseDetails d WHERE d.couponPurchaseMasterId = couponPurchaseMasterId;
+    DELETE m FROM CouponPurchaseMaster m WHERE m.couponPurchaseMasterId = couponPurchaseMasterId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.couponPurchaseMasterId AS SIGNED)), 0) + 1 FROM CouponPurchaseMaster m;
+END$$
+
+-- A row only when the provider already has a purchase with this invoice number.
+CREATE PROCEDURE CouponPurchaseMasterCheckDuplicateInvoiceNo(IN InvoiceNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT m.couponPurchaseMasterId FROM CouponPurchaseMaster m
+    WHERE m.InvoiceNo = InvoiceNo AND m.serviceProviderMasterId = serviceProviderMasterId
+    LIMIT 1;
+END$$
+
+-- Report rows, one per line: date, invoice no, provider, supplier, product, rate, quantity, free,
+-- claim, amount. A provider or executive (supplier ledger id) of '' or '0' means all.
+CREATE PROCEDURE CouponPurchaseViewByDateandSPandexecutiveForrpt(IN fromDate DATETIME, IN toDate DATETIME, IN serviceprovider VARCHAR(50), IN executive VARCHAR(50))
+BEGIN
+    SELECT m.date AS `Date`, m.InvoiceNo AS `Invoice No`, IFNULL(s.serviceProviderName, '') AS `Service Provider`,
+           IFNULL(al.accountLedgerName, '') AS `Supplier`, IFNULL(p.productName, d.productId) AS `Product`,
+           d.rate AS `Rate`, d.quantity AS `Quantity`, d.free AS `Free`, d.claim AS `Claim`, d.amount AS `Amount`
+    FROM CouponPurchaseMaster m
+    JOIN CouponPurchaseDetails d ON d.couponPurchaseMasterId = m.couponPurchaseMasterId
+    LEFT JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = m.serviceProviderMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE (fromDate IS NULL OR DATE(m.date) >= DATE(fromDate)) AND (toDate IS NULL OR DATE(m.date) <= DATE(toDate))
+      AND (IFNULL(serviceprovider, '') IN ('', '0') OR m.serviceProviderMasterId = serviceprovider)
+      AND (IFNULL(executive, '') IN ('', '0') OR m.accountLedgerId = executive)
+    ORDER BY m.date, CAST(m.couponPurchaseMasterId AS SIGNED), CAST(d.couponPurchaseDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE CouponPurchaseViewBySPandexecutiveForrpt(IN serviceprovider VARCHAR(50), IN executive VARCHAR(50))
+BEGIN
+    CALL CouponPurchaseViewByDateandSPandexecutiveForrpt(NULL, NULL, serviceprovider, executive);
+END$$
+
+CREATE PROCEDURE CouponPurchaseViewBySPAllForrpt(IN fromDate DATETIME, IN toDate DATETIME, IN serviceprovider VARCHAR(50))
+BEGIN
+    CALL CouponPurchaseViewByDateandSPandexecutiveForrpt(fromDate, toDate, serviceprovider, '');
+END$$
+
+CREATE PROCEDURE CouponPurchaseViewBydateForrpt(IN fromDate DATETIME, IN toDate DATETIME)
+BEGIN
+    CALL CouponPurchaseViewByDateandSPandexecutiveForrpt(fromDate, toDate, '', '');
+END$$
+
+-- Register: the purchases between two dates (days inclusive) of a provider ('' or '0': all),
+-- with the supplier's name and the total of the lines.
+CREATE PROCEDURE CouponpurchaseMasterViewbybetweendate(IN fromdate DATETIME, IN todate DATETIME, IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT m.couponPurchaseMasterId AS `Coupon Purchase Master Id`, m.date AS `Date`, m.InvoiceNo AS `Invoice No`,
+           IFNULL(s.serviceProviderName, '') AS `Service Provider`, IFNULL(al.accountLedgerName, '') AS `Supplier`,
+           IFNULL((SELECT SUM(d.amount) FROM CouponPurchaseDetails d WHERE d.couponPurchaseMasterId = m.couponPurchaseMasterId), 0) AS `Amount`
+    FROM CouponPurchaseMaster m
+    LEFT JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = m.serviceProviderMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = m.accountLedgerId
+    WHERE DATE(m.date) >= DATE(fromdate) AND DATE(m.date) <= DATE(todate)
+      AND (IFNULL(serviceProviderMasterId, '') IN ('', '0') OR m.serviceProviderMasterId = serviceProviderMasterId)
+    ORDER BY m.date, CAST(m.couponPurchaseMasterId AS SIGNED);
+END$$
+
+-- CouponPurchaseDetails: views give 0 id, 1 master id, 2 product, 3 rate, 4 quantity, 5 free,
+-- 6 claim, 7 amount (ViewbymasterId adds 8 the product's name).
+CREATE PROCEDURE CouponPurchaseDetailsAdd(IN couponPurchaseDetailsId VARCHAR(50), IN couponPurchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN free INT, IN claim INT, IN amount DECIMAL(18,2))
+BEGIN
+    INSERT INTO CouponPurchaseDetails (couponPurchaseDetailsId, couponPurchaseMasterId, productId, rate, quantity, free, claim, amount)
+    VALUES (couponPurchaseDetailsId, couponPurchaseMasterId, productId, IFNULL(rate, 0), IFNULL(quantity, 0), IFNULL(free, 0), IFNULL(claim, 0), IFNULL(amount, 0));
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsEdit(IN couponPurchaseDetailsId VARCHAR(50), IN couponPurchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN free INT, IN claim INT, IN amount DECIMAL(18,2))
+BEGIN
+    UPDATE CouponPurchaseDetails d
+    SET d.couponPurchaseMasterId = couponPurchaseMasterId, d.productId = productId, d.rate = IFNULL(rate, 0),
+        d.quantity = IFNULL(quantity, 0), d.free = IFNULL(free, 0), d.claim = IFNULL(claim, 0), d.amount = IFNULL(amount, 0)
+    WHERE d.couponPurchaseDetailsId = couponPurchaseDetailsId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsViewAll()
+BEGIN
+    SELECT d.couponPurchaseDetailsId, d.couponPurchaseMasterId, d.productId, d.rate, d.quantity, d.free, d.claim, d.amount
+    FROM CouponPurchaseDetails d
+    ORDER BY CAST(d.couponPurchaseDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsView(IN couponPurchaseDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.couponPurchaseDetailsId, d.couponPurchaseMasterId, d.productId, d.rate, d.quantity, d.free, d.claim, d.amount
+    FROM CouponPurchaseDetails d
+    WHERE d.couponPurchaseDetailsId = couponPurchaseDetailsId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsDelete(IN couponPurchaseDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM CouponPurchaseDetails d WHERE d.couponPurchaseDetailsId = couponPurchaseDetailsId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.couponPurchaseDetailsId AS SIGNED)), 0) + 1 FROM CouponPurchaseDetails d;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsViewbymasterId(IN couponPurchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT d.couponPurchaseDetailsId, d.couponPurchaseMasterId, d.productId, d.rate, d.quantity, d.free, d.claim, d.amount,
+           IFNULL(p.productName, '') AS productName
+    FROM CouponPurchaseDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.couponPurchaseMasterId = couponPurchaseMasterId
+    ORDER BY CAST(d.couponPurchaseDetailsId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- End of issue 15: flexi and coupons
