@@ -18,6 +18,19 @@ namespace RenriTec.Tests
             CompanyInfo._companyId = null;
             UserLoginInfo._userName = null;
             UserLoginInfo._userType = null;
+            try
+            {
+                Start();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        void Start()
+        {
             mdi.Show();
             Item("createToolStripMenuItem").PerformClick();
             frmCreatCompany create = (frmCreatCompany)Application.OpenForms["frmCreatCompany"];
