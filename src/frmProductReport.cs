@@ -120,17 +120,17 @@ namespace RenriTec
         }
 
         /// <summary>
-        /// Reloads the grid for the selected group. If the second combo shows "All", only the group
-        /// filter is used; otherwise both ids are passed. Nothing is shown if either combo has no
-        /// text or value.
+        /// Reloads the grid for the selected group. If the second combo shows "All" or is hidden
+        /// (a group that is neither "Brand" nor "Sp"), only the group filter is used; otherwise
+        /// both ids are passed. Nothing is shown if either combo has no text or value.
         /// </summary>
         public void CheckBrandOrSp()
         {
             DataTable dtblRpt = new DataTable();
             ProductCreationSP sp = new ProductCreationSP();
-            if ((this.cmbGroup.Text != "") && (this.cmbbrandSp.Text == "All"))
+            if ((this.cmbGroup.Text != "") && (this.cmbbrandSp.Text == "All" || !this.cmbbrandSp.Visible))
             {
-                if ((this.cmbGroup.SelectedValue.ToString() != "") && (this.cmbbrandSp.SelectedValue.ToString() != ""))
+                if ((this.cmbGroup.SelectedValue.ToString() != "") && (!this.cmbbrandSp.Visible || this.cmbbrandSp.SelectedValue.ToString() != ""))
                 {
                     // dtpFrom.Text is in the custom "dd-MMM-yyyy" format, so DateTime.Parse reads
                     // it with the current culture's month names.
