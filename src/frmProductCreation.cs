@@ -124,7 +124,6 @@ namespace RenriTec
         public void FillGrid()
         {
             dgvProduct.DataSource = new ProductCreationSP().ProductCreationViewAll();
-            dgvProduct.Columns[0].Visible = false;
         }
 
         public void ClearFunction()
@@ -474,6 +473,17 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The id column is not shown; the grid may make its columns again when it is shown.
+        /// </summary>
+        private void dgvProduct_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvProduct.Columns.Count > 0)
+            {
+                dgvProduct.Columns[0].Visible = false;
             }
         }
 
