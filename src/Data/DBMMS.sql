@@ -857,6 +857,13 @@ END$$
 CREATE PROCEDURE ProductCreationViewAll_Rpt(IN activeOrNot BOOLEAN, IN date DATETIME)
 BEGIN
     CALL ProductCreationViewByGroupIDAndSpOrBrandID_Rpt('', '', activeOrNot, date);
+END$$
+
+DELIMITER ;
+
+-- End of issue 10: products and stock
+
+-- ---------------------------------------------------------------------------------------------
 -- Core: postings and accounts (AccountGroup, AccountLedger, LedgerPosting, StockPosting,
 -- ImeiCheck). Built-in account groups 1-28 (27 Sundry Creditors, 28 Sundry Debtors) and
 -- ledgers 1-24, whose ids the code compares with fixed values: 4 Cash, 5 Cess, 16 Purchase,
