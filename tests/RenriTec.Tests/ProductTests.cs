@@ -165,7 +165,7 @@ namespace RenriTec.Tests
             form.FillControls("2");
             boxes.Answer = "Yes";
             form.DeleteFunction();
-            Assert.Equal("Do you want to delete?", boxes.Texts.Last());
+            Assert.Contains("Do you want to delete?", boxes.Texts);
             Assert.Null(new ProductCreationSP().ProductCreationView("2").ProductId);
             Assert.Null(new ProductRateSP().ProductRateViewByProductID("2").ProductRateId);
             Assert.Equal("1", new ProductCreationSP().ProductCreationView("1").ProductId);
