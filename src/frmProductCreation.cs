@@ -55,14 +55,18 @@ namespace RenriTec
 
         public void FillTax()
         {
-            DataTable dtbl = new DataTable(); dtbl.Columns.Add("a"); dtbl.Columns.Add("b"); // TEMPTAX
-            DataRow dr = dtbl.NewRow();
-            dr[0] = "";
-            dr[1] = "";
-            dtbl.Rows.InsertAt(dr, 0);
-            cmbTax.DataSource = dtbl;
-            cmbTax.ValueMember = dtbl.Columns[0].ToString();
-            cmbTax.DisplayMember = dtbl.Columns[1].ToString();
+            // A blank first row stands for no tax.
+            DataTable dtbl = new TaxSP().TaxViewAll();
+            if (dtbl.Columns.Count > 1)
+            {
+                DataRow dr = dtbl.NewRow();
+                dr[0] = "";
+                dr[1] = "";
+                dtbl.Rows.InsertAt(dr, 0);
+                cmbTax.DataSource = dtbl;
+                cmbTax.ValueMember = dtbl.Columns[0].ToString();
+                cmbTax.DisplayMember = dtbl.Columns[1].ToString();
+            }
         }
 
         /// <summary>

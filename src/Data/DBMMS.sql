@@ -892,11 +892,13 @@ BEGIN
     SELECT IFNULL(MAX(CAST(g.productGroupId AS SIGNED)), 0) + 1 FROM ProductGroup g;
 END$$
 
--- Products of a brand group: a group id or brand id of '0' (the "All" rows) or '' takes all.
+-- Products of a brand group (Brands Report): product, group and latest MRP; a group id or brand
+-- id of '0' (the "All" rows) or '' takes all.
 CREATE PROCEDURE ProductGroupViewPrdByBrands_rpt(IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
 BEGIN
-    SELECT p.productId AS `Product Id`, p.productName AS `Product Name`, g.productGroupName AS `Product Group Name`,
-           pb.brandOrSpId AS `Brand Id`
+    SELECT p.productName AS `Product`, g.productGroupName AS `Group`,
+           IFNULL((SELECT r.mrp FROM ProductRate r WHERE r.productId = p.productId
+                   ORDER BY r.date DESC, CAST(r.productRateId AS SIGNED) DESC LIMIT 1), '') AS `MRP`
     FROM ProductCreation p
     INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
     INNER JOIN ProductBrandOrSp pb ON pb.productId = p.productId
@@ -1284,11 +1286,12 @@ END$$
 
 -- ProductCreationSP: rates and tax ------------------------------------------------------------
 
--- 0 id, 1 tax rate ('' without tax), 2 purchase rate (latest)
+-- 0 id, 1 tax rate ('' without tax; Tax of issue 8), 2 purchase rate (latest)
 CREATE PROCEDURE ProductCreationViewJoinDtbl(IN productId VARCHAR(50))
 BEGIN
-    SELECT p.productId, '' AS taxRate, IFNULL(r.purchaseRate, '') AS purchaseRate
+    SELECT p.productId, IFNULL(t.rate, '') AS taxRate, IFNULL(r.purchaseRate, '') AS purchaseRate
     FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
     LEFT JOIN ProductRate r ON r.productRateId =
         (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId
          ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
@@ -1309,13 +1312,14 @@ END$$
 
 CREATE PROCEDURE ProductCreationProductDetailsForNewCustomer(IN productId VARCHAR(50), IN pricingLevel VARCHAR(50))
 BEGIN
-    SELECT p.productId, '' AS taxRate,
+    SELECT p.productId, IFNULL(t.rate, '') AS taxRate,
            IFNULL(CASE IFNULL(pricingLevel, '')
                       WHEN 'Wholesale' THEN r.wholeSaleRate
                       WHEN 'Retail' THEN r.retailRate
                       WHEN 'Consumer' THEN r.consumerRate
                       ELSE r.mrp END, '') AS salesRate
     FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
     LEFT JOIN ProductRate r ON r.productRateId =
         (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId
          ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
@@ -1327,8 +1331,9 @@ END$$
 CREATE PROCEDURE ProductCreationViewByGroupIDAndSpOrBrandID_Rpt(IN brandOrSpId VARCHAR(50), IN productGroupId VARCHAR(50), IN activeOrNot BOOLEAN, IN date DATETIME)
 BEGIN
     SELECT p.productId, p.productName, r.purchaseRate, r.wholeSaleRate, r.retailRate, r.consumerRate, r.mrp,
-           '' AS taxRate
+           IFNULL(t.rate, '') AS taxRate
     FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
     LEFT JOIN ProductRate r ON r.productRateId =
         (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId AND DATE(r2.date) <= DATE(date)
          ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)

@@ -74,7 +74,13 @@ namespace RenriTec.Tests
         public void HandsetWithBrandRatesTaxAndSpecificationIsSavedAndReadBack()
         {
             string brandId = AddBrand("1", "Nokia");
+            TaxInfo taxinfo = new TaxInfo();
+            taxinfo.TaxId = "1";
+            taxinfo.TaxName = "VAT 12.5";
+            taxinfo.Rate = 12.5m;
+            new TaxSP().TaxAdd(taxinfo);
             frmProductCreation form = Open<frmProductCreation>("productCreationToolStripMenuItem1");
+            Field<ComboBox>(form, "cmbTax").SelectedValue = "1";
             Field<ComboBox>(form, "cmbGroup").SelectedValue = "1";
             Assert.True(Field<ComboBox>(form, "cmbBrandOrSp").Visible);
             Field<ComboBox>(form, "cmbBrandOrSp").SelectedValue = brandId;
@@ -96,7 +102,10 @@ namespace RenriTec.Tests
             ProductRateInfo productrateinfo = new ProductRateSP().ProductRateViewByProductID("1");
             Assert.Equal(900m, productrateinfo.PurchaseRate);
             Assert.Equal(1200m, productrateinfo.Mrp);
-            Assert.Equal("900.00", new ProductCreationSP().ProductCreationViewJoinDtbl("1").Rows[0][2].ToString());
+            Assert.Equal("1", productcreationinfo.TaxId);
+            DataRow drJoin = new ProductCreationSP().ProductCreationViewJoinDtbl("1").Rows[0];
+            Assert.Equal(new[] { "12.50", "900.00" }, new[] { drJoin[1].ToString(), drJoin[2].ToString() });
+            Assert.Equal("1100.00", new ProductCreationSP().ProductCreationProductDetailsForNewCustomer("1", "Retail").Rows[0][2].ToString());
             Assert.Equal("1 year", new ProductGuarantyWarrantySP().ProductGuarantyWarrantyViewByProductId("1").WarrantyPeriod);
             MobileSpecificationInfo mobilespecificationinfo = new MobileSpecificationSP().MobileSpecificationViewByProductId("1");
             Assert.Equal("RH-18", mobilespecificationinfo.ModelNo);
@@ -214,7 +223,7 @@ namespace RenriTec.Tests
 
             typeof(frmProductReport).GetMethod("pbxExport_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(form, new object[] { null, EventArgs.Empty });
-            Assert.StartsWith(" Thank you for using Mobile Shop demo.", boxes.Texts.Last());
+            Assert.Equal(" Thank you for using Mobile Shop demo.\n To gain access please buy full version.", boxes.Texts.Last());
         }
 
         /// <summary>
