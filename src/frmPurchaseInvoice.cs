@@ -294,8 +294,8 @@ namespace RenriTec
             // The invoice number and vendor are kept as loaded for the return checks in
             // DeleteAllow and QuantityEditCheck.
             strRtnInvc = pmInfo.InvoiceNo;
-            dtpInvoice.Text = pmInfo.InvoiceDate.ToString();
-            dtpPurchase.Text = pmInfo.PurchaseDate.ToString();
+            dtpInvoice.Value = pmInfo.InvoiceDate;
+            dtpPurchase.Value = pmInfo.PurchaseDate;
             // Setting the value fires SelectedIndexChanged, which fills address and phone numbers.
             cmbVenderName.SelectedValue = pmInfo.AccountLedgerId;
             strRtnVendr = pmInfo.AccountLedgerId;
@@ -391,6 +391,7 @@ namespace RenriTec
 
             dtblPurchaseIMEI.Clear();
             dtblDeletedIDs.Clear();
+            dtblDeletedIMEI.Clear();
             dtpInvoice.Text = "";
             dtpPurchase.Text = "";
             txtInvoicceNo.Focus();

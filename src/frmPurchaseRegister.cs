@@ -43,8 +43,10 @@ namespace RenriTec
             {
                 string strMasterId = dgvRegister.CurrentRow.Cells[0].Value.ToString();
                 frmPurchaseInvoice frmPurchaseInvoice = new frmPurchaseInvoice();
-                frmPurchaseInvoice.ShowFromRegisterForEdit(strMasterId, this);
+                // The parent is set before ShowFromRegisterForEdit shows the invoice, so the
+                // invoice is loaded once with the stored invoice in it.
                 frmPurchaseInvoice.MdiParent = MDIRenriTec.MDIObj;
+                frmPurchaseInvoice.ShowFromRegisterForEdit(strMasterId, this);
                 // The invoice re-enables the register when it closes.
                 this.Enabled = false;
             }
