@@ -884,12 +884,12 @@ BEGIN
     SELECT pm.purchaseMasterId AS `Purchase Master Id`, pm.invoiceNo AS `Invoice No`,
            DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
            DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
-           IFNULL(al.ledgerName, '') AS `Vendor`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
            CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
            IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
                    WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Total`
     FROM PurchaseMaster pm
-    LEFT JOIN AccountLedger al ON al.ledgerId = pm.accountLedgerId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     WHERE DATE(pm.invoiceDate) BETWEEN DATE(fromdate) AND DATE(todate)
     ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED);
 END$$
@@ -899,11 +899,11 @@ END$$
 CREATE PROCEDURE PurchaseMasterAll_Rpt(IN date1 DATETIME, IN date2 DATETIME)
 BEGIN
     SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
-           IFNULL(al.ledgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
            pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
     FROM PurchaseDetailsOne pd
     INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
-    LEFT JOIN AccountLedger al ON al.ledgerId = pm.accountLedgerId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
     WHERE DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
     ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
@@ -912,11 +912,11 @@ END$$
 CREATE PROCEDURE PurchaseMasterByGroup_Rpt(IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
 BEGIN
     SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
-           IFNULL(al.ledgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
            pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
     FROM PurchaseDetailsOne pd
     INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
-    LEFT JOIN AccountLedger al ON al.ledgerId = pm.accountLedgerId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     INNER JOIN ProductCreation pc ON pc.productId = pd.productId
     WHERE pc.productGroupId = productGroupId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
     ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
@@ -925,11 +925,11 @@ END$$
 CREATE PROCEDURE PurchaseMasterByBrandAndGroup_Rpt(IN brandId VARCHAR(50), IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
 BEGIN
     SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
-           IFNULL(al.ledgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
            pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
     FROM PurchaseDetailsOne pd
     INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
-    LEFT JOIN AccountLedger al ON al.ledgerId = pm.accountLedgerId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     INNER JOIN ProductCreation pc ON pc.productId = pd.productId
     WHERE pc.brandId = brandId AND pc.productGroupId = productGroupId
       AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
@@ -939,11 +939,11 @@ END$$
 CREATE PROCEDURE PurchaseMasterByProduct_Rpt(IN productId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
 BEGIN
     SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
-           IFNULL(al.ledgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
            pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
     FROM PurchaseDetailsOne pd
     INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
-    LEFT JOIN AccountLedger al ON al.ledgerId = pm.accountLedgerId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
     WHERE pd.productId = productId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
     ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
@@ -956,7 +956,7 @@ BEGIN
     SELECT IFNULL((SELECT c.companyName FROM Company c LIMIT 1), '') AS `Company`,
            pm.invoiceNo AS `Invoice No`, DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
            DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
-           IFNULL(al.ledgerName, '') AS `Vendor`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
            CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
            IFNULL(pm.description, '') AS `Description`,
            IFNULL((SELECT SUM(pd.taxAmount) FROM PurchaseDetailsOne pd
@@ -964,7 +964,7 @@ BEGIN
            IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
                    WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Grand Total`
     FROM PurchaseMaster pm
-    LEFT JOIN AccountLedger al ON al.ledgerId = pm.accountLedgerId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     WHERE pm.purchaseMasterId = purchaseMasterId;
 
     SELECT IFNULL(pc.productName, '') AS `Item`, pd.unitPrice AS `Unit Price`, pd.quantity AS `Quantity`,
