@@ -167,14 +167,25 @@ namespace RenriTec.Tests
         }
 
         [Fact]
-        public void DuplicateInvoiceNumberOfTheVendorIsRefused()
+        public void DuplicateInvoiceNumberOfTheVendorAndAClosedYearAreRefused()
         {
             SaveInvoice("P-103", "356938035643809");
             boxes.Texts.Clear();
 
             SaveInvoice("p-103", "490154203237518");
+            frmPurchaseInvoice invoice = (frmPurchaseInvoice)Application.OpenForms["frmPurchaseInvoice"];
+            Field<TextBox>(invoice, "txtInvoicceNo").Text = "P-104";
+            FinancialYearInfo._actingFinancialYear = false;
+            try
+            {
+                Run(invoice, "btnSave_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                FinancialYearInfo._actingFinancialYear = true;
+            }
 
-            Assert.Equal(new[] { "Invoice number already exist" }, boxes.Texts);
+            Assert.Equal(new[] { "Invoice number already exist", "The selected financial year has been closed" }, boxes.Texts);
             Assert.Equal(1, new PurchaseMasterSP().PurchaseMasterViewAll().Rows.Count);
         }
 
