@@ -12,7 +12,7 @@ namespace RenriTec.Tests
     /// </summary>
     public class ProductTests : LoggedInTest
     {
-        static string AddBrand(string id, string name)
+        internal static string AddBrand(string id, string name)
         {
             BrandInfo brandinfo = new BrandInfo();
             brandinfo.BrandId = id;
@@ -25,7 +25,7 @@ namespace RenriTec.Tests
         /// <summary>
         /// A product with a brand link and one rate of today, made through the SP classes.
         /// </summary>
-        static void AddProduct(string id, string groupId, string name, string brandId, decimal mrp)
+        internal static void AddProduct(string id, string groupId, string name, string brandId, decimal mrp)
         {
             ProductCreationInfo productcreationinfo = new ProductCreationInfo();
             productcreationinfo.ProductId = id;

@@ -18,20 +18,21 @@ namespace RenriTec.Tests
         readonly string handsetId;
         readonly string accessoryId;
 
-        /// <summary>
-        /// The vendor and products come from issues 9 and 10, not yet in main: until then the
-        /// tests are skipped. They passed against a stand-in of those procedures holding vendor
-        /// ledger "100", handset "1" (group "1", tax 18, price 1000) and accessory "2" (no tax,
-        /// price 150), both of brand "1"; once 9 and 10 land, these three ids are to come from
-        /// frmContacts and frmProductCreation.
-        /// </summary>
-        const string Blocked = "Needs vendors (issue 9) and products (issue 10), not yet in main";
-
         public PurchaseTests()
         {
-            vendorId = "100";
+            frmContacts contacts = Open<frmContacts>("contactsToolStripMenuItem");
+            Field<ComboBox>(contacts, "cmbType").SelectedItem = "Vendor";
+            Field<TextBox>(contacts, "txtName").Text = "Kerala Mobiles";
+            Field<TextBox>(contacts, "txtMobile").Text = "9876543210";
+            contacts.SaveFunction();
+            contacts.Close();
+            vendorId = new ContactsSP().ContactsViewActiveVendor().Rows[0]["Account Ledger Id"].ToString();
+            ProductTests.AddBrand("1", "Nokia");
             handsetId = "1";
             accessoryId = "2";
+            ProductTests.AddProduct(handsetId, "1", "Nokia 1100", "1", 1000);
+            ProductTests.AddProduct(accessoryId, "2", "Charger", "1", 150);
+            boxes.Texts.Clear();
         }
 
         static object Run(object form, string method, params object[] args)
@@ -133,7 +134,7 @@ namespace RenriTec.Tests
             return Application.OpenForms.OfType<frmPurchaseInvoice>().Last();
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void InvoiceWithHandsetAndAccessorySavesLinesSerialsStockAndLedger()
         {
             string masterId = SaveInvoice("P-100", "356938035643809", "356938035643817");
@@ -154,7 +155,7 @@ namespace RenriTec.Tests
             Assert.Equal(grand, debit);
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r.ItemArray[1].ToString() == vendorId && decimal.Parse(r.ItemArray[6].ToString()) == grand);
         }
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void PopupRefusesAnImeiAlreadyStoredOrEnteredTwice()
         {
             SaveInvoice("P-101", "356938035643809");
@@ -175,7 +176,7 @@ namespace RenriTec.Tests
             Assert.False(invoice.Enabled);
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void DuplicateInvoiceNumberOfTheVendorAndAClosedYearAreRefused()
         {
             SaveInvoice("P-103", "356938035643809");
@@ -198,7 +199,7 @@ namespace RenriTec.Tests
             Assert.Equal(1, new PurchaseMasterSP().PurchaseMasterViewAll().Rows.Count);
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void InvoiceOpenedFromTheRegisterIsChangedSavedAndRefilledThere()
         {
             string masterId = SaveInvoice("P-104", "356938035643809", "356938035643817");
@@ -226,7 +227,7 @@ namespace RenriTec.Tests
             Assert.Equal(total, decimal.Parse(listed.Cells[6].Value.ToString()));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void DeleteRemovesTheInvoiceItsSerialsStockAndLedger()
         {
             string masterId = SaveInvoice("P-105", "356938035643809", "356938035643817");
@@ -249,7 +250,7 @@ namespace RenriTec.Tests
         }
 
         /// <summary>Slip (part 1.9 item 2): Clear forgets the serials removed in the popup.</summary>
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void ClearForgetsSerialsRemovedInThePopup()
         {
             string masterId = SaveInvoice("P-106", "356938035643809", "356938035643817");
@@ -275,7 +276,7 @@ namespace RenriTec.Tests
             Assert.True(new ImeiCheckSp().CheckDuplicateIMEINumber("356938035643817"));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void PrintAfterSaveShowsTheInvoiceInTheViewer()
         {
             frmPurchaseInvoice invoice = NewInvoice("P-108");
@@ -297,7 +298,7 @@ namespace RenriTec.Tests
             viewer.Close();
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void PurchaseReportListsTheLinesByGroupBrandAndProduct()
         {
             SaveInvoice("P-109", "356938035643809");
