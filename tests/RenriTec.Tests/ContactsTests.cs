@@ -162,6 +162,29 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void ExecutiveIsSavedWithItsBrandAndRefusedWithoutOne()
+        {
+            frmContacts form = OpenContacts();
+            SaveContact(form, "Suresh", "Executive", "", "Cr");
+            BrandInfo brand = new BrandInfo();
+            brand.BrandId = new BrandSP().BrandCount().ToString();
+            brand.BrandName = "Nokia";
+            brand.Description = "";
+            new BrandSP().BrandAdd(brand);
+            Field<ComboBox>(form, "cmbType").SelectedItem = "Customer";
+            SaveContact(form, "Suresh", "Executive", "", "Cr");
+            Assert.Equal(new[] { "Select Brand or Service Provider", "Saved successfully" }, boxes.Texts);
+
+            ContactsInfo executive = ContactByName("Suresh");
+            ExecutiveCompanyInfo company = new ExecutiveCompanySP().ExecutiveCompanyViewByContactId(executive.ContactId);
+            Assert.Equal("Brand", company.BrandOrSp);
+            Assert.Equal(brand.BrandId, company.BrandOrSpId);
+            Assert.Equal("27", new AccountLedgerSP().AccountLedgerView(executive.AccountLedgerId).AccountGroupId);
+            ClickRow(form, "Suresh");
+            Assert.Equal("Nokia", Field<ComboBox>(form, "cmbBrandOrSp").Text);
+        }
+
+        [Fact]
         public void AccountGroupIsSavedAndBuiltInGroupsAndDuplicatesAreRefused()
         {
             frmAccountGroup form = Open<frmAccountGroup>("accountGroupToolStripMenuItem");
