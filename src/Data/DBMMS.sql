@@ -3547,3 +3547,235 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 20: spare supply
+-- Spares issued to a service man against a customer job ('Customer Service') or an agency job
+-- ('Agency Service'), on the SpareSupplyMaster / SpareSupplyDetails tables of the customer
+-- service section; the AgencySpare link of an agency job to a supply; the spare supply book and
+-- report. Stock goes out through StockPosting with the voucher type 'Spare Supply'.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE AgencySpare (
+    agencySpareId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyServiceMasterId VARCHAR(50) NOT NULL,
+    spareSupplyMasterId VARCHAR(50) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- SpareSupplyMasterSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE SpareSupplyMasterAdd(IN spareSupplyMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN `date` DATETIME, IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50), IN remarks VARCHAR(1000))
+BEGIN
+    INSERT INTO SpareSupplyMaster (spareSupplyMasterId, employeeId, `date`, serviceMasterId, serviceType, remarks)
+    VALUES (spareSupplyMasterId, IFNULL(employeeId, ''), `date`, IFNULL(serviceMasterId, ''), IFNULL(serviceType, ''), IFNULL(remarks, ''));
+END$$
+
+CREATE PROCEDURE SpareSupplyMasterEdit(IN spareSupplyMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN `date` DATETIME, IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50), IN remarks VARCHAR(1000))
+BEGIN
+    UPDATE SpareSupplyMaster ss
+    SET ss.employeeId = IFNULL(employeeId, ''), ss.`date` = `date`, ss.serviceMasterId = IFNULL(serviceMasterId, ''),
+        ss.serviceType = IFNULL(serviceType, ''), ss.remarks = IFNULL(remarks, '')
+    WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+CREATE PROCEDURE SpareSupplyMasterViewAll()
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Spare Supply Master Id`, ss.`date` AS `Date`,
+           IFNULL(e.employeeName, '') AS `Service Man`, ss.serviceType AS `Service Type`,
+           ss.serviceMasterId AS `Job No`, IFNULL(ss.remarks, '') AS `Remarks`
+    FROM SpareSupplyMaster ss
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    ORDER BY CAST(ss.spareSupplyMasterId AS SIGNED);
+END$$
+
+-- read by position: 0 id, 1 employee id, 2 date, 3 job id, 4 service type, 5 remarks
+CREATE PROCEDURE SpareSupplyMasterView(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId, ss.employeeId, ss.`date`, ss.serviceMasterId, ss.serviceType, IFNULL(ss.remarks, '')
+    FROM SpareSupplyMaster ss
+    WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+-- the supply with its lines and its link rows
+CREATE PROCEDURE SpareSupplyMasterDelete(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    DELETE sd FROM SpareSupplyDetails sd WHERE sd.spareSupplyMasterId = spareSupplyMasterId;
+    DELETE a FROM AgencySpare a WHERE a.spareSupplyMasterId = spareSupplyMasterId;
+    DELETE ss FROM SpareSupplyMaster ss WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+CREATE PROCEDURE SpareSupplyMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ss.spareSupplyMasterId AS SIGNED)), 0) + 1 FROM SpareSupplyMaster ss;
+END$$
+
+-- the lines of a supply: 0 line id, 1 product id, 2 product, 3 rate, 4 quantity, 5 total, 6 IMEI
+CREATE PROCEDURE SpareSupplyAllByMaterId(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, sd.productId AS `Product Id`,
+           IFNULL(p.productName, '') AS `Product`, sd.rate AS `Rate`, sd.quantity AS `Quantity`,
+           sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`
+    FROM SpareSupplyDetails sd
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE sd.spareSupplyMasterId = spareSupplyMasterId
+    ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- book rows: 0 supply id, 1 date, 2 product, 3 rate, 4 quantity, 5 total, 6 IMEI, 7 service
+-- type, 8 job no
+CREATE PROCEDURE SpareSupplyDetailsForPartsRegister(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE ss.employeeId = employeeId
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SpareSupplyEmployeeAllpartsForRegister(IN fromdate DATETIME, IN todate DATETIME, IN employeeId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE ss.employeeId = employeeId AND DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SpareSupplyEmployeePartsForRegister(IN fromdate DATETIME, IN todate DATETIME, IN employeeId VARCHAR(50), IN productId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE ss.employeeId = employeeId AND sd.productId = productId
+      AND DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- report rows: 0 supply id, 1 date, 2 service man, 3 service type, 4 job no, 5 product, 6 rate,
+-- 7 quantity, 8 total
+CREATE PROCEDURE SpareSupplyDetailsAllbetweendate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(e.employeeName, '') AS `Service Man`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    WHERE DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY IFNULL(e.employeeName, ''), ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SpareSupplyDetailsbetweendate(IN fromdate DATETIME, IN todate DATETIME, IN employeeId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(e.employeeName, '') AS `Service Man`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    WHERE ss.employeeId = employeeId AND DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- Table the supply (id, date, service man, service type, job no, remarks), Table1 its lines
+CREATE PROCEDURE ZSpareSupplyPrint(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId, ss.`date`, IFNULL(e.employeeName, '') AS employeeName, ss.serviceType,
+           ss.serviceMasterId, IFNULL(ss.remarks, '') AS remarks
+    FROM SpareSupplyMaster ss
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+    SELECT IFNULL(p.productName, '') AS productName, sd.rate, sd.quantity, sd.total, IFNULL(sd.imeiNumber, '') AS imeiNumber
+    FROM SpareSupplyDetails sd
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE sd.spareSupplyMasterId = spareSupplyMasterId
+    ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- TRUE when the job the spares went to has a bill (the supply is in use and is not deleted)
+CREATE PROCEDURE SpareSupplyCheckDelete(IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50))
+BEGIN
+    DECLARE inUse BOOLEAN DEFAULT FALSE;
+    IF serviceType = 'Agency Service' THEN
+        SET inUse = EXISTS (SELECT 1 FROM AgencyBillMaster ab WHERE ab.agencyMasterId = serviceMasterId);
+    ELSE
+        SET inUse = EXISTS (SELECT 1 FROM ServiceBillMaster sb WHERE sb.serviceMasterId = serviceMasterId);
+    END IF;
+    SELECT inUse;
+END$$
+
+-- spareSupplyDetailsSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE SpareSupplyDetailsAdd(IN spareSupplyDetailsId VARCHAR(50), IN spareSupplyMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN total DECIMAL(18,2), IN imeiNumber VARCHAR(50))
+BEGIN
+    INSERT INTO SpareSupplyDetails (spareSupplyDetailsId, spareSupplyMasterId, productId, rate, quantity, total, imeiNumber)
+    VALUES (spareSupplyDetailsId, spareSupplyMasterId, IFNULL(productId, ''), IFNULL(rate, 0), IFNULL(quantity, 0),
+            IFNULL(total, 0), IFNULL(imeiNumber, ''));
+END$$
+
+CREATE PROCEDURE SpareSupplyDetailsDeleteBySpareSupplyMasterId(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    DELETE sd FROM SpareSupplyDetails sd WHERE sd.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+CREATE PROCEDURE SpareSupplyDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sd.spareSupplyDetailsId AS SIGNED)), 0) + 1 FROM SpareSupplyDetails sd;
+END$$
+
+-- AgencySpareSP -----------------------------------------------------------------------------------
+
+CREATE PROCEDURE AgencySpareAdd(IN agencySpareId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN spareSupplyMasterId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO AgencySpare (agencySpareId, agencyServiceMasterId, spareSupplyMasterId, exDescription)
+    VALUES (agencySpareId, IFNULL(agencyServiceMasterId, ''), IFNULL(spareSupplyMasterId, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE AgencySpareEdit(IN agencySpareId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN spareSupplyMasterId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE AgencySpare a
+    SET a.agencyServiceMasterId = IFNULL(agencyServiceMasterId, ''), a.spareSupplyMasterId = IFNULL(spareSupplyMasterId, ''),
+        a.exDescription = IFNULL(exDescription, '')
+    WHERE a.agencySpareId = agencySpareId;
+END$$
+
+CREATE PROCEDURE AgencySpareViewAll()
+BEGIN
+    SELECT a.agencySpareId AS `Agency Spare Id`, a.agencyServiceMasterId AS `Agency Service Master Id`,
+           a.spareSupplyMasterId AS `Spare Supply Master Id`, IFNULL(a.exDescription, '') AS `Description`
+    FROM AgencySpare a
+    ORDER BY CAST(a.agencySpareId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AgencySpareView(IN agencySpareId VARCHAR(50))
+BEGIN
+    SELECT a.agencySpareId, a.agencyServiceMasterId, a.spareSupplyMasterId, IFNULL(a.exDescription, '')
+    FROM AgencySpare a
+    WHERE a.agencySpareId = agencySpareId;
+END$$
+
+CREATE PROCEDURE AgencySpareDelete(IN agencySpareId VARCHAR(50))
+BEGIN
+    DELETE a FROM AgencySpare a WHERE a.agencySpareId = agencySpareId;
+END$$
+
+CREATE PROCEDURE AgencySpareCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(a.agencySpareId AS SIGNED)), 0) + 1 FROM AgencySpare a;
+END$$
+
+DELIMITER ;
