@@ -92,7 +92,7 @@ namespace RenriTec
                 {
                     continue;
                 }
-                if (cmbBrand.SelectedIndex > 0 && dr.ItemArray[2].ToString() != cmbBrand.SelectedValue.ToString())
+                if (cmbBrand.SelectedIndex > 0 && new ProductBrandOrSpSP().ProductBrandOrSpViewByProductID(dr.ItemArray[0].ToString()).BrandOrSpId != cmbBrand.SelectedValue.ToString())
                 {
                     continue;
                 }

@@ -3292,7 +3292,8 @@ BEGIN
     INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
     LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
     INNER JOIN ProductCreation pc ON pc.productId = pd.productId
-    WHERE pc.brandId = brandId AND pc.productGroupId = productGroupId
+    WHERE pc.productGroupId = productGroupId
+      AND EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = pc.productId AND pb.brandOrSpId = brandId)
       AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
     ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
 END$$

@@ -14,6 +14,8 @@ if ! mysqladmin -uroot ping >/dev/null 2>&1; then
     for i in $(seq 60); do mysqladmin -uroot ping >/dev/null 2>&1 && break; sleep 0.5; done
     mysqladmin -uroot ping >/dev/null
 fi
+# Every attached company database keeps its own pooled connections.
+mariadb -e "SET GLOBAL max_connections = 2000"
 
 if [ ! -f "$dll" ] || [ -n "$(find "$dir" -maxdepth 1 \( -name '*.cs' -o -name '*.csproj' \) -newer "$dll")" ]; then
     dotnet build "$dir/SqlServerStandIn.csproj" -c Release -o "$dir/bin/out" -v q -nologo >/dev/null

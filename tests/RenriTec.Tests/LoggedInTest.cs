@@ -50,6 +50,7 @@ namespace RenriTec.Tests
             boxes.Dispose();
             mdi.Dispose();
             CompanyInfo._companyId = null;
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
         }
 
         protected static T Field<T>(object form, string name)
