@@ -275,3 +275,826 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 18: customer service
+-- Service jobs (voucher, accessories, battery/charger), estimates, bills, service types, the
+-- accessory checklist, the service-man totals, the printing procedures, and the spare supply
+-- tables the voucher reads (SpareSupplyMaster/SpareSupplyDetails, full columns of their Info
+-- classes, for the spare-supply area to build on).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE ServiceMaster (
+    serviceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    customerName VARCHAR(200) NOT NULL,
+    address VARCHAR(500),
+    phoneNumber VARCHAR(50),
+    mobileNumber VARCHAR(50),
+    companyName VARCHAR(100),
+    modelNumber VARCHAR(100),
+    complaint VARCHAR(1000),
+    workingCondition BOOLEAN NOT NULL,
+    imeiBody VARCHAR(50),
+    imeiBrand VARCHAR(50),
+    missing VARCHAR(1000),
+    description VARCHAR(1000),
+    estimatedAmount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE ServiceAccessory (
+    serviceAccessoryId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceAccessoryName VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE ServiceDetails (
+    serviceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    accessoryId VARCHAR(50) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE BatteryChargerDetails (
+    batteryChargerDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    batteryNumber VARCHAR(100),
+    chargerNumber VARCHAR(100),
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceType (
+    serviceTypeId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceTypeName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceEstimationMaster (
+    serviceEstimationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    dueDate DATETIME NOT NULL,
+    overDueDate DATETIME NOT NULL,
+    serviceCharge DECIMAL(18,2) NOT NULL,
+    status BOOLEAN NOT NULL,
+    description VARCHAR(1000)
+);
+
+CREATE TABLE ServiceEstimationDetails (
+    seviceEstimationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceEstimationMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceEstimationDetailsTwo (
+    serviceEstimationDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceEstimationMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE ServiceBillMaster (
+    serviceBillMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    dueDate DATETIME NOT NULL,
+    overDueDate DATETIME NOT NULL,
+    description VARCHAR(1000),
+    serviceBillAmount DECIMAL(18,2) NOT NULL,
+    otherAmount DECIMAL(18,2) NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    paidamount DECIMAL(18,2) NOT NULL,
+    deliveredOrNot BOOLEAN NOT NULL
+);
+
+CREATE TABLE ServiceBillDetails (
+    serviceBillDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceBillMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceBillDetailsTwo (
+    serviceBillDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceBillMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL
+);
+
+-- serviceMasterId is the job the spares went to (SpareSupplyMasterInfo.VoucherId): a customer
+-- service master id when serviceType is 'Customer Service', an agency one for 'Agency Service'.
+CREATE TABLE SpareSupplyMaster (
+    spareSupplyMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    serviceType VARCHAR(50) NOT NULL,
+    remarks VARCHAR(1000)
+);
+
+CREATE TABLE SpareSupplyDetails (
+    spareSupplyDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    spareSupplyMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    imeiNumber VARCHAR(50)
+);
+
+DELIMITER $$
+
+-- ServiceMaster; read by position: 0 id, 1 entry staff, 2 date, 3 customer, 4 address, 5 phone,
+-- 6 mobile, 7 brand, 8 model, 9 complaint, 10 working, 11 outside IMEI, 12 inside IMEI,
+-- 13 missing, 14 remark, 15 estimated amount
+CREATE PROCEDURE ServiceMasterAdd(IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN customerName VARCHAR(200), IN address VARCHAR(500), IN phoneNumber VARCHAR(50), IN mobileNumber VARCHAR(50), IN companyName VARCHAR(100), IN modelNumber VARCHAR(100), IN complaint VARCHAR(1000), IN `condition` BOOLEAN, IN imeiBody VARCHAR(50), IN imeiBrand VARCHAR(50), IN missing VARCHAR(1000), IN description VARCHAR(1000), IN estimatedAmount DECIMAL(18,2))
+BEGIN
+    INSERT INTO ServiceMaster (serviceMasterId, employeeId, date, customerName, address, phoneNumber, mobileNumber, companyName, modelNumber, complaint, workingCondition, imeiBody, imeiBrand, missing, description, estimatedAmount)
+    VALUES (serviceMasterId, employeeId, date, customerName, address, phoneNumber, mobileNumber, companyName, modelNumber, complaint, `condition`, imeiBody, imeiBrand, missing, description, IFNULL(estimatedAmount, 0));
+END$$
+
+CREATE PROCEDURE ServiceMasterEdit(IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN customerName VARCHAR(200), IN address VARCHAR(500), IN phoneNumber VARCHAR(50), IN mobileNumber VARCHAR(50), IN companyName VARCHAR(100), IN modelNumber VARCHAR(100), IN complaint VARCHAR(1000), IN `condition` BOOLEAN, IN imeiBody VARCHAR(50), IN imeiBrand VARCHAR(50), IN missing VARCHAR(1000), IN description VARCHAR(1000), IN estimatedAmount DECIMAL(18,2))
+BEGIN
+    UPDATE ServiceMaster sm
+    SET sm.employeeId = employeeId, sm.date = date, sm.customerName = customerName, sm.address = address,
+        sm.phoneNumber = phoneNumber, sm.mobileNumber = mobileNumber, sm.companyName = companyName,
+        sm.modelNumber = modelNumber, sm.complaint = complaint, sm.workingCondition = `condition`,
+        sm.imeiBody = imeiBody, sm.imeiBrand = imeiBrand, sm.missing = missing,
+        sm.description = description, sm.estimatedAmount = IFNULL(estimatedAmount, 0)
+    WHERE sm.serviceMasterId = serviceMasterId;
+END$$
+
+CREATE PROCEDURE ServiceMasterView(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sm.serviceMasterId, sm.employeeId, sm.date, sm.customerName, IFNULL(sm.address, '') AS address,
+           IFNULL(sm.phoneNumber, '') AS phoneNumber, IFNULL(sm.mobileNumber, '') AS mobileNumber,
+           IFNULL(sm.companyName, '') AS companyName, IFNULL(sm.modelNumber, '') AS modelNumber,
+           IFNULL(sm.complaint, '') AS complaint, sm.workingCondition, IFNULL(sm.imeiBody, '') AS imeiBody,
+           IFNULL(sm.imeiBrand, '') AS imeiBrand, IFNULL(sm.missing, '') AS missing,
+           IFNULL(sm.description, '') AS description, sm.estimatedAmount
+    FROM ServiceMaster sm
+    WHERE sm.serviceMasterId = serviceMasterId;
+END$$
+
+-- The job with its accessory and battery/charger rows; the voucher deletes the estimate and the
+-- bill itself.
+CREATE PROCEDURE ServiceMasterAllDelete(IN serviceMasterId VARCHAR(50))
+BEGIN
+    DELETE sd FROM ServiceDetails sd WHERE sd.serviceMasterId = serviceMasterId;
+    DELETE bc FROM BatteryChargerDetails bc WHERE bc.serviceMasterId = serviceMasterId;
+    DELETE sm FROM ServiceMaster sm WHERE sm.serviceMasterId = serviceMasterId;
+END$$
+
+CREATE PROCEDURE ServiceMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sm.serviceMasterId AS SIGNED)), 0) + 1 FROM ServiceMaster sm;
+END$$
+
+CREATE PROCEDURE ServiceMasterViewAllBrands()
+BEGIN
+    SELECT DISTINCT sm.companyName AS `companyName`
+    FROM ServiceMaster sm
+    WHERE IFNULL(sm.companyName, '') <> ''
+    ORDER BY sm.companyName;
+END$$
+
+CREATE PROCEDURE ServiceMasterViewAllmodelNumber()
+BEGIN
+    SELECT DISTINCT sm.modelNumber AS `modelNumber`
+    FROM ServiceMaster sm
+    WHERE IFNULL(sm.modelNumber, '') <> ''
+    ORDER BY sm.modelNumber;
+END$$
+
+-- The voucher's search list ("ServiceMaster Id") and the customer service book / report rows.
+CREATE PROCEDURE ServiceMasterViewForSearch()
+BEGIN
+    SELECT sm.serviceMasterId AS `ServiceMaster Id`, sm.date AS `Date`, sm.customerName AS `Customer`,
+           IFNULL(sm.mobileNumber, '') AS `Mobile`, IFNULL(sm.companyName, '') AS `Brand`,
+           IFNULL(sm.modelNumber, '') AS `Model`, IFNULL(sm.imeiBrand, '') AS `IMEI`,
+           IFNULL(sm.complaint, '') AS `Complaint`
+    FROM ServiceMaster sm
+    ORDER BY CAST(sm.serviceMasterId AS SIGNED);
+END$$
+
+-- ServiceDetails (accessories received); read by position: 0 id, 2 accessory id
+CREATE PROCEDURE ServiceDetailsAdd(IN serviceDetailsId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN accessoryId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceDetails (serviceDetailsId, serviceMasterId, accessoryId, exDescription)
+    VALUES (serviceDetailsId, serviceMasterId, accessoryId, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sd.serviceDetailsId AS SIGNED)), 0) + 1 FROM ServiceDetails sd;
+END$$
+
+CREATE PROCEDURE ServiceDetailsDelete(IN serviceDetailsId VARCHAR(50))
+BEGIN
+    DELETE sd FROM ServiceDetails sd WHERE sd.serviceDetailsId = serviceDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceDetailsViewByMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceDetailsId, sd.serviceMasterId, sd.accessoryId, IFNULL(sd.exDescription, '') AS exDescription
+    FROM ServiceDetails sd
+    WHERE sd.serviceMasterId = serviceMasterId
+    ORDER BY CAST(sd.serviceDetailsId AS SIGNED);
+END$$
+
+-- BatteryChargerDetails; read by position: 0 id, 1 job, 2 battery, 3 charger, 4 remark
+CREATE PROCEDURE BatteryChargerDetailsAdd(IN batteryChargerDetailsId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO BatteryChargerDetails (batteryChargerDetailsId, serviceMasterId, batteryNumber, chargerNumber, exDescription)
+    VALUES (batteryChargerDetailsId, serviceMasterId, batteryNumber, chargerNumber, exDescription);
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsEdit(IN batteryChargerDetailsId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE BatteryChargerDetails bc
+    SET bc.serviceMasterId = serviceMasterId, bc.batteryNumber = batteryNumber,
+        bc.chargerNumber = chargerNumber, bc.exDescription = exDescription
+    WHERE bc.batteryChargerDetailsId = batteryChargerDetailsId;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsViewAll()
+BEGIN
+    SELECT bc.batteryChargerDetailsId, bc.serviceMasterId, IFNULL(bc.batteryNumber, '') AS batteryNumber,
+           IFNULL(bc.chargerNumber, '') AS chargerNumber, IFNULL(bc.exDescription, '') AS exDescription
+    FROM BatteryChargerDetails bc
+    ORDER BY CAST(bc.batteryChargerDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsView(IN batteryChargerDetailsId VARCHAR(50))
+BEGIN
+    SELECT bc.batteryChargerDetailsId, bc.serviceMasterId, IFNULL(bc.batteryNumber, '') AS batteryNumber,
+           IFNULL(bc.chargerNumber, '') AS chargerNumber, IFNULL(bc.exDescription, '') AS exDescription
+    FROM BatteryChargerDetails bc
+    WHERE bc.batteryChargerDetailsId = batteryChargerDetailsId;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsDelete(IN batteryChargerDetailsId VARCHAR(50))
+BEGIN
+    DELETE bc FROM BatteryChargerDetails bc WHERE bc.batteryChargerDetailsId = batteryChargerDetailsId;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bc.batteryChargerDetailsId AS SIGNED)), 0) + 1 FROM BatteryChargerDetails bc;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsViewByMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT bc.batteryChargerDetailsId, bc.serviceMasterId, IFNULL(bc.batteryNumber, '') AS batteryNumber,
+           IFNULL(bc.chargerNumber, '') AS chargerNumber, IFNULL(bc.exDescription, '') AS exDescription
+    FROM BatteryChargerDetails bc
+    WHERE bc.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bc.batteryChargerDetailsId AS SIGNED);
+END$$
+
+-- ServiceAccessory (the checklist of accessories received); read by position: 0 id, 1 name
+CREATE PROCEDURE ServiceAccessoryAdd(IN serviceAccessoryId VARCHAR(50), IN serviceAccessoryName VARCHAR(100))
+BEGIN
+    INSERT INTO ServiceAccessory (serviceAccessoryId, serviceAccessoryName)
+    VALUES (serviceAccessoryId, serviceAccessoryName);
+END$$
+
+CREATE PROCEDURE ServiceAccessoryEdit(IN serviceAccessoryId VARCHAR(50), IN serviceAccessoryName VARCHAR(100))
+BEGIN
+    UPDATE ServiceAccessory sa
+    SET sa.serviceAccessoryName = serviceAccessoryName
+    WHERE sa.serviceAccessoryId = serviceAccessoryId;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryView(IN serviceAccessoryId VARCHAR(50))
+BEGIN
+    SELECT sa.serviceAccessoryId, sa.serviceAccessoryName
+    FROM ServiceAccessory sa
+    WHERE sa.serviceAccessoryId = serviceAccessoryId;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryViewAll()
+BEGIN
+    SELECT sa.serviceAccessoryId AS `Accessory Id`, sa.serviceAccessoryName AS `Accessory`
+    FROM ServiceAccessory sa
+    ORDER BY CAST(sa.serviceAccessoryId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceAccessoryViewIdByName(IN serviceAccessoryName VARCHAR(100))
+BEGIN
+    SELECT sa.serviceAccessoryId FROM ServiceAccessory sa WHERE sa.serviceAccessoryName = serviceAccessoryName
+    ORDER BY CAST(sa.serviceAccessoryId AS SIGNED) LIMIT 1;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryDelete(IN serviceAccessoryId VARCHAR(50))
+BEGIN
+    DELETE sa FROM ServiceAccessory sa WHERE sa.serviceAccessoryId = serviceAccessoryId;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sa.serviceAccessoryId AS SIGNED)), 0) + 1 FROM ServiceAccessory sa;
+END$$
+
+-- 'True' when a service job has the accessory ticked
+CREATE PROCEDURE ServiceAccessoryCheckExist(IN serviceAccessoryId VARCHAR(50))
+BEGIN
+    SELECT IF(EXISTS (SELECT 1 FROM ServiceDetails sd WHERE sd.accessoryId = serviceAccessoryId), 'True', 'False');
+END$$
+
+-- ServiceType; read by position: 0 id, 1 name, 2 description
+CREATE PROCEDURE ServiceTypeAdd(IN serviceTypeId VARCHAR(50), IN servicetypeName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceType (serviceTypeId, serviceTypeName, description)
+    VALUES (serviceTypeId, servicetypeName, description);
+END$$
+
+CREATE PROCEDURE ServiceTypeEdit(IN serviceTypeId VARCHAR(50), IN servicetypeName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    UPDATE ServiceType st
+    SET st.serviceTypeName = servicetypeName, st.description = description
+    WHERE st.serviceTypeId = serviceTypeId;
+END$$
+
+CREATE PROCEDURE ServiceTypeView(IN serviceTypeId VARCHAR(50))
+BEGIN
+    SELECT st.serviceTypeId, st.serviceTypeName, IFNULL(st.description, '') AS description
+    FROM ServiceType st
+    WHERE st.serviceTypeId = serviceTypeId;
+END$$
+
+CREATE PROCEDURE ServiceTypeViewAll()
+BEGIN
+    SELECT st.serviceTypeId AS `Service Type Id`, st.serviceTypeName AS `Service Type Name`,
+           IFNULL(st.description, '') AS `Description`
+    FROM ServiceType st
+    ORDER BY CAST(st.serviceTypeId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceTypeDelete(IN serviceTypeId VARCHAR(50))
+BEGIN
+    DELETE st FROM ServiceType st WHERE st.serviceTypeId = serviceTypeId;
+END$$
+
+CREATE PROCEDURE ServiceTypeCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(st.serviceTypeId AS SIGNED)), 0) + 1 FROM ServiceType st;
+END$$
+
+CREATE PROCEDURE ServiceTypeDuplicateName(IN servicetypeName VARCHAR(100))
+BEGIN
+    SELECT st.serviceTypeId FROM ServiceType st WHERE st.serviceTypeName = servicetypeName;
+END$$
+
+-- 'True' when an estimate or bill of a customer job, or an agency bill (once the agency area's
+-- AgencyBillOtherServices table exists), uses the service type
+CREATE PROCEDURE CheckServiceTypeExist(IN serviceTypeId VARCHAR(50))
+BEGIN
+    DECLARE inUse BOOLEAN DEFAULT FALSE;
+    SET inUse = EXISTS (SELECT 1 FROM ServiceEstimationDetailsTwo e WHERE e.serviceTypeId = serviceTypeId)
+             OR EXISTS (SELECT 1 FROM ServiceBillDetailsTwo b WHERE b.serviceTypeId = serviceTypeId);
+    IF NOT inUse AND EXISTS (SELECT 1 FROM information_schema.COLUMNS c WHERE c.TABLE_SCHEMA = DATABASE()
+            AND c.TABLE_NAME = 'AgencyBillOtherServices' AND c.COLUMN_NAME = 'serviceTypeId') THEN
+        SET @serviceTypeInUse = 0;
+        SET @serviceTypeToCheck = serviceTypeId;
+        PREPARE stCheck FROM 'SELECT COUNT(*) INTO @serviceTypeInUse FROM AgencyBillOtherServices a WHERE a.serviceTypeId = ?';
+        EXECUTE stCheck USING @serviceTypeToCheck;
+        DEALLOCATE PREPARE stCheck;
+        SET inUse = @serviceTypeInUse > 0;
+    END IF;
+    SELECT IF(inUse, 'True', 'False');
+END$$
+
+-- ServiceEstimationMaster; read by position: 0 id, 1 job, 2 checked by, 3 date, 4 due date,
+-- 5 over-due date, 6 service charge, 7 accepted, 8 remark (ViewAll adds 9 the estimate total)
+CREATE PROCEDURE ServiceEstimationMasterAdd(IN serviceEstimationMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN serviceCharge DECIMAL(18,2), IN status BOOLEAN, IN description VARCHAR(1000))
+BEGIN
+    INSERT INTO ServiceEstimationMaster (serviceEstimationMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, serviceCharge, status, description)
+    VALUES (serviceEstimationMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, IFNULL(serviceCharge, 0), IFNULL(status, FALSE), description);
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterEdit(IN serviceEstimationMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN serviceCharge DECIMAL(18,2), IN status BOOLEAN, IN description VARCHAR(1000))
+BEGIN
+    UPDATE ServiceEstimationMaster em
+    SET em.serviceMasterId = serviceMasterId, em.employeeId = employeeId, em.date = date, em.dueDate = dueDate,
+        em.overDueDate = overDueDate, em.serviceCharge = IFNULL(serviceCharge, 0),
+        em.status = IFNULL(status, FALSE), em.description = description
+    WHERE em.serviceEstimationMasterId = serviceEstimationMasterId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterViewAll()
+BEGIN
+    SELECT em.serviceEstimationMasterId, em.serviceMasterId, em.employeeId, em.date, em.dueDate, em.overDueDate,
+           em.serviceCharge, em.status, IFNULL(em.description, '') AS description,
+           em.serviceCharge
+             + IFNULL((SELECT SUM(ed.amount) FROM ServiceEstimationDetails ed WHERE ed.serviceEstimationMasterId = em.serviceEstimationMasterId), 0)
+             + IFNULL((SELECT SUM(et.amount) FROM ServiceEstimationDetailsTwo et WHERE et.serviceEstimationMasterId = em.serviceEstimationMasterId), 0) AS total
+    FROM ServiceEstimationMaster em
+    ORDER BY CAST(em.serviceEstimationMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterView(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT em.serviceEstimationMasterId, em.serviceMasterId, em.employeeId, em.date, em.dueDate, em.overDueDate,
+           em.serviceCharge, em.status, IFNULL(em.description, '') AS description
+    FROM ServiceEstimationMaster em
+    WHERE em.serviceEstimationMasterId = serviceEstimationMasterId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterDelete(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    DELETE em FROM ServiceEstimationMaster em WHERE em.serviceEstimationMasterId = serviceEstimationMasterId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(em.serviceEstimationMasterId AS SIGNED)), 0) + 1 FROM ServiceEstimationMaster em;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterViewByServiceMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT em.serviceEstimationMasterId, em.serviceMasterId, em.employeeId, em.date, em.dueDate, em.overDueDate,
+           em.serviceCharge, em.status, IFNULL(em.description, '') AS description
+    FROM ServiceEstimationMaster em
+    WHERE em.serviceMasterId = serviceMasterId
+    ORDER BY CAST(em.serviceEstimationMasterId AS SIGNED);
+END$$
+
+-- ServiceEstimationDetails (parts); read by position: 0 id, 1 estimate, 2 product, 3 rate,
+-- 4 quantity, 5 amount, 6 remark
+CREATE PROCEDURE ServiceEstimationDetailsAdd(IN seviceEstimationDetailsId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceEstimationDetails (seviceEstimationDetailsId, serviceEstimationMasterId, productId, rate, quantity, amount, exDescription)
+    VALUES (seviceEstimationDetailsId, serviceEstimationMasterId, productId, rate, quantity, amount, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsEdit(IN seviceEstimationDetailsId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ServiceEstimationDetails ed
+    SET ed.serviceEstimationMasterId = serviceEstimationMasterId, ed.productId = productId, ed.rate = rate,
+        ed.quantity = quantity, ed.amount = amount, ed.exDescription = exDescription
+    WHERE ed.seviceEstimationDetailsId = seviceEstimationDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsViewAll()
+BEGIN
+    SELECT ed.seviceEstimationDetailsId, ed.serviceEstimationMasterId, ed.productId, ed.rate, ed.quantity,
+           ed.amount, IFNULL(ed.exDescription, '') AS exDescription
+    FROM ServiceEstimationDetails ed
+    ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsView(IN seviceEstimationDetailsId VARCHAR(50))
+BEGIN
+    SELECT ed.seviceEstimationDetailsId, ed.serviceEstimationMasterId, ed.productId, ed.rate, ed.quantity,
+           ed.amount, IFNULL(ed.exDescription, '') AS exDescription
+    FROM ServiceEstimationDetails ed
+    WHERE ed.seviceEstimationDetailsId = seviceEstimationDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsDelete(IN seviceEstimationDetailsId VARCHAR(50))
+BEGIN
+    DELETE ed FROM ServiceEstimationDetails ed WHERE ed.seviceEstimationDetailsId = seviceEstimationDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ed.seviceEstimationDetailsId AS SIGNED)), 0) + 1 FROM ServiceEstimationDetails ed;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsViewByEstimationId(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.seviceEstimationDetailsId, ed.serviceEstimationMasterId, ed.productId, ed.rate, ed.quantity,
+           ed.amount, IFNULL(ed.exDescription, '') AS exDescription
+    FROM ServiceEstimationDetails ed
+    WHERE ed.serviceEstimationMasterId = serviceEstimationMasterId
+    ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
+END$$
+
+-- ServiceEstimationDetailsTwo (other services); read by position: 0 id, 1 estimate,
+-- 2 service type, 3 amount
+CREATE PROCEDURE ServiceEstimationDetailsTwoAdd(IN serviceEstimationDetailsTwoId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    INSERT INTO ServiceEstimationDetailsTwo (serviceEstimationDetailsTwoId, serviceEstimationMasterId, serviceTypeId, amount)
+    VALUES (serviceEstimationDetailsTwoId, serviceEstimationMasterId, serviceTypeId, amount);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoEdit(IN serviceEstimationDetailsTwoId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    UPDATE ServiceEstimationDetailsTwo et
+    SET et.serviceEstimationMasterId = serviceEstimationMasterId, et.serviceTypeId = serviceTypeId, et.amount = amount
+    WHERE et.serviceEstimationDetailsTwoId = serviceEstimationDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoView(IN serviceEstimationDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT et.serviceEstimationDetailsTwoId, et.serviceEstimationMasterId, et.serviceTypeId, et.amount
+    FROM ServiceEstimationDetailsTwo et
+    WHERE et.serviceEstimationDetailsTwoId = serviceEstimationDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoDelete(IN serviceEstimationDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE et FROM ServiceEstimationDetailsTwo et WHERE et.serviceEstimationDetailsTwoId = serviceEstimationDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(et.serviceEstimationDetailsTwoId AS SIGNED)), 0) + 1 FROM ServiceEstimationDetailsTwo et;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoViewAll()
+BEGIN
+    SELECT et.serviceEstimationDetailsTwoId, et.serviceEstimationMasterId, et.serviceTypeId, et.amount
+    FROM ServiceEstimationDetailsTwo et
+    ORDER BY CAST(et.serviceEstimationDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoViewByServiceEstimationMasterId(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT et.serviceEstimationDetailsTwoId, et.serviceEstimationMasterId, et.serviceTypeId, et.amount
+    FROM ServiceEstimationDetailsTwo et
+    WHERE et.serviceEstimationMasterId = serviceEstimationMasterId
+    ORDER BY CAST(et.serviceEstimationDetailsTwoId AS SIGNED);
+END$$
+
+-- ServiceBillMaster; read by position: 0 id, 1 job, 2 service man, 3 date, 4 due date,
+-- 5 over-due date, 6 remark, 7 service charge, 8 other charge, 9 discount, 10 paid,
+-- 11 delivered (ViewAll adds 12 the grand total)
+CREATE PROCEDURE ServiceBillMasterAdd(IN serviceBillMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN description VARCHAR(1000), IN serviceBillAmount DECIMAL(18,2), IN otherAmount DECIMAL(18,2), IN discount DECIMAL(18,2), IN paidamount DECIMAL(18,2), IN deliveredOrNot BOOLEAN)
+BEGIN
+    INSERT INTO ServiceBillMaster (serviceBillMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, description, serviceBillAmount, otherAmount, discount, paidamount, deliveredOrNot)
+    VALUES (serviceBillMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, description, IFNULL(serviceBillAmount, 0),
+            IFNULL(otherAmount, 0), IFNULL(discount, 0), IFNULL(paidamount, 0), IFNULL(deliveredOrNot, FALSE));
+END$$
+
+CREATE PROCEDURE ServiceBillMasterEdit(IN serviceBillMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN description VARCHAR(1000), IN serviceBillAmount DECIMAL(18,2), IN otherAmount DECIMAL(18,2), IN discount DECIMAL(18,2), IN paidamount DECIMAL(18,2), IN deliveredOrNot BOOLEAN)
+BEGIN
+    UPDATE ServiceBillMaster bm
+    SET bm.serviceMasterId = serviceMasterId, bm.employeeId = employeeId, bm.date = date, bm.dueDate = dueDate,
+        bm.overDueDate = overDueDate, bm.description = description, bm.serviceBillAmount = IFNULL(serviceBillAmount, 0),
+        bm.otherAmount = IFNULL(otherAmount, 0), bm.discount = IFNULL(discount, 0), bm.paidamount = IFNULL(paidamount, 0),
+        bm.deliveredOrNot = IFNULL(deliveredOrNot, FALSE)
+    WHERE bm.serviceBillMasterId = serviceBillMasterId;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterViewAll()
+BEGIN
+    SELECT bm.serviceBillMasterId, bm.serviceMasterId, bm.employeeId, bm.date, bm.dueDate, bm.overDueDate,
+           IFNULL(bm.description, '') AS description, bm.serviceBillAmount, bm.otherAmount, bm.discount,
+           bm.paidamount, bm.deliveredOrNot,
+           bm.serviceBillAmount + bm.otherAmount - bm.discount
+             + IFNULL((SELECT SUM(bd.rate * bd.quantity) FROM ServiceBillDetails bd WHERE bd.serviceBillMasterId = bm.serviceBillMasterId), 0)
+             + IFNULL((SELECT SUM(bt.amount) FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillMasterId = bm.serviceBillMasterId), 0) AS total
+    FROM ServiceBillMaster bm
+    ORDER BY CAST(bm.serviceBillMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceBillMasterView(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bm.serviceBillMasterId, bm.serviceMasterId, bm.employeeId, bm.date, bm.dueDate, bm.overDueDate,
+           IFNULL(bm.description, '') AS description, bm.serviceBillAmount, bm.otherAmount, bm.discount,
+           bm.paidamount, bm.deliveredOrNot
+    FROM ServiceBillMaster bm
+    WHERE bm.serviceBillMasterId = serviceBillMasterId;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterDelete(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    DELETE bm FROM ServiceBillMaster bm WHERE bm.serviceBillMasterId = serviceBillMasterId;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bm.serviceBillMasterId AS SIGNED)), 0) + 1 FROM ServiceBillMaster bm;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterViewByServiceMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT bm.serviceBillMasterId, bm.serviceMasterId, bm.employeeId, bm.date, bm.dueDate, bm.overDueDate,
+           IFNULL(bm.description, '') AS description, bm.serviceBillAmount, bm.otherAmount, bm.discount,
+           bm.paidamount, bm.deliveredOrNot
+    FROM ServiceBillMaster bm
+    WHERE bm.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bm.serviceBillMasterId AS SIGNED);
+END$$
+
+-- A service man's bills dated in the month (1-12) and year: the bill amount (grand total), the
+-- service amount (service charge and other services, parts left out) and the number of jobs;
+-- one row each, 0 when there are none
+CREATE PROCEDURE ServiceBillAmountWiseTotalOfServiceMan(IN employeeId VARCHAR(50), IN month VARCHAR(10), IN year VARCHAR(10))
+BEGIN
+    SELECT IFNULL(SUM(bm.serviceBillAmount + bm.otherAmount - bm.discount
+             + IFNULL((SELECT SUM(bd.rate * bd.quantity) FROM ServiceBillDetails bd WHERE bd.serviceBillMasterId = bm.serviceBillMasterId), 0)
+             + IFNULL((SELECT SUM(bt.amount) FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillMasterId = bm.serviceBillMasterId), 0)), 0) AS `Bill Amount`
+    FROM ServiceBillMaster bm
+    WHERE bm.employeeId = employeeId AND MONTH(bm.date) = CAST(month AS UNSIGNED) AND YEAR(bm.date) = CAST(year AS UNSIGNED);
+END$$
+
+CREATE PROCEDURE ServiceAmountBasedTotalOfServiceMan(IN employeeId VARCHAR(50), IN month VARCHAR(10), IN year VARCHAR(10))
+BEGIN
+    SELECT IFNULL(SUM(bm.serviceBillAmount
+             + IFNULL((SELECT SUM(bt.amount) FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillMasterId = bm.serviceBillMasterId), 0)), 0) AS `Service Amount`
+    FROM ServiceBillMaster bm
+    WHERE bm.employeeId = employeeId AND MONTH(bm.date) = CAST(month AS UNSIGNED) AND YEAR(bm.date) = CAST(year AS UNSIGNED);
+END$$
+
+CREATE PROCEDURE ServiceQuantityBasedTotalOfServiceMan(IN employeeId VARCHAR(50), IN month VARCHAR(10), IN year VARCHAR(10))
+BEGIN
+    SELECT COUNT(*) AS `Quantity`
+    FROM ServiceBillMaster bm
+    WHERE bm.employeeId = employeeId AND MONTH(bm.date) = CAST(month AS UNSIGNED) AND YEAR(bm.date) = CAST(year AS UNSIGNED);
+END$$
+
+-- ServiceBillDetails (parts); ViewByBillMasterId is read by position: 0 id, 2 product, 4 rate,
+-- 5 quantity; View by: 0 id, 1 bill, 2 product, 3 rate, 4 quantity, 5 remark
+CREATE PROCEDURE ServiceBillDetailsAdd(IN serviceBillDetailsId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceBillDetails (serviceBillDetailsId, serviceBillMasterId, productId, rate, quantity, exDescription)
+    VALUES (serviceBillDetailsId, serviceBillMasterId, productId, rate, quantity, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsEdit(IN serviceBillDetailsId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ServiceBillDetails bd
+    SET bd.serviceBillMasterId = serviceBillMasterId, bd.productId = productId, bd.rate = rate,
+        bd.quantity = quantity, bd.exDescription = exDescription
+    WHERE bd.serviceBillDetailsId = serviceBillDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsViewAll()
+BEGIN
+    SELECT bd.serviceBillDetailsId, bd.serviceBillMasterId, bd.productId, bd.rate, bd.quantity,
+           IFNULL(bd.exDescription, '') AS exDescription
+    FROM ServiceBillDetails bd
+    ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsView(IN serviceBillDetailsId VARCHAR(50))
+BEGIN
+    SELECT bd.serviceBillDetailsId, bd.serviceBillMasterId, bd.productId, bd.rate, bd.quantity,
+           IFNULL(bd.exDescription, '') AS exDescription
+    FROM ServiceBillDetails bd
+    WHERE bd.serviceBillDetailsId = serviceBillDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsDelete(IN serviceBillDetailsId VARCHAR(50))
+BEGIN
+    DELETE bd FROM ServiceBillDetails bd WHERE bd.serviceBillDetailsId = serviceBillDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bd.serviceBillDetailsId AS SIGNED)), 0) + 1 FROM ServiceBillDetails bd;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsViewByBillMasterId(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bd.serviceBillDetailsId, bd.serviceBillMasterId, bd.productId, IFNULL(bd.exDescription, '') AS exDescription,
+           bd.rate, bd.quantity
+    FROM ServiceBillDetails bd
+    WHERE bd.serviceBillMasterId = serviceBillMasterId
+    ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
+END$$
+
+-- ServiceBillDetailsTwo (other services); read by position: 0 id, 1 bill, 2 service type,
+-- 3 amount
+CREATE PROCEDURE ServiceBillDetailsTwoAdd(IN serviceBillDetailsTwoId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    INSERT INTO ServiceBillDetailsTwo (serviceBillDetailsTwoId, serviceBillMasterId, serviceTypeId, amount)
+    VALUES (serviceBillDetailsTwoId, serviceBillMasterId, serviceTypeId, amount);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoWEdit(IN serviceBillDetailsTwoId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    UPDATE ServiceBillDetailsTwo bt
+    SET bt.serviceBillMasterId = serviceBillMasterId, bt.serviceTypeId = serviceTypeId, bt.amount = amount
+    WHERE bt.serviceBillDetailsTwoId = serviceBillDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoView(IN serviceBillDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT bt.serviceBillDetailsTwoId, bt.serviceBillMasterId, bt.serviceTypeId, bt.amount
+    FROM ServiceBillDetailsTwo bt
+    WHERE bt.serviceBillDetailsTwoId = serviceBillDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoDelete(IN serviceBillDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE bt FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillDetailsTwoId = serviceBillDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bt.serviceBillDetailsTwoId AS SIGNED)), 0) + 1 FROM ServiceBillDetailsTwo bt;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoViewAll()
+BEGIN
+    SELECT bt.serviceBillDetailsTwoId, bt.serviceBillMasterId, bt.serviceTypeId, bt.amount
+    FROM ServiceBillDetailsTwo bt
+    ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoViewByServiceBillMasterId(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bt.serviceBillDetailsTwoId, bt.serviceBillMasterId, bt.serviceTypeId, bt.amount
+    FROM ServiceBillDetailsTwo bt
+    WHERE bt.serviceBillMasterId = serviceBillMasterId
+    ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
+END$$
+
+-- Spares supplied against a customer or agency job; read by position: 0 id (hidden), 1 product,
+-- 2 rate, 3 quantity, 4 total, 5 IMEI (hidden, compared)
+CREATE PROCEDURE AgencyWiseSpareSuppyView(IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50))
+BEGIN
+    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, sd.productId AS `Product`, sd.rate AS `Rate`,
+           sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`
+    FROM SpareSupplyDetails sd
+    INNER JOIN SpareSupplyMaster ss ON ss.spareSupplyMasterId = sd.spareSupplyMasterId
+    WHERE ss.serviceMasterId = serviceMasterId AND ss.serviceType = serviceType
+    ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- The customer service voucher for printing: Table the job, Table1 the accessories received,
+-- Table2 the estimate, Table3 its parts, Table4 its other services
+CREATE PROCEDURE ZServiceEstimationPrinting(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sm.serviceMasterId AS `Serial No`, sm.date AS `Date`, sm.customerName AS `Customer`,
+           IFNULL(sm.address, '') AS `Address`, IFNULL(sm.phoneNumber, '') AS `Phone`,
+           IFNULL(sm.mobileNumber, '') AS `Mobile`, IFNULL(sm.companyName, '') AS `Brand`,
+           IFNULL(sm.modelNumber, '') AS `Model`, IF(sm.workingCondition, 'Working', 'Dead') AS `Condition`,
+           IFNULL(sm.imeiBrand, '') AS `Inside IMEI`, IFNULL(sm.imeiBody, '') AS `Outside IMEI`,
+           IFNULL((SELECT bc.batteryNumber FROM BatteryChargerDetails bc WHERE bc.serviceMasterId = sm.serviceMasterId LIMIT 1), '') AS `Battery No`,
+           IFNULL((SELECT bc.chargerNumber FROM BatteryChargerDetails bc WHERE bc.serviceMasterId = sm.serviceMasterId LIMIT 1), '') AS `Charger No`,
+           IFNULL(sm.complaint, '') AS `Complaint`, IFNULL(sm.missing, '') AS `Missing`,
+           IFNULL(sm.description, '') AS `Remark`, sm.estimatedAmount AS `Estimated Amount`
+    FROM ServiceMaster sm
+    WHERE sm.serviceMasterId = serviceMasterId;
+
+    SELECT sa.serviceAccessoryName AS `Accessory`
+    FROM ServiceDetails sd
+    INNER JOIN ServiceAccessory sa ON sa.serviceAccessoryId = sd.accessoryId
+    WHERE sd.serviceMasterId = serviceMasterId
+    ORDER BY CAST(sd.serviceDetailsId AS SIGNED);
+
+    SELECT em.date AS `Estimate Date`, em.dueDate AS `Due Date`, em.overDueDate AS `Over Due Date`,
+           em.serviceCharge AS `Service Charge`, IF(em.status, 'Accepted', 'Not accepted') AS `Status`,
+           IFNULL(em.description, '') AS `Remark`
+    FROM ServiceEstimationMaster em
+    WHERE em.serviceMasterId = serviceMasterId;
+
+    SELECT ed.productId AS `Product`, ed.rate AS `Rate`, ed.quantity AS `Quantity`, ed.amount AS `Amount`
+    FROM ServiceEstimationDetails ed
+    INNER JOIN ServiceEstimationMaster em ON em.serviceEstimationMasterId = ed.serviceEstimationMasterId
+    WHERE em.serviceMasterId = serviceMasterId
+    ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
+
+    SELECT IFNULL(st.serviceTypeName, et.serviceTypeId) AS `Service`, et.amount AS `Amount`
+    FROM ServiceEstimationDetailsTwo et
+    INNER JOIN ServiceEstimationMaster em ON em.serviceEstimationMasterId = et.serviceEstimationMasterId
+    LEFT JOIN ServiceType st ON st.serviceTypeId = et.serviceTypeId
+    WHERE em.serviceMasterId = serviceMasterId
+    ORDER BY CAST(et.serviceEstimationDetailsTwoId AS SIGNED);
+END$$
+
+-- The customer service bill for printing: Table the job, Table1 the bill, Table2 its parts,
+-- Table3 its other services
+CREATE PROCEDURE ZServiceBillPrinting(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sm.serviceMasterId AS `Serial No`, sm.date AS `Date`, sm.customerName AS `Customer`,
+           IFNULL(sm.address, '') AS `Address`, IFNULL(sm.mobileNumber, '') AS `Mobile`,
+           IFNULL(sm.companyName, '') AS `Brand`, IFNULL(sm.modelNumber, '') AS `Model`,
+           IFNULL(sm.imeiBrand, '') AS `IMEI`, IFNULL(sm.complaint, '') AS `Complaint`
+    FROM ServiceMaster sm
+    WHERE sm.serviceMasterId = serviceMasterId;
+
+    SELECT bm.date AS `Bill Date`, bm.dueDate AS `Due Date`, bm.serviceBillAmount AS `Service Charge`,
+           bm.otherAmount AS `Other Charge`, bm.discount AS `Discount`, bm.paidamount AS `Paid Amount`,
+           IF(bm.deliveredOrNot, 'Delivered', 'Not delivered') AS `Delivery`, IFNULL(bm.description, '') AS `Remark`
+    FROM ServiceBillMaster bm
+    WHERE bm.serviceMasterId = serviceMasterId;
+
+    SELECT bd.productId AS `Product`, bd.rate AS `Rate`, bd.quantity AS `Quantity`, bd.rate * bd.quantity AS `Amount`
+    FROM ServiceBillDetails bd
+    INNER JOIN ServiceBillMaster bm ON bm.serviceBillMasterId = bd.serviceBillMasterId
+    WHERE bm.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
+
+    SELECT IFNULL(st.serviceTypeName, bt.serviceTypeId) AS `Service`, bt.amount AS `Amount`
+    FROM ServiceBillDetailsTwo bt
+    INNER JOIN ServiceBillMaster bm ON bm.serviceBillMasterId = bt.serviceBillMasterId
+    LEFT JOIN ServiceType st ON st.serviceTypeId = bt.serviceTypeId
+    WHERE bm.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
+END$$
+
+DELIMITER ;
