@@ -2,7 +2,14 @@ namespace RenriTec
 {
     class ServiceAccessoryInfo
     {
+        private string _serviceAccessoryId;
         private string _serviceAccessoryName;
+
+        public string ServiceAccessoryId
+        {
+            get { return _serviceAccessoryId; }
+            set { _serviceAccessoryId = value; }
+        }
 
         public string ServiceAccessoryName
         {

@@ -204,6 +204,7 @@ namespace RenriTec
                     if (ServEstMasterInfo.Status == true)
                     {
                         isAcceptedSaved = true;
+                        isAccepted = true;
                         btnAccept.BackColor = Color.FromArgb(255, 189, 0);
                         btnAccept.Text = "ACCEPTED";
                     }

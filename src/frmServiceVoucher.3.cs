@@ -194,6 +194,7 @@ namespace RenriTec
             txtBDiscount.Clear();
             txtBPaidAmount.Clear();
             isDelete = true;
+            isDelivered = false;
             btnDelivered.BackColor = Color.LightSteelBlue;
             btnBSave.Text = "Save";
             pnlUsedSpare.Visible = false;

@@ -1131,7 +1131,7 @@ namespace RenriTec
                     if (strgotLedgerId != "")
                     {
 
-                        objContactsInfo = objContactsSP.ContactsView(strgotLedgerId);
+                        objContactsInfo = objContactsSP.ContactsViewByLedger(strgotLedgerId);
                         txtMobileNo.Text = objContactsInfo.Mobile;
                         txtPhonNo.Text = objContactsInfo.Phone;
                         txtAddress.Text = objContactsInfo.Address;
