@@ -52,7 +52,7 @@ namespace RenriTec
 
                 lblSericalNo.Text = ServMasterInfo.ServiceMasterId;
                 cmbEntryStaff.SelectedValue = ServMasterInfo.EmployeeId;
-                dtpDate.Text = ServMasterInfo.Date.ToString();
+                dtpDate.Value = ServMasterInfo.Date;
                 cmbName.Text = ServMasterInfo.CustomerName;
                 txtAddress.Text = ServMasterInfo.Address;
                 txtPhonNo.Text = ServMasterInfo.PhoneNumber;
@@ -192,10 +192,10 @@ namespace RenriTec
                 // absent.
                 if (EstimationFillDatatable.Rows.Count > 0 || OtherServiceFillDatatable.Rows.Count > 0 || ServCharge > 0)
                 {
-                    dtpDate.Text = ServEstMasterInfo.Date.ToString();
+                    dtpDate.Value = ServEstMasterInfo.Date;
                     cmbCheckedBy.SelectedValue = ServEstMasterInfo.EmployeeId;
-                    dtpDueDate.Text = ServEstMasterInfo.DueDate.ToString();
-                    dtpOverDueDate.Text = ServEstMasterInfo.OverDueDate.ToString();
+                    dtpDueDate.Value = ServEstMasterInfo.DueDate;
+                    dtpOverDueDate.Value = ServEstMasterInfo.OverDueDate;
                     txtERemark.Text = ServEstMasterInfo.Description;
                     txtServiceCharges.Text = ServEstMasterInfo.ServiceCharge.ToString();
 
@@ -315,10 +315,10 @@ namespace RenriTec
                         if (BillFillDatatable.Rows.Count > 0 || OtherServiceFillDatatable.Rows.Count > 0 || ServCharge > 0)
                         {
                             gbxBill.Enabled = true;
-                            dtpBDate.Text = ServBillMasterInfo.Date.ToString();
+                            dtpBDate.Value = ServBillMasterInfo.Date;
                             cmbServiceMan.SelectedValue = ServBillMasterInfo.EmployeeId;
-                            dtpBDueDate.Text = ServBillMasterInfo.DueDate.ToString();
-                            dtpBOverDueDate.Text = ServBillMasterInfo.OverDueDate.ToString();
+                            dtpBDueDate.Value = ServBillMasterInfo.DueDate;
+                            dtpBOverDueDate.Value = ServBillMasterInfo.OverDueDate;
                             txtBRemarks.Text = ServBillMasterInfo.Description;
                             txtBServiceCharges.Text = ServBillMasterInfo.ServiceBillAmount.ToString();
                             txtBOtherCharges.Text = ServBillMasterInfo.OtherAmount.ToString();
