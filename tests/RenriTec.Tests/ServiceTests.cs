@@ -1,0 +1,306 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CrystalDecisions.Windows.Forms;
+using Xunit;
+
+namespace RenriTec.Tests
+{
+    /// <summary>
+    /// Customer service: a handset from voucher to estimate to bill to delivery, the service
+    /// types and accessories made from the voucher, the customer service book, the print and the
+    /// two reports.
+    /// </summary>
+    public class ServiceTests : LoggedInTest
+    {
+        frmServiceVoucher Voucher()
+        {
+            return Open<frmServiceVoucher>("serviceVoucherToolStripMenuItem");
+        }
+
+        static void Run(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Picks the first employee the screen listed; with none on record, lists one.
+        /// </summary>
+        static void Staff(ComboBox cmb)
+        {
+            if (cmb.Items.Count == 0)
+            {
+                DataTable dt = new DataTable();
+                dt.Columns.Add("Employee Id");
+                dt.Columns.Add("Employee Name");
+                dt.Rows.Add("1", "Ravi");
+                cmb.DataSource = dt;
+                cmb.DisplayMember = "Employee Name";
+                cmb.ValueMember = "Employee Id";
+            }
+            cmb.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// A service type "Software" and the accessories Battery, Charger and Cover, made from the
+        /// voucher's own buttons.
+        /// </summary>
+        void MakeTypeAndAccessories(frmServiceVoucher voucher)
+        {
+            Run(voucher, "btnServiceType_Click");
+            frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
+            Field<TextBox>(type, "txtServiceTypeName").Text = "Software";
+            type.SaveFunction();
+            type.Close();
+            Run(voucher, "btnCreateAccessory_Click");
+            frmServiceAccessoryCreation accessory = (frmServiceAccessoryCreation)Application.OpenForms["frmServiceAccessoryCreation"];
+            foreach (string name in new[] { "Battery", "Charger", "Cover" })
+            {
+                Field<TextBox>(accessory, "txtAccessoryName").Text = name;
+                accessory.SaveFunction();
+            }
+            accessory.Close();
+        }
+
+        /// <summary>
+        /// Saves a voucher for the name with Battery and Charger ticked, accepts an estimate of
+        /// software 150 + charge 200 and saves the bill of the same, paid in full; returns its
+        /// serial number.
+        /// </summary>
+        string MakeBilledJob(frmServiceVoucher voucher, string name)
+        {
+            string serial = Field<Label>(voucher, "lblSericalNo").Text;
+            Field<ComboBox>(voucher, "cmbName").Text = name;
+            Field<TextBox>(voucher, "txtAddress").Text = "MG Road";
+            Field<TextBox>(voucher, "txtMobileNo").Text = "9876543210";
+            Field<ComboBox>(voucher, "cmbBrand").Text = "Nokia";
+            Field<ComboBox>(voucher, "cmbModel").Text = "1100";
+            Field<TextBox>(voucher, "txtInsideImei").Text = "35" + serial.PadLeft(13, '0');
+            Staff(Field<ComboBox>(voucher, "cmbEntryStaff"));
+            CheckedListBox accessories = Field<CheckedListBox>(voucher, "cblxAccessory");
+            accessories.SetItemChecked(0, true);
+            accessories.SetItemChecked(1, true);
+            Run(voucher, "btnSave_Click");
+
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeEstimation");
+            Staff(Field<ComboBox>(voucher, "cmbCheckedBy"));
+            Field<DataGridView>(voucher, "dgvEstOtherServices").Rows.Add(null, "1", "150");
+            Field<TextBox>(voucher, "txtServiceCharges").Text = "200";
+            voucher.CalculateTotal();
+            Run(voucher, "btnAccept_Click");
+
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeBill");
+            Staff(Field<ComboBox>(voucher, "cmbServiceMan"));
+            Field<DataGridView>(voucher, "dgvServiceVoucherBill").Rows.Add(null, "1", "150");
+            Field<TextBox>(voucher, "txtBServiceCharges").Text = "200";
+            Field<TextBox>(voucher, "txtBPaidAmount").Text = "350";
+            voucher.CalculateBillTotal();
+            Run(voucher, "btnBSave_Click");
+            return serial;
+        }
+
+        [Fact]
+        public void VoucherEstimateBillAndDelivery()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string serial = MakeBilledJob(voucher, "Anu");
+
+            Assert.Contains("Saved successfully", boxes.Texts);
+            Assert.Equal("Anu", new ServiceMasterSP().ServiceMasterView(serial).CustomerName);
+            DataTable accessories = new ServiceDetailsSP().ServiceDetailsViewByMasterId(serial);
+            Assert.Equal(new[] { "Battery", "Charger" }, accessories.Rows.Cast<DataRow>()
+                .Select(r => new ServiceAccessorySP().ServiceAccessoryView(r.ItemArray[2].ToString()).ServiceAccessoryName));
+            Assert.True(new ServiceEstimationMasterSP().ServiceEstimationMasterViewByServiceMasterId(serial).Status);
+            ServiceBillMasterInfo bill = new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(serial);
+            Assert.Equal(200m, bill.ServiceBillAmount);
+            Assert.Equal(350m, bill.Paidamount);
+            Assert.False(bill.DeliveredOrNot);
+            // Paid in full: the grand total is credited to ledger 21 and the payment debited to 4.
+            LedgerPostingSP spLedgerPosting = new LedgerPostingSP();
+            var postings = spLedgerPosting.LedgerPostingViewbyvoucherno(serial, "Service Voucher").Rows.Cast<DataRow>()
+                .Select(r => spLedgerPosting.LedgerPostingView(r.ItemArray[0].ToString()))
+                .Select(p => p.AccountledgerId + ":" + p.Debit.ToString("0.00") + "/" + p.Credit.ToString("0.00")).OrderBy(s => s);
+            Assert.Equal(new[] { "21:0.00/350.00", "4:350.00/0.00" }, postings);
+
+            boxes.Answer = "Yes";
+            Run(voucher, "btnDelivered_Click");
+            Assert.True(new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(serial).DeliveredOrNot);
+            // A delivered job is neither updated nor deleted.
+            Run(voucher, "btnSave_Click");
+            Run(voucher, "btnDelete_Click");
+            Assert.Contains("Delivered bill cannot update ", boxes.Texts);
+            Assert.Contains("Delivered Bill cannot delete ", boxes.Texts);
+            Assert.Equal("Anu", new ServiceMasterSP().ServiceMasterView(serial).CustomerName);
+        }
+
+        [Fact]
+        public void SecondBillAfterADeliveryIsNotDelivered()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            MakeBilledJob(voucher, "Anu");
+            boxes.Answer = "Yes";
+            Run(voucher, "btnDelivered_Click");
+            boxes.Answer = "OK";
+            Run(voucher, "btnClear_Click");
+
+            string second = MakeBilledJob(voucher, "Babu");
+            ServiceBillMasterInfo bill = new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(second);
+            Assert.NotNull(bill.ServiceBillMasterId);
+            Assert.False(bill.DeliveredOrNot);
+        }
+
+        [Fact]
+        public void ReloadedAcceptedEstimateStaysAcceptedWhenSaved()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string serial = MakeBilledJob(voucher, "Anu");
+            Run(voucher, "btnClear_Click");
+
+            Field<ComboBox>(voucher, "cmbSearch").SelectedValue = serial;
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeEstimation");
+            Staff(Field<ComboBox>(voucher, "cmbCheckedBy"));
+            Run(voucher, "btnESave_Click");
+
+            Assert.Contains("Updated successfully", boxes.Texts);
+            Assert.True(new ServiceEstimationMasterSP().ServiceEstimationMasterViewByServiceMasterId(serial).Status);
+        }
+
+        [Fact]
+        public void ServiceTypeMadeFromTheVoucherShowsInItsCombo()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+
+            Assert.True(voucher.Enabled);
+            DataTable types = (DataTable)Field<DataGridViewComboBoxColumn>(voucher, "cmbServiceType").DataSource;
+            Assert.Equal(new[] { "Software" }, types.Rows.Cast<DataRow>().Select(r => r["Service Type Name"].ToString()));
+            Assert.Equal(new[] { "Battery", "Charger", "Cover" }, Field<CheckedListBox>(voucher, "cblxAccessory").Items.Cast<string>());
+
+            // The same name twice is refused.
+            Run(voucher, "btnServiceTypeBill_Click");
+            frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
+            Field<TextBox>(type, "txtServiceTypeName").Text = "software";
+            type.SaveFunction();
+            type.Close();
+            Assert.Contains("Service type already exist", boxes.Texts);
+            Assert.Single(new ServiceTypeSp().ServiceTypeViewAll().Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void UsedServiceTypeAndAccessoryAreNotDeleted()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            MakeBilledJob(voucher, "Anu");
+
+            Run(voucher, "btnServiceType_Click");
+            frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
+            type.FillForEdit(0);
+            type.DeleteFunction();
+            type.Close();
+            Run(voucher, "btnCreateAccessory_Click");
+            frmServiceAccessoryCreation accessory = (frmServiceAccessoryCreation)Application.OpenForms["frmServiceAccessoryCreation"];
+            accessory.FillForEdit(0);
+            accessory.DeleteFunction();
+            // Cover is on no job: it goes.
+            boxes.Answer = "Yes";
+            accessory.FillForEdit(2);
+            accessory.DeleteFunction();
+            accessory.Close();
+
+            Assert.Equal(2, boxes.Texts.Count(t => t == "Cannot delete,reference exist"));
+            Assert.Single(new ServiceTypeSp().ServiceTypeViewAll().Rows.Cast<DataRow>());
+            Assert.Equal(new[] { "Battery", "Charger" }, Field<CheckedListBox>(voucher, "cblxAccessory").Items.Cast<string>());
+        }
+
+        [Fact]
+        public void ClosedFinancialYearRefusesTheVoucher()
+        {
+            frmServiceVoucher voucher = Voucher();
+            FinancialYearInfo._actingFinancialYear = false;
+            try
+            {
+                Field<ComboBox>(voucher, "cmbName").Text = "Anu";
+                Run(voucher, "btnSave_Click");
+            }
+            finally
+            {
+                FinancialYearInfo._actingFinancialYear = true;
+            }
+            Assert.Contains("The selected financial year has been closed", boxes.Texts);
+            Assert.Null(new ServiceMasterSP().ServiceMasterView("1").ServiceMasterId);
+        }
+
+        [Fact]
+        public void BookFiltersByNameAndOpensTheVoucher()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string anu = MakeBilledJob(voucher, "Anu");
+            Run(voucher, "btnClear_Click");
+            MakeBilledJob(voucher, "Babu");
+            voucher.Close();
+
+            frmServiceRegister book = Open<frmServiceRegister>("customerServiceBookToolStripMenuItem");
+            DataGridView grid = Field<DataGridView>(book, "dgvServiceRegister");
+            Assert.Equal(2, grid.Rows.Count);
+            Field<TextBox>(book, "txtName").Text = "an";
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal(new[] { anu, "Anu", "Accepted", "350.00", "Billed" },
+                new[] { 0, 2, 8, 9, 10 }.Select(c => grid.Rows[0].Cells[c].Value.ToString()));
+
+            book.OpenVoucher(0);
+            frmServiceVoucher opened = (frmServiceVoucher)Application.OpenForms["frmServiceVoucher"];
+            Assert.False(book.Enabled);
+            Assert.Equal(anu, Field<Label>(opened, "lblSericalNo").Text);
+            Assert.Equal("Anu", Field<ComboBox>(opened, "cmbName").Text);
+            opened.Close();
+            Assert.True(book.Enabled);
+        }
+
+        [Fact]
+        public void PrintOpensTheViewerWithTheVouchersRows()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string serial = MakeBilledJob(voucher, "Anu");
+
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeService");
+            Field<CheckBox>(voucher, "cbxPrintVoucher").Checked = true;
+            boxes.Answer = "Yes";
+            Run(voucher, "btnSave_Click");
+
+            Assert.Contains("Do you want to print ?", boxes.Texts);
+            Form print = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<CrystalReportViewer>().Any());
+            Assert.Equal("Customer Service", print.Text);
+            TabControl tables = (TabControl)print.Controls.OfType<CrystalReportViewer>().Single().Controls[0];
+            DataTable job = (DataTable)((DataGridView)tables.TabPages[0].Controls[0]).DataSource;
+            DataTable received = (DataTable)((DataGridView)tables.TabPages[1].Controls[0]).DataSource;
+            Assert.Equal(serial, job.Rows[0]["Serial No"].ToString());
+            Assert.Equal("Anu", job.Rows[0]["Customer"].ToString());
+            Assert.Equal(new[] { "Battery", "Charger" }, received.Rows.Cast<DataRow>().Select(r => r["Accessory"].ToString()));
+            print.Close();
+        }
+
+        [Fact]
+        public void CustomerServiceReportShowsTheBilledJob()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string serial = MakeBilledJob(voucher, "Anu");
+
+            rptService report = Open<rptService>("serviceReportToolStripMenuItem");
+            DataGridView grid = Field<DataGridView>(report, "dgvService");
+            Assert.Equal(new[] { serial, "Anu", "Nokia 1100", "350.00", "350.00", "350.00", "0.00", "Billed" },
+                new[] { 0, 2, 3, 4, 5, 6, 7, 8 }.Select(c => grid.Rows[1].Cells[c].Value.ToString()));
+            Field<ComboBox>(report, "cmbStatus").SelectedItem = "Delivered";
+            Assert.Equal(1, grid.Rows.Count);
+        }
+    }
+}
