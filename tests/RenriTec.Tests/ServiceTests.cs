@@ -220,6 +220,23 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void DeleteRemovesTheJobWithItsEstimateAndBill()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string serial = MakeBilledJob(voucher, "Anu");
+            boxes.Answer = "Yes";
+            Run(voucher, "btnDelete_Click");
+
+            Assert.Contains("Do you want to delete?", boxes.Texts);
+            Assert.Null(new ServiceMasterSP().ServiceMasterView(serial).ServiceMasterId);
+            Assert.Empty(new ServiceDetailsSP().ServiceDetailsViewByMasterId(serial).Rows.Cast<DataRow>());
+            Assert.Null(new ServiceEstimationMasterSP().ServiceEstimationMasterViewByServiceMasterId(serial).ServiceEstimationMasterId);
+            Assert.Null(new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(serial).ServiceBillMasterId);
+            Assert.Equal(0, new ServiceBillMasterSP().ServiceBillMasterViewAll().Rows.Count + new ServiceBillDetailsTwoSp().ServiceBillDetailsTwoViewAll().Rows.Count);
+        }
+
+        [Fact]
         public void ClosedFinancialYearRefusesTheVoucher()
         {
             frmServiceVoucher voucher = Voucher();
