@@ -277,137 +277,6 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 18: customer service
--- Service jobs (voucher, accessories, battery/charger), estimates, bills, service types, the
--- accessory checklist, the service-man totals, the printing procedures, and the spare supply
--- tables the voucher reads (SpareSupplyMaster/SpareSupplyDetails, full columns of their Info
--- classes, for the spare-supply area to build on).
--- ---------------------------------------------------------------------------------------------
-
-CREATE TABLE ServiceMaster (
-    serviceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    employeeId VARCHAR(50) NOT NULL,
-    date DATETIME NOT NULL,
-    customerName VARCHAR(200) NOT NULL,
-    address VARCHAR(500),
-    phoneNumber VARCHAR(50),
-    mobileNumber VARCHAR(50),
-    companyName VARCHAR(100),
-    modelNumber VARCHAR(100),
-    complaint VARCHAR(1000),
-    workingCondition BOOLEAN NOT NULL,
-    imeiBody VARCHAR(50),
-    imeiBrand VARCHAR(50),
-    missing VARCHAR(1000),
-    description VARCHAR(1000),
-    estimatedAmount DECIMAL(18,2) NOT NULL
-);
-
-CREATE TABLE ServiceAccessory (
-    serviceAccessoryId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceAccessoryName VARCHAR(100) NOT NULL
-);
-
-CREATE TABLE ServiceDetails (
-    serviceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceMasterId VARCHAR(50) NOT NULL,
-    accessoryId VARCHAR(50) NOT NULL,
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE BatteryChargerDetails (
-    batteryChargerDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceMasterId VARCHAR(50) NOT NULL,
-    batteryNumber VARCHAR(100),
-    chargerNumber VARCHAR(100),
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE ServiceType (
-    serviceTypeId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceTypeName VARCHAR(100) NOT NULL,
-    description VARCHAR(500)
-);
-
-CREATE TABLE ServiceEstimationMaster (
-    serviceEstimationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceMasterId VARCHAR(50) NOT NULL,
-    employeeId VARCHAR(50) NOT NULL,
-    date DATETIME NOT NULL,
-    dueDate DATETIME NOT NULL,
-    overDueDate DATETIME NOT NULL,
-    serviceCharge DECIMAL(18,2) NOT NULL,
-    status BOOLEAN NOT NULL,
-    description VARCHAR(1000)
-);
-
-CREATE TABLE ServiceEstimationDetails (
-    seviceEstimationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceEstimationMasterId VARCHAR(50) NOT NULL,
-    productId VARCHAR(50) NOT NULL,
-    rate DECIMAL(18,2) NOT NULL,
-    quantity INT NOT NULL,
-    amount DECIMAL(18,2) NOT NULL,
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE ServiceEstimationDetailsTwo (
-    serviceEstimationDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceEstimationMasterId VARCHAR(50) NOT NULL,
-    serviceTypeId VARCHAR(50) NOT NULL,
-    amount DECIMAL(18,2) NOT NULL
-);
-
-CREATE TABLE ServiceBillMaster (
-    serviceBillMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceMasterId VARCHAR(50) NOT NULL,
-    employeeId VARCHAR(50) NOT NULL,
-    date DATETIME NOT NULL,
-    dueDate DATETIME NOT NULL,
-    overDueDate DATETIME NOT NULL,
-    description VARCHAR(1000),
-    serviceBillAmount DECIMAL(18,2) NOT NULL,
-    otherAmount DECIMAL(18,2) NOT NULL,
-    discount DECIMAL(18,2) NOT NULL,
-    paidamount DECIMAL(18,2) NOT NULL,
-    deliveredOrNot BOOLEAN NOT NULL
-);
-
-CREATE TABLE ServiceBillDetails (
-    serviceBillDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceBillMasterId VARCHAR(50) NOT NULL,
-    productId VARCHAR(50) NOT NULL,
-    rate DECIMAL(18,2) NOT NULL,
-    quantity INT NOT NULL,
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE ServiceBillDetailsTwo (
-    serviceBillDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceBillMasterId VARCHAR(50) NOT NULL,
-    serviceTypeId VARCHAR(50) NOT NULL,
-    amount DECIMAL(18,2) NOT NULL
-);
-
--- serviceMasterId is the job the spares went to (SpareSupplyMasterInfo.VoucherId): a customer
--- service master id when serviceType is 'Customer Service', an agency one for 'Agency Service'.
-CREATE TABLE SpareSupplyMaster (
-    spareSupplyMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    employeeId VARCHAR(50) NOT NULL,
-    date DATETIME NOT NULL,
-    serviceMasterId VARCHAR(50) NOT NULL,
-    serviceType VARCHAR(50) NOT NULL,
-    remarks VARCHAR(1000)
-);
-
-CREATE TABLE SpareSupplyDetails (
-    spareSupplyDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    spareSupplyMasterId VARCHAR(50) NOT NULL,
-    productId VARCHAR(50) NOT NULL,
-    rate DECIMAL(18,2) NOT NULL,
-    quantity INT NOT NULL,
-    total DECIMAL(18,2) NOT NULL,
-    imeiNumber VARCHAR(50)
 -- Core: postings and accounts (AccountGroup, AccountLedger, LedgerPosting, StockPosting,
 -- ImeiCheck). Built-in account groups 1-28 (27 Sundry Creditors, 28 Sundry Debtors) and
 -- ledgers 1-24, whose ids the code compares with fixed values: 4 Cash, 5 Cess, 16 Purchase,
@@ -1014,6 +883,214 @@ CREATE TABLE Payment (
     amount DECIMAL(18,2) NOT NULL,
     date DATETIME NOT NULL,
     description VARCHAR(500)
+);
+
+DELIMITER $$
+
+CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
+    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
+END$$
+
+CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE Payment p
+    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
+    WHERE p.paymentId = paymentId;
+END$$
+
+-- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
+CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAll()
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
+BEGIN
+    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
+    FROM Payment p
+    WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
+BEGIN
+    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 18: customer service
+-- Service jobs (voucher, accessories, battery/charger), estimates, bills, service types, the
+-- accessory checklist, the service-man totals, the printing procedures, and the spare supply
+-- tables the voucher reads (SpareSupplyMaster/SpareSupplyDetails, full columns of their Info
+-- classes, for the spare-supply area to build on).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE ServiceMaster (
+    serviceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    customerName VARCHAR(200) NOT NULL,
+    address VARCHAR(500),
+    phoneNumber VARCHAR(50),
+    mobileNumber VARCHAR(50),
+    companyName VARCHAR(100),
+    modelNumber VARCHAR(100),
+    complaint VARCHAR(1000),
+    workingCondition BOOLEAN NOT NULL,
+    imeiBody VARCHAR(50),
+    imeiBrand VARCHAR(50),
+    missing VARCHAR(1000),
+    description VARCHAR(1000),
+    estimatedAmount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE ServiceAccessory (
+    serviceAccessoryId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceAccessoryName VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE ServiceDetails (
+    serviceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    accessoryId VARCHAR(50) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE BatteryChargerDetails (
+    batteryChargerDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    batteryNumber VARCHAR(100),
+    chargerNumber VARCHAR(100),
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceType (
+    serviceTypeId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceTypeName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceEstimationMaster (
+    serviceEstimationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    dueDate DATETIME NOT NULL,
+    overDueDate DATETIME NOT NULL,
+    serviceCharge DECIMAL(18,2) NOT NULL,
+    status BOOLEAN NOT NULL,
+    description VARCHAR(1000)
+);
+
+CREATE TABLE ServiceEstimationDetails (
+    seviceEstimationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceEstimationMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceEstimationDetailsTwo (
+    serviceEstimationDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceEstimationMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE ServiceBillMaster (
+    serviceBillMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    dueDate DATETIME NOT NULL,
+    overDueDate DATETIME NOT NULL,
+    description VARCHAR(1000),
+    serviceBillAmount DECIMAL(18,2) NOT NULL,
+    otherAmount DECIMAL(18,2) NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    paidamount DECIMAL(18,2) NOT NULL,
+    deliveredOrNot BOOLEAN NOT NULL
+);
+
+CREATE TABLE ServiceBillDetails (
+    serviceBillDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceBillMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceBillDetailsTwo (
+    serviceBillDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceBillMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL
+);
+
+-- serviceMasterId is the job the spares went to (SpareSupplyMasterInfo.VoucherId): a customer
+-- service master id when serviceType is 'Customer Service', an agency one for 'Agency Service'.
+CREATE TABLE SpareSupplyMaster (
+    spareSupplyMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    serviceType VARCHAR(50) NOT NULL,
+    remarks VARCHAR(1000)
+);
+
+CREATE TABLE SpareSupplyDetails (
+    spareSupplyDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    spareSupplyMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    imeiNumber VARCHAR(50)
 );
 
 DELIMITER $$
@@ -1701,74 +1778,6 @@ BEGIN
     LEFT JOIN ServiceType st ON st.serviceTypeId = bt.serviceTypeId
     WHERE bm.serviceMasterId = serviceMasterId
     ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
-CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
-    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
-END$$
-
-CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    UPDATE Payment p
-    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
-    WHERE p.paymentId = paymentId;
-END$$
-
--- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
-CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAll()
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
-BEGIN
-    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
-    FROM Payment p
-    WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
-BEGIN
-    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
 END$$
 
 DELIMITER ;
