@@ -319,5 +319,23 @@ namespace RenriTec.Tests
             Field<ComboBox>(report, "cmbStatus").SelectedItem = "Delivered";
             Assert.Equal(1, grid.Rows.Count);
         }
+
+        [Fact]
+        public void SalesManWiseReportTotalsTheServiceMansBills()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            MakeBilledJob(voucher, "Anu");
+            string month = DateTime.Today.Month.ToString(), year = DateTime.Today.Year.ToString();
+
+            rptSalesManWiseService report = Open<rptSalesManWiseService>("SalesMantoolStripMenuItem");
+            Assert.Equal("Service Man", Field<DataGridView>(report, "dgvSalesMan").Rows[0].Cells[0].Value);
+            // The report's three totals for the service man of the bill (service charge 200 and
+            // the other service 150, paid in full): bill amount, service amount, jobs.
+            ServiceBillMasterSP spServiceBillMaster = new ServiceBillMasterSP();
+            Assert.Equal(350m, Convert.ToDecimal(spServiceBillMaster.ServiceBillAmountWiseTotalOfServiceMan("1", month, year).Rows[0][0]));
+            Assert.Equal(350m, Convert.ToDecimal(spServiceBillMaster.ServiceAmountBasedTotalOfServiceMan("1", month, year).Rows[0][0]));
+            Assert.Equal(1L, Convert.ToInt64(spServiceBillMaster.ServiceQuantityBasedTotalOfServiceMan("1", month, year).Rows[0][0]));
+        }
     }
 }
