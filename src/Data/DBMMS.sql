@@ -383,6 +383,13 @@ END$$
 CREATE PROCEDURE BrandCheckedForDelete(IN brandId VARCHAR(50))
 BEGIN
     DECLARE canDelete BOOLEAN DEFAULT TRUE;
+    IF EXISTS (SELECT 1 FROM ExecutiveCompany e WHERE e.brandOrSp = 'Brand' AND e.brandOrSpId = brandId)
+       OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb
+                  JOIN ProductCreation p ON p.productId = pb.productId
+                  JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+                  WHERE g.brandOrSp = 'Brand' AND pb.brandOrSpId = brandId) THEN
+        SET canDelete = FALSE;
+    END IF;
     SELECT canDelete;
 END$$
 
@@ -436,7 +443,15 @@ END$$
 CREATE PROCEDURE ServiceProviderCheckedForDelete(IN serviceproviderId VARCHAR(50))
 BEGIN
     DECLARE canDelete BOOLEAN DEFAULT TRUE;
-    IF EXISTS (SELECT 1 FROM PlanMaster p WHERE p.serviceProviderMasterId = serviceproviderId) THEN
+    IF EXISTS (SELECT 1 FROM PlanMaster p WHERE p.serviceProviderMasterId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM ExecutiveCompany e WHERE e.brandOrSp = 'SP' AND e.brandOrSpId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb
+                  JOIN ProductCreation pc ON pc.productId = pb.productId
+                  JOIN ProductGroup g ON g.productGroupId = pc.productGroupId
+                  WHERE g.brandOrSp = 'Sp' AND pb.brandOrSpId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM CouponPurchaseMaster c WHERE c.serviceProviderMasterId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM FlexiPurchase fp WHERE fp.serviceProviderMasterId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM SimPurchaseMaster sp WHERE sp.serviceProviderMasterId = serviceproviderId) THEN
         SET canDelete = FALSE;
     END IF;
     SELECT canDelete;

@@ -91,7 +91,13 @@ namespace RenriTec.Tests
             boxes.Answer = "Yes";
             Field<Button>(form, "btnDelete").PerformClick();
             Assert.Equal(new[] { "Nokia Mobile" }, Column(new BrandSP().BrandViewAll(), "Brand Name"));
-            Assert.Equal(new[] { "Saved successfully", "Saved successfully", "Updated successfully", "Do you want to delete?" }, boxes.Texts);
+
+            // A brand that a product carries is not deleted.
+            ProductTests.AddProduct("1", "1", "Nokia 1100", "1", 1000);
+            ClickRow(form, "dgvBrand", "dgvBrand_CellClick", 1, "Nokia Mobile");
+            Field<Button>(form, "btnDelete").PerformClick();
+            Assert.Equal(new[] { "Nokia Mobile" }, Column(new BrandSP().BrandViewAll(), "Brand Name"));
+            Assert.Equal(new[] { "Saved successfully", "Saved successfully", "Updated successfully", "Do you want to delete?", "Cannot delete,reference exist" }, boxes.Texts);
         }
 
         [Fact]
