@@ -137,6 +137,24 @@ namespace RenriTec.Tests
             Assert.Equal("Anu", new ServiceMasterSP().ServiceMasterView(serial).CustomerName);
         }
 
+        /// <summary>Slip (part 1.6 item 4): the chosen customer's phone and address come from its contact.</summary>
+        [Fact]
+        public void ChosenCustomerFillsPhoneAndAddress()
+        {
+            frmContacts contacts = Open<frmContacts>("contactsToolStripMenuItem");
+            Field<ComboBox>(contacts, "cmbType").SelectedItem = "Customer";
+            Field<TextBox>(contacts, "txtName").Text = "Anu";
+            Field<TextBox>(contacts, "txtMobile").Text = "9876543210";
+            Field<TextBox>(contacts, "txtAddress").Text = "MG Road";
+            contacts.SaveFunction();
+            contacts.Close();
+            frmServiceVoucher voucher = Voucher();
+            ComboBox name = Field<ComboBox>(voucher, "cmbName");
+            name.SelectedIndex = name.FindStringExact("Anu");
+            Assert.Equal("9876543210", Field<TextBox>(voucher, "txtMobileNo").Text);
+            Assert.Equal("MG Road", Field<TextBox>(voucher, "txtAddress").Text);
+        }
+
         [Fact]
         public void SecondBillAfterADeliveryIsNotDelivered()
         {
