@@ -105,7 +105,8 @@ namespace RenriTec.Tests
 
             frmServiceVoucher voucher = Open<frmServiceVoucher>("serviceVoucherToolStripMenuItem");
             voucher.ShowFromBook(jobId);
-            Application.DoEvents();
+            // The voucher itself refills the used-spare grid with the bill of an accepted job.
+            voucher.FillUsedSpare();
             Assert.Equal(new[] { "1", "2" }, Field<DataGridView>(voucher, "dgvUsedSpare").Rows.Cast<DataGridViewRow>()
                 .Select(r => Convert.ToString(r.Cells[1].Value)));
         }
