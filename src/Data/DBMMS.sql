@@ -3547,3 +3547,211 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 21: salary
+-- The monthly salary voucher: one SalaryMaster per month (salaryMonth = the 1st of the month),
+-- one SalaryDetailsOne line per employee (bonus = attendance bonus, deduction = the deduction pay
+-- heads with the month's advances, LOP = basic pay lost to absent days, totalSalary = net pay)
+-- and its pay head lines in SalaryDetailsTwo (amount earned or deducted per pay head). Ledger
+-- postings: voucher type 'Salary Voucher', voucher no = salaryMasterId.
+-- ---------------------------------------------------------------------------------------------
+CREATE TABLE SalaryMaster (
+    salaryMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salaryDate DATETIME NOT NULL,
+    salaryMonth DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+CREATE TABLE SalaryDetailsOne (
+    salaryDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salaryMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    bonusAmount DECIMAL(18,2) NOT NULL,
+    deductionAmount DECIMAL(18,2) NOT NULL,
+    totalSalary DECIMAL(18,2) NOT NULL,
+    paid BOOLEAN NOT NULL,
+    LOP DECIMAL(18,2) NOT NULL
+);
+CREATE TABLE SalaryDetailsTwo (
+    salaryDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salaryDetailsOneId VARCHAR(50) NOT NULL,
+    payheadId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+DELIMITER $$
+-- SalaryMaster: 0 id, 1 date, 2 month, 3 description.
+CREATE PROCEDURE SalaryMasterAdd(IN salaryMasterId VARCHAR(50), IN salaryDate DATETIME, IN salaryMonth DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalaryMaster (salaryMasterId, salaryDate, salaryMonth, exDescription)
+    VALUES (salaryMasterId, salaryDate, salaryMonth, exDescription);
+END$$
+CREATE PROCEDURE SalaryMasterEdit(IN salaryMasterId VARCHAR(50), IN salaryDate DATETIME, IN salaryMonth DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalaryMaster m
+    SET m.salaryDate = salaryDate, m.salaryMonth = salaryMonth, m.exDescription = exDescription
+    WHERE m.salaryMasterId = salaryMasterId;
+END$$
+CREATE PROCEDURE SalaryMasterViewAll()
+BEGIN
+    SELECT m.salaryMasterId AS `Salary Id`, m.salaryDate AS `Date`, DATE_FORMAT(m.salaryMonth, '%b %Y') AS `Month`,
+           IFNULL(m.exDescription, '') AS `Description`
+    FROM SalaryMaster m
+    ORDER BY m.salaryMonth;
+END$$
+CREATE PROCEDURE SalaryMasterView(IN salaryMasterId VARCHAR(50))
+BEGIN
+    SELECT m.salaryMasterId, m.salaryDate, m.salaryMonth, IFNULL(m.exDescription, '')
+    FROM SalaryMaster m
+    WHERE m.salaryMasterId = salaryMasterId;
+END$$
+-- Removes the voucher with its lines (postings: the screen, through LedgerPostingSP).
+CREATE PROCEDURE SalaryMasterDelete(IN salaryMasterId VARCHAR(50))
+BEGIN
+    DELETE t FROM SalaryDetailsTwo t
+    INNER JOIN SalaryDetailsOne d ON d.salaryDetailsOneId = t.salaryDetailsOneId
+    WHERE d.salaryMasterId = salaryMasterId;
+    DELETE d FROM SalaryDetailsOne d WHERE d.salaryMasterId = salaryMasterId;
+    DELETE m FROM SalaryMaster m WHERE m.salaryMasterId = salaryMasterId;
+END$$
+CREATE PROCEDURE SalaryMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.salaryMasterId AS SIGNED)), 0) + 1 FROM SalaryMaster m;
+END$$
+-- The voucher of the month of the date given.
+CREATE PROCEDURE SalaryMasterViewALLByMonth(IN salaryMonth DATETIME)
+BEGIN
+    SELECT m.salaryMasterId, m.salaryDate, m.salaryMonth, IFNULL(m.exDescription, '')
+    FROM SalaryMaster m
+    WHERE YEAR(m.salaryMonth) = YEAR(salaryMonth) AND MONTH(m.salaryMonth) = MONTH(salaryMonth);
+END$$
+-- Salary slip of one employee for a month (the month comes as text of a date): Table the
+-- employee's line (Employee, Designation, Month, Working Days, Present, LOP, Bonus, Deduction,
+-- Total Salary), Table1 the pay head lines (Pay Head, Type, Amount).
+CREATE PROCEDURE ZSalarySlipPrinting(IN employeeId VARCHAR(50), IN salaryMonth VARCHAR(50))
+BEGIN
+    DECLARE dtMonth DATETIME;
+    DECLARE strMonthText VARCHAR(50);
+    SET dtMonth = CASE WHEN salaryMonth LIKE '%/%M' THEN STR_TO_DATE(salaryMonth, '%m/%d/%Y %h:%i:%s %p')
+                       WHEN salaryMonth LIKE '%/%' THEN STR_TO_DATE(salaryMonth, '%m/%d/%Y %H:%i:%s')
+                       ELSE CAST(salaryMonth AS DATETIME) END;
+    SET strMonthText = DATE_FORMAT(dtMonth, '%b %Y');
+    SELECT e.employeeName AS `Employee`, IFNULL(g.designationName, '') AS `Designation`, strMonthText AS `Month`,
+           IFNULL(a.totalWorkingDays, 0) AS `Working Days`, IFNULL(ad.present, 0) AS `Present`,
+           d.LOP AS `LOP`, d.bonusAmount AS `Bonus`, d.deductionAmount AS `Deduction`, d.totalSalary AS `Total Salary`
+    FROM SalaryMaster m
+    INNER JOIN SalaryDetailsOne d ON d.salaryMasterId = m.salaryMasterId
+    INNER JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster g ON g.designationMasterId = e.designationId
+    LEFT JOIN AttendanceBonusMaster a ON a.monthAndYear = strMonthText
+    LEFT JOIN AttendanceDetails ad ON ad.attendanceMasterId = a.attendanceMasterId AND ad.employeeId = d.employeeId
+    WHERE d.employeeId = employeeId AND YEAR(m.salaryMonth) = YEAR(dtMonth) AND MONTH(m.salaryMonth) = MONTH(dtMonth);
+    SELECT p.payheadName AS `Pay Head`, p.payheadType AS `Type`, t.amount AS `Amount`
+    FROM SalaryMaster m
+    INNER JOIN SalaryDetailsOne d ON d.salaryMasterId = m.salaryMasterId
+    INNER JOIN SalaryDetailsTwo t ON t.salaryDetailsOneId = d.salaryDetailsOneId
+    INNER JOIN Payhead p ON p.payheadId = t.payheadId
+    WHERE d.employeeId = employeeId AND YEAR(m.salaryMonth) = YEAR(dtMonth) AND MONTH(m.salaryMonth) = MONTH(dtMonth)
+    ORDER BY CAST(t.salaryDetailsTwoId AS SIGNED);
+END$$
+-- SalaryDetailsOne: 0 id, 1 master id, 2 employee id, 3 bonus, 4 deduction, 5 total salary,
+-- 6 paid, 7 LOP; by master also 8 employee name, 9 designation.
+CREATE PROCEDURE SalaryDetailsOneAdd(IN salaryDetailsOneId VARCHAR(50), IN salaryMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN bonusAmount DECIMAL(18,2), IN deductionAmount DECIMAL(18,2), IN totalSalary DECIMAL(18,2), IN paid BOOLEAN, IN LOP DECIMAL(18,2))
+BEGIN
+    INSERT INTO SalaryDetailsOne (salaryDetailsOneId, salaryMasterId, employeeId, bonusAmount, deductionAmount, totalSalary, paid, LOP)
+    VALUES (salaryDetailsOneId, salaryMasterId, employeeId, IFNULL(bonusAmount, 0), IFNULL(deductionAmount, 0), IFNULL(totalSalary, 0), IFNULL(paid, FALSE), IFNULL(LOP, 0));
+END$$
+CREATE PROCEDURE SalaryDetailsOneEdit(IN salaryDetailsOneId VARCHAR(50), IN salaryMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN bonusAmount DECIMAL(18,2), IN deductionAmount DECIMAL(18,2), IN totalSalary DECIMAL(18,2), IN paid BOOLEAN, IN LOP DECIMAL(18,2))
+BEGIN
+    UPDATE SalaryDetailsOne d
+    SET d.salaryMasterId = salaryMasterId, d.employeeId = employeeId, d.bonusAmount = IFNULL(bonusAmount, 0),
+        d.deductionAmount = IFNULL(deductionAmount, 0), d.totalSalary = IFNULL(totalSalary, 0), d.paid = IFNULL(paid, FALSE), d.LOP = IFNULL(LOP, 0)
+    WHERE d.salaryDetailsOneId = salaryDetailsOneId;
+END$$
+CREATE PROCEDURE SalaryDetailsOneViewAll()
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP
+    FROM SalaryDetailsOne d
+    ORDER BY CAST(d.salaryDetailsOneId AS SIGNED);
+END$$
+-- The caller sends the details id under the name salaryMasterId.
+CREATE PROCEDURE SalaryDetailsOneView(IN salaryMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP
+    FROM SalaryDetailsOne d
+    WHERE d.salaryDetailsOneId = salaryMasterId;
+END$$
+CREATE PROCEDURE SalaryDetailsOneDelete(IN salaryDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE t FROM SalaryDetailsTwo t WHERE t.salaryDetailsOneId = salaryDetailsOneId;
+    DELETE d FROM SalaryDetailsOne d WHERE d.salaryDetailsOneId = salaryDetailsOneId;
+END$$
+CREATE PROCEDURE SalaryDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.salaryDetailsOneId AS SIGNED)), 0) + 1 FROM SalaryDetailsOne d;
+END$$
+CREATE PROCEDURE SalaryDetailsOneViewByMasterId(IN salaryMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP,
+           IFNULL(e.employeeName, '') AS employeeName, IFNULL(g.designationName, '') AS designationName
+    FROM SalaryDetailsOne d
+    LEFT JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster g ON g.designationMasterId = e.designationId
+    WHERE d.salaryMasterId = salaryMasterId
+    ORDER BY CAST(d.salaryDetailsOneId AS SIGNED);
+END$$
+CREATE PROCEDURE SalaryDetailsOneViewByMasterIdAndDesignationId(IN salaryMasterId VARCHAR(50), IN designationId VARCHAR(50))
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP,
+           IFNULL(e.employeeName, '') AS employeeName, IFNULL(g.designationName, '') AS designationName
+    FROM SalaryDetailsOne d
+    INNER JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster g ON g.designationMasterId = e.designationId
+    WHERE d.salaryMasterId = salaryMasterId AND e.designationId = designationId
+    ORDER BY CAST(d.salaryDetailsOneId AS SIGNED);
+END$$
+-- The month's totals: 0 bonus, 1 deduction, 2 LOP, 3 total salary (one row, 0 without a voucher).
+CREATE PROCEDURE SalaryMasterTotal(IN salaryMonth DATETIME)
+BEGIN
+    SELECT IFNULL(SUM(d.bonusAmount), 0) AS `Bonus`, IFNULL(SUM(d.deductionAmount), 0) AS `Deduction`,
+           IFNULL(SUM(d.LOP), 0) AS `LOP`, IFNULL(SUM(d.totalSalary), 0) AS `Total Salary`
+    FROM SalaryMaster m
+    INNER JOIN SalaryDetailsOne d ON d.salaryMasterId = m.salaryMasterId
+    WHERE YEAR(m.salaryMonth) = YEAR(salaryMonth) AND MONTH(m.salaryMonth) = MONTH(salaryMonth);
+END$$
+-- SalaryDetailsTwo (pay head lines): by details one 0 id, 1 details one id, 2 pay head id,
+-- 3 amount, 4 pay head name, 5 pay head type.
+CREATE PROCEDURE SalaryDetailsTwoAdd(IN salaryDetailsTwoId VARCHAR(50), IN salaryDetailsOneId VARCHAR(50), IN payheadId VARCHAR(50), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalaryDetailsTwo (salaryDetailsTwoId, salaryDetailsOneId, payheadId, amount, exDescription)
+    VALUES (salaryDetailsTwoId, salaryDetailsOneId, payheadId, IFNULL(amount, 0), exDescription);
+END$$
+CREATE PROCEDURE SalaryDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(t.salaryDetailsTwoId AS SIGNED)), 0) + 1 FROM SalaryDetailsTwo t;
+END$$
+CREATE PROCEDURE SalaryDetailsTwoViewBySalaryDetailsOneId(IN salaryDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT t.salaryDetailsTwoId, t.salaryDetailsOneId, t.payheadId, t.amount, IFNULL(p.payheadName, ''), IFNULL(p.payheadType, '')
+    FROM SalaryDetailsTwo t
+    LEFT JOIN Payhead p ON p.payheadId = t.payheadId
+    WHERE t.salaryDetailsOneId = salaryDetailsOneId
+    ORDER BY CAST(t.salaryDetailsTwoId AS SIGNED);
+END$$
+-- An employee's attendance in a month ("Dec 2026"): 0 working days, 1 present.
+CREATE PROCEDURE EmployeeWiseAttendance(IN employeeId VARCHAR(50), IN month VARCHAR(50))
+BEGIN
+    SELECT a.totalWorkingDays, d.present
+    FROM AttendanceBonusMaster a
+    INNER JOIN AttendanceDetails d ON d.attendanceMasterId = a.attendanceMasterId
+    WHERE d.employeeId = employeeId AND a.monthAndYear = month;
+END$$
+-- An employee's advances: 0 salary id, 1 month, 2 amount, 3 deducted (paid) or pending.
+CREATE PROCEDURE EmployeeSalary(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT s.salaryId, s.month, s.salary, s.paidOrPending
+    FROM Salary s
+    WHERE s.employeeId = employeeId
+    ORDER BY s.salaryDate, CAST(s.salaryId AS SIGNED);
+END$$
+DELIMITER ;
