@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -28,6 +29,12 @@ namespace RenriTec
         {
             ServiceEstimationMasterSP spServiceEstimationMaster = new ServiceEstimationMasterSP();
             ShowReport("Customer Service", new RptServiceMasterPrinting(), spServiceEstimationMaster.ServiceEstimationPrinting(strServiceMasterId));
+        }
+
+        public void SalarySlipReport(string strEmployeeId, DateTime dtMonth)
+        {
+            SalaryMasterSP spSalaryMaster = new SalaryMasterSP();
+            ShowReport("Salary Slip", new ReportDocument(), spSalaryMaster.SalarySlipPrinting(strEmployeeId, dtMonth));
         }
 
         private void ShowReport(string strTitle, ReportDocument rptDocument, DataSet dsPrint)

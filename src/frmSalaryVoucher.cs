@@ -100,7 +100,8 @@ namespace RenriTec
         /// <summary>
         /// One line per active employee with salary settings in force in the month: basic pay for
         /// the days present (the rest is LOP), the attendance bonus for full attendance, the
-        /// commission, the other earnings, and the deductions with the month's advances.
+        /// commission, the other earnings, and the deductions with the month's advances (pay
+        /// heads set to 0 are left out; the advance deduction comes from the advances).
         /// Grid: 0 employee id, 1 employee, 2 working days, 3 present, 4 LOP, 5 bonus,
         /// 6 commission, 7 deduction, 8 total salary.
         /// </summary>
@@ -133,6 +134,10 @@ namespace RenriTec
                     string strPayheadId = dr.ItemArray[2].ToString();
                     decimal dcAmount = decimal.Parse(dr.ItemArray[4].ToString());
                     decimal dcLine = dcAmount;
+                    if (dcAmount == 0 || strPayheadId == "4")
+                    {
+                        continue;
+                    }
                     if (strPayheadId == "1")
                     {
                         if (dcWorkingDays > 0)
@@ -149,11 +154,7 @@ namespace RenriTec
                     else if (strPayheadId == "3")
                     {
                         dcLine = Commission(strEmployeeId, dr.ItemArray[3].ToString(), dcAmount);
-                        dcCommission = dcLine;
-                    }
-                    else if (strPayheadId == "4")
-                    {
-                        continue;
+                        dcCommission += dcLine;
                     }
                     string strType = "";
                     foreach (DataRow drPayhead in dtblPayheads.Rows)
