@@ -45,8 +45,9 @@ namespace RenriTec.Tests
                 SalarySettingsDetailsInfo details = new SalarySettingsDetailsInfo();
                 details.SalarySettingsDetailsId = new SalarySettingsDetailsSP().SalarySettingsDetailsCount().ToString();
                 details.SalarySettingsMasterId = master.SalarySettingsMasterId;
-                details.PayheadId = (string)payheadAndAmount[i];
-                details.CommissionTypeId = "0";
+                string[] payheadAndType = ((string)payheadAndAmount[i]).Split(':');
+                details.PayheadId = payheadAndType[0];
+                details.CommissionTypeId = payheadAndType.Length > 1 ? payheadAndType[1] : "0";
                 details.Amount = (decimal)payheadAndAmount[i + 1];
                 details.ExDescription = "";
                 new SalarySettingsDetailsSP().SalarySettingsDetailsAdd(details);
@@ -151,6 +152,37 @@ namespace RenriTec.Tests
             Assert.Empty(new SalaryDetailsOneSP().SalaryDetailsOneViewAll().Rows);
             Assert.Empty(new LedgerPostingSP().LedgerPostingViewbyVoucherAndType(master.SalaryMasterId, "Salary Voucher").Rows);
             Assert.False((bool)new SalarySP().SalaryViewAll().Rows[0][5]);
+        }
+
+        void ServiceBill(string employeeId, decimal amount)
+        {
+            ServiceBillMasterInfo bill = new ServiceBillMasterInfo();
+            bill.ServiceBillMasterId = new ServiceBillMasterSP().ServiceBillMasterCount().ToString();
+            bill.ServiceMasterId = bill.ServiceBillMasterId;
+            bill.EmployeeId = employeeId;
+            bill.Date = month.AddDays(3);
+            bill.DueDate = month.AddDays(3);
+            bill.OverDueDate = month.AddDays(3);
+            bill.Description = "";
+            bill.ServiceBillAmount = amount;
+            new ServiceBillMasterSP().ServiceBillMasterAdd(bill);
+        }
+
+        [Fact]
+        public void AServiceMansCommissionComesFromHisServiceBills()
+        {
+            month = FinancialYearInfo._financialYearStartingDate;
+            string chinnu = Employee("Chinnu");
+            Settings(chinnu, "1", 5000m, "3:1", 10m, "3:2", 0m, "3:3", 50m);
+            ServiceBill(chinnu, 2000);
+            ServiceBill(chinnu, 1000);
+
+            RunMonth();
+            Assert.Equal("Saved successfully", boxes.Texts.Last());
+            DataTable details = new SalaryDetailsOneSP().SalaryDetailsOneViewByMasterId(new SalaryMasterSP().SalaryMasterViewALLByMonth(month).SalaryMasterId);
+            Assert.Equal(5400m, (decimal)details.Rows[0][5]);
+            Assert.Equal(new[] { "1 5000.00", "3 300.00", "3 100.00" },
+                new SalaryDetailsTwoSP().SalaryDetailsTwoViewBySalaryDetailsOneId(details.Rows[0][0].ToString()).Rows.Cast<DataRow>().Select(r => r[2] + " " + r[3]).ToArray());
         }
 
         [Fact]
