@@ -1,31 +1,10 @@
-using System;
-
 namespace RenriTec
 {
-    class DamageStockMasterInfo
+    /// <summary>
+    /// The name DamageStockMasterSP uses for the damaged-stock header held by
+    /// tbL_DamageStockMasterInfo.
+    /// </summary>
+    class DamageStockMasterInfo : tbL_DamageStockMasterInfo
     {
-        private string _damageStockMasterId;
-
-        public string DamageStockMasterId
-        {
-            get { return _damageStockMasterId; }
-            set { _damageStockMasterId = value; }
-        }
-
-        private DateTime _date;
-
-        public DateTime Date
-        {
-            get { return _date; }
-            set { _date = value; }
-        }
-
-        private string _exDescription;
-
-        public string ExDescription
-        {
-            get { return _exDescription; }
-            set { _exDescription = value; }
-        }
     }
 }

@@ -958,3 +958,787 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 13: returns and damage. Purchase returns (PurchaseReturnMaster, PurchaseReturnDetails,
+-- PurchaseReturnDetailsTwo), sales returns (SalesReturnMaster, SalesReturnDetails,
+-- SalesReturnDetailsTwo) and damage stock (DamageStockMaster, DamageStockDetailsOne,
+-- DamageStockMobileDetailsTwo). The *DetailsTwo rows keep the ImeiCheck serial of each handset.
+-- Party names come from AccountLedger, product names and groups from ProductCreation, IMEI
+-- numbers from ImeiCheck. Counts give the next id (MAX + 1).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE PurchaseReturnMaster (
+    purchaseReturnMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500),
+    purchaseSerialNo VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE PurchaseReturnDetails (
+    purchaseReturnDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseReturnMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixPurchaseReturnDetailsMaster (purchaseReturnMasterId)
+);
+
+CREATE TABLE PurchaseReturnDetailsTwo (
+    purchaseReturnDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseReturnDetailsId VARCHAR(50) NOT NULL,
+    imeiSerialNo VARCHAR(50) NOT NULL,
+    KEY ixPurchaseReturnDetailsTwoDetails (purchaseReturnDetailsId)
+);
+
+CREATE TABLE SalesReturnMaster (
+    salesReturnMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    SalesInvoiceNo VARCHAR(50) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE SalesReturnDetails (
+    salesReturnDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salesReturnMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixSalesReturnDetailsMaster (salesReturnMasterId)
+);
+
+CREATE TABLE SalesReturnDetailsTwo (
+    salesReturnDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salesReturnDetailsId VARCHAR(50) NOT NULL,
+    imeiSerialNo VARCHAR(50) NOT NULL,
+    KEY ixSalesReturnDetailsTwoDetails (salesReturnDetailsId)
+);
+
+CREATE TABLE DamageStockMaster (
+    damageStockMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    date DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE DamageStockDetailsOne (
+    DamageStockDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    DamageStockMasteId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixDamageStockDetailsOneMaster (DamageStockMasteId)
+);
+
+CREATE TABLE DamageStockMobileDetailsTwo (
+    damageStockMobileDetailstwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    damageStockDetailsOneId VARCHAR(50) NOT NULL,
+    imeiNumber VARCHAR(100) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixDamageStockMobileDetailsTwoOne (damageStockDetailsOneId)
+);
+
+DELIMITER $$
+
+-- PurchaseReturnMasterSP: View reads 0 id, 1 vendor ledger, 2 date, 3 description, 4 invoice no.
+CREATE PROCEDURE PurchaseReturnMasterAdd(IN purchaseReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN description VARCHAR(500), IN purchaseSerialNo VARCHAR(50))
+BEGIN
+    INSERT INTO PurchaseReturnMaster (purchaseReturnMasterId, accountLedgerId, `date`, description, purchaseSerialNo)
+    VALUES (purchaseReturnMasterId, accountLedgerId, `date`, description, IFNULL(purchaseSerialNo, ''));
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterEdit(IN purchaseReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN description VARCHAR(500), IN purchaseSerialNo VARCHAR(50))
+BEGIN
+    UPDATE PurchaseReturnMaster m
+    SET m.accountLedgerId = accountLedgerId, m.`date` = `date`, m.description = description,
+        m.purchaseSerialNo = IFNULL(purchaseSerialNo, '')
+    WHERE m.purchaseReturnMasterId = purchaseReturnMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterViewAll()
+BEGIN
+    SELECT m.purchaseReturnMasterId, m.accountLedgerId, m.`date`, IFNULL(m.description, '') AS description, m.purchaseSerialNo
+    FROM PurchaseReturnMaster m
+    ORDER BY CAST(m.purchaseReturnMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterView(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT m.purchaseReturnMasterId, m.accountLedgerId, m.`date`, IFNULL(m.description, '') AS description, m.purchaseSerialNo
+    FROM PurchaseReturnMaster m
+    WHERE m.purchaseReturnMasterId = purchaseReturnMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterDelete(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    DELETE m FROM PurchaseReturnMaster m WHERE m.purchaseReturnMasterId = purchaseReturnMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.purchaseReturnMasterId AS SIGNED)), 0) + 1 FROM PurchaseReturnMaster m;
+END$$
+
+-- The products a vendor has returned: ProductName, ProductId (the report's product filter).
+CREATE PROCEDURE PurchaseReturnViewAllProductsByparty(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT IFNULL(p.productName, d.productId) AS ProductName, d.productId AS ProductId
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE m.accountLedgerId = accountLedgerId
+    ORDER BY ProductName;
+END$$
+
+-- The lines of one return: 0 line id, 1 product id, 2 product, 3 category, 4 quantity, 5 rate,
+-- 6 amount.
+CREATE PROCEDURE PurchaseReturnDetailsViewPrdtByMasterIdForEdit(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.productId, IFNULL(p.productName, '') AS productName, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount
+    FROM PurchaseReturnDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.purchaseReturnMasterId = purchaseReturnMasterId
+    ORDER BY CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+-- Register: the returns between two days with vendor, invoice and total.
+CREATE PROCEDURE PurchaseReturnViewAllForRegister(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.purchaseReturnMasterId AS `Return No`, m.`date` AS `Date`, IFNULL(l.accountLedgerName, '') AS `Vendor`,
+           m.purchaseSerialNo AS `Invoice No`,
+           (SELECT IFNULL(SUM(d.amount), 0) FROM PurchaseReturnDetails d WHERE d.purchaseReturnMasterId = m.purchaseReturnMasterId) AS `Total`
+    FROM PurchaseReturnMaster m
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.purchaseReturnMasterId AS SIGNED);
+END$$
+
+-- Report rows: 0 vendor, 1 product, 2 quantity, 3 amount.
+CREATE PROCEDURE PurchaseReturnVIewBetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Party, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnVIewBetweenDatesByParty(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Party, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+    ORDER BY m.`date`, CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnVIewBetweenDatesByPartyAndProduct(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN Product VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Party, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = Product
+    ORDER BY m.`date`, CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+-- One row per handset returned: 0 quantity (1), 1 amount (the line's rate), 2 IMEI.
+CREATE PROCEDURE PurchaseReturnVIewBetweenDatesByPartyAndProductMobile(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN Product VARCHAR(50))
+BEGIN
+    SELECT 1 AS Quantity, d.rate AS Total, IFNULL(i.imeiNumber, d2.imeiSerialNo) AS IMEI
+    FROM PurchaseReturnDetailsTwo d2
+    JOIN PurchaseReturnDetails d ON d.purchaseReturnDetailsId = d2.purchaseReturnDetailsId
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = Product
+    ORDER BY m.`date`, CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+-- PurchaseReturnDetailsSP: View reads 0 id, 1 master, 2 product, 3 category, 4 quantity,
+-- 5 rate, 6 amount, 7 description.
+CREATE PROCEDURE PurchaseReturnDetailsAdd(IN purchaseReturnDetailsId VARCHAR(50), IN purchaseReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseReturnDetails (purchaseReturnDetailsId, purchaseReturnMasterId, productId, category, quantity, rate, amount, exDescription)
+    VALUES (purchaseReturnDetailsId, purchaseReturnMasterId, productId, category, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsEdit(IN purchaseReturnDetailsId VARCHAR(50), IN purchaseReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseReturnDetails d
+    SET d.purchaseReturnMasterId = purchaseReturnMasterId, d.productId = productId, d.category = category,
+        d.quantity = IFNULL(quantity, 0), d.rate = IFNULL(rate, 0), d.amount = IFNULL(amount, 0), d.exDescription = exDescription
+    WHERE d.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsViewAll()
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.purchaseReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM PurchaseReturnDetails d
+    ORDER BY CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsViewByMasterId(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.purchaseReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM PurchaseReturnDetails d
+    WHERE d.purchaseReturnMasterId = purchaseReturnMasterId
+    ORDER BY CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsView(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.purchaseReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM PurchaseReturnDetails d
+    WHERE d.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsDelete(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM PurchaseReturnDetails d WHERE d.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.purchaseReturnDetailsId AS SIGNED)), 0) + 1 FROM PurchaseReturnDetails d;
+END$$
+
+-- purchaseReturnDetailsTwoSp: the handsets of a return line; views give 0 id, 1 line id,
+-- 2 ImeiCheck serial, 3 IMEI.
+CREATE PROCEDURE purchaseReturnDetailsTwoAdd(IN PurchaseReturnDetailsTwoId VARCHAR(50), IN purchaseReturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    INSERT INTO PurchaseReturnDetailsTwo (purchaseReturnDetailsTwoId, purchaseReturnDetailsId, imeiSerialNo)
+    VALUES (PurchaseReturnDetailsTwoId, purchaseReturnDetailsId, imeiSerialNo);
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoEdit(IN PurchaseReturnDetailsTwoId VARCHAR(50), IN purchaseReturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    UPDATE PurchaseReturnDetailsTwo d2
+    SET d2.purchaseReturnDetailsId = purchaseReturnDetailsId, d2.imeiSerialNo = imeiSerialNo
+    WHERE d2.purchaseReturnDetailsTwoId = PurchaseReturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoviewAlll()
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM PurchaseReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    ORDER BY CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoviewbydetails1Id(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM PurchaseReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.purchaseReturnDetailsId = purchaseReturnDetailsId
+    ORDER BY CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+-- The handsets of a return line that are marked sold (returned handsets leave stock as sold).
+CREATE PROCEDURE PurchaseReturnDetailsTwoViewByProductSold(IN purchaseReturnDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo, i.imeiNumber
+    FROM PurchaseReturnDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.purchaseReturnDetailsId = purchaseReturnDetailsOneId AND i.sold = TRUE
+    ORDER BY CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoview(IN PurchaseReturnDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo
+    FROM PurchaseReturnDetailsTwo d2
+    WHERE d2.purchaseReturnDetailsTwoId = PurchaseReturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoDeletebyDetailsId(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM PurchaseReturnDetailsTwo d2 WHERE d2.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoDelete(IN PurchaseReturnDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM PurchaseReturnDetailsTwo d2 WHERE d2.purchaseReturnDetailsTwoId = PurchaseReturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.purchaseReturnDetailsTwoId AS SIGNED)), 0) + 1 FROM PurchaseReturnDetailsTwo d2;
+END$$
+
+-- SalesReturnMasterSP: View reads 0 id, 1 customer ledger, 2 invoice no, 3 date, 4 description.
+CREATE PROCEDURE SalesReturnMasterAdd(IN salesReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN SalesInvoiceNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO SalesReturnMaster (salesReturnMasterId, accountLedgerId, `date`, SalesInvoiceNo, description)
+    VALUES (salesReturnMasterId, accountLedgerId, `date`, IFNULL(SalesInvoiceNo, ''), description);
+END$$
+
+CREATE PROCEDURE SalesReturnMasterEdit(IN salesReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN SalesInvoiceNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    UPDATE SalesReturnMaster m
+    SET m.accountLedgerId = accountLedgerId, m.`date` = `date`, m.SalesInvoiceNo = IFNULL(SalesInvoiceNo, ''),
+        m.description = description
+    WHERE m.salesReturnMasterId = salesReturnMasterId;
+END$$
+
+CREATE PROCEDURE SalesReturnMasterViewAll()
+BEGIN
+    SELECT m.salesReturnMasterId, m.accountLedgerId, m.SalesInvoiceNo, m.`date`, IFNULL(m.description, '') AS description
+    FROM SalesReturnMaster m
+    ORDER BY CAST(m.salesReturnMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnMasterView(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT m.salesReturnMasterId, m.accountLedgerId, m.SalesInvoiceNo, m.`date`, IFNULL(m.description, '') AS description
+    FROM SalesReturnMaster m
+    WHERE m.salesReturnMasterId = salesReturnMasterId;
+END$$
+
+CREATE PROCEDURE SalesReturnMasterDelete(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    DELETE m FROM SalesReturnMaster m WHERE m.salesReturnMasterId = salesReturnMasterId;
+END$$
+
+CREATE PROCEDURE SalesReturnMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.salesReturnMasterId AS SIGNED)), 0) + 1 FROM SalesReturnMaster m;
+END$$
+
+-- The lines of one return: 0 line id, 1 product id, 2 product, 3 category, 4 quantity, 5 rate,
+-- 6 amount.
+CREATE PROCEDURE SalesReturnDetailsViewPrdtByMasterIdForEdit(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salesReturnDetailsId, d.productId, IFNULL(p.productName, '') AS productName, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount
+    FROM SalesReturnDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.salesReturnMasterId = salesReturnMasterId
+    ORDER BY CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllForRegister(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.salesReturnMasterId AS `Return No`, m.`date` AS `Date`, IFNULL(l.accountLedgerName, '') AS `Customer`,
+           m.SalesInvoiceNo AS `Invoice No`,
+           (SELECT IFNULL(SUM(d.amount), 0) FROM SalesReturnDetails d WHERE d.salesReturnMasterId = m.salesReturnMasterId) AS `Total`
+    FROM SalesReturnMaster m
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.salesReturnMasterId AS SIGNED);
+END$$
+
+-- rptSalesReturn rows: 0 customer, 1 product, 2 quantity, 3 total.
+CREATE PROCEDURE SalesReturnViewAllBetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Customer, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllBetweenDatesAndParty(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Customer, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+    ORDER BY m.`date`, CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllBetweenDatesAndPartyProduct(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN product VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Customer, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = product
+    ORDER BY m.`date`, CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+-- One row per handset taken back: 0 quantity (1), 1 total (the line's rate), 2 IMEI.
+CREATE PROCEDURE SalesReturnVIewBetweenDatesByPartyAndProductMobile(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN product VARCHAR(50))
+BEGIN
+    SELECT 1 AS Quantity, d.rate AS Total, IFNULL(i.imeiNumber, d2.imeiSerialNo) AS IMEI
+    FROM SalesReturnDetailsTwo d2
+    JOIN SalesReturnDetails d ON d.salesReturnDetailsId = d2.salesReturnDetailsId
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = product
+    ORDER BY m.`date`, CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllProductsByparty(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT IFNULL(p.productName, d.productId) AS ProductName, d.productId AS ProductId
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE m.accountLedgerId = accountLedgerId
+    ORDER BY ProductName;
+END$$
+
+-- SalesReturnDetailsSP: View reads 0 id, 1 master, 2 product, 3 category, 4 quantity, 5 rate,
+-- 6 amount, 7 description.
+CREATE PROCEDURE SalesReturnDetailsAdd(IN salesReturnDetailsId VARCHAR(50), IN salesReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalesReturnDetails (salesReturnDetailsId, salesReturnMasterId, productId, category, quantity, rate, amount, exDescription)
+    VALUES (salesReturnDetailsId, salesReturnMasterId, productId, category, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsEdit(IN salesReturnDetailsId VARCHAR(50), IN salesReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalesReturnDetails d
+    SET d.salesReturnMasterId = salesReturnMasterId, d.productId = productId, d.category = category,
+        d.quantity = IFNULL(quantity, 0), d.rate = IFNULL(rate, 0), d.amount = IFNULL(amount, 0), d.exDescription = exDescription
+    WHERE d.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsViewAll()
+BEGIN
+    SELECT d.salesReturnDetailsId, d.salesReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM SalesReturnDetails d
+    ORDER BY CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsViewByMasterId(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salesReturnDetailsId, d.salesReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM SalesReturnDetails d
+    WHERE d.salesReturnMasterId = salesReturnMasterId
+    ORDER BY CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsView(IN salesReturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.salesReturnDetailsId, d.salesReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM SalesReturnDetails d
+    WHERE d.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsDelete(IN salesReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM SalesReturnDetails d WHERE d.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.salesReturnDetailsId AS SIGNED)), 0) + 1 FROM SalesReturnDetails d;
+END$$
+
+-- SalesReturnDetailsTwoSp: the handsets of a return line; views give 0 id, 1 line id,
+-- 2 ImeiCheck serial, 3 IMEI.
+CREATE PROCEDURE SalesReturnDetailsTwoAdd(IN SalesreturnDetailsTwoId VARCHAR(50), IN SalesreturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    INSERT INTO SalesReturnDetailsTwo (salesReturnDetailsTwoId, salesReturnDetailsId, imeiSerialNo)
+    VALUES (SalesreturnDetailsTwoId, SalesreturnDetailsId, imeiSerialNo);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoEdit(IN SalesreturnDetailsTwoId VARCHAR(50), IN SalesreturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    UPDATE SalesReturnDetailsTwo d2
+    SET d2.salesReturnDetailsId = SalesreturnDetailsId, d2.imeiSerialNo = imeiSerialNo
+    WHERE d2.salesReturnDetailsTwoId = SalesreturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoViewall()
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM SalesReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    ORDER BY CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+-- The handsets of a return line that are in stock (unsold) again.
+CREATE PROCEDURE SalesReturnDetailsTwoViewByProductUnsold(IN salesReturnDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo, i.imeiNumber
+    FROM SalesReturnDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.salesReturnDetailsId = salesReturnDetailsOneId AND i.sold = FALSE
+    ORDER BY CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoViewbyDetails1Id(IN SalesreturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM SalesReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.salesReturnDetailsId = SalesreturnDetailsId
+    ORDER BY CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoView(IN SalesreturnDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo
+    FROM SalesReturnDetailsTwo d2
+    WHERE d2.salesReturnDetailsTwoId = SalesreturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoDelete(IN SalesreturnDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM SalesReturnDetailsTwo d2 WHERE d2.salesReturnDetailsTwoId = SalesreturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoDeleteByDetailsID(IN salesReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM SalesReturnDetailsTwo d2 WHERE d2.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.salesReturnDetailsTwoId AS SIGNED)), 0) + 1 FROM SalesReturnDetailsTwo d2;
+END$$
+
+-- SalesDetailsTwoSP.SalesDetailsOneIdSold: the handsets of a sales line that are still sold,
+-- 0 ImeiCheck serial (what sales lines store as their IMEI), 1 IMEI.
+CREATE PROCEDURE SalesDetailsOneIdSold(IN salesDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT i.serialNo, i.imeiNumber
+    FROM SalesDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+    WHERE d2.salesDetailsOneId = salesDetailsOneId AND i.sold = TRUE
+    ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
+END$$
+
+-- DamageStockMasterSP: View reads 0 id, 1 date, 2 description.
+CREATE PROCEDURE DamageStockMasterAdd(IN damageStockMasterId VARCHAR(50), IN `date` DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DamageStockMaster (damageStockMasterId, `date`, exDescription)
+    VALUES (damageStockMasterId, `date`, exDescription);
+END$$
+
+CREATE PROCEDURE DamageStockMasterEdit(IN damageStockMasterId VARCHAR(50), IN `date` DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DamageStockMaster m SET m.`date` = `date`, m.exDescription = exDescription
+    WHERE m.damageStockMasterId = damageStockMasterId;
+END$$
+
+CREATE PROCEDURE DamageStockMasterViewAll()
+BEGIN
+    SELECT m.damageStockMasterId, m.`date`, IFNULL(m.exDescription, '') AS exDescription
+    FROM DamageStockMaster m
+    ORDER BY CAST(m.damageStockMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockMasterView(IN damageStockMasterId VARCHAR(50))
+BEGIN
+    SELECT m.damageStockMasterId, m.`date`, IFNULL(m.exDescription, '') AS exDescription
+    FROM DamageStockMaster m
+    WHERE m.damageStockMasterId = damageStockMasterId;
+END$$
+
+-- The whole entry: its handsets, lines, header and its "Damage Stock" stock postings.
+CREATE PROCEDURE DamageStockMasterDeleteandstock(IN damageStockMasterId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM DamageStockMobileDetailsTwo d2
+    JOIN DamageStockDetailsOne d1 ON d1.DamageStockDetailsOneId = d2.damageStockDetailsOneId
+    WHERE d1.DamageStockMasteId = damageStockMasterId;
+    DELETE d1 FROM DamageStockDetailsOne d1 WHERE d1.DamageStockMasteId = damageStockMasterId;
+    DELETE m FROM DamageStockMaster m WHERE m.damageStockMasterId = damageStockMasterId;
+    DELETE sp FROM StockPosting sp WHERE sp.voucherNo = damageStockMasterId AND sp.voucherType = 'Damage Stock';
+END$$
+
+CREATE PROCEDURE DamageStockMasterDelete(IN damageStockMasterId VARCHAR(50))
+BEGIN
+    DELETE m FROM DamageStockMaster m WHERE m.damageStockMasterId = damageStockMasterId;
+END$$
+
+CREATE PROCEDURE DamageStockMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.damageStockMasterId AS SIGNED)), 0) + 1 FROM DamageStockMaster m;
+END$$
+
+CREATE PROCEDURE DamageStockMasterViewbybetweendate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.damageStockMasterId, m.`date`, IFNULL(m.exDescription, '') AS exDescription
+    FROM DamageStockMaster m
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.damageStockMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockViewAllBetweenDatesForRegister(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.damageStockMasterId AS `Damage No`, m.`date` AS `Date`,
+           (SELECT IFNULL(SUM(d.quantity), 0) FROM DamageStockDetailsOne d WHERE d.DamageStockMasteId = m.damageStockMasterId) AS `Quantity`,
+           (SELECT IFNULL(SUM(d.amount), 0) FROM DamageStockDetailsOne d WHERE d.DamageStockMasteId = m.damageStockMasterId) AS `Amount`,
+           IFNULL(m.exDescription, '') AS `Description`
+    FROM DamageStockMaster m
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.damageStockMasterId AS SIGNED);
+END$$
+
+-- Report rows: 0 date, 1 damage no, 2 product, 3 quantity, 4 rate, 5 amount; filtered by
+-- product, by group, or by group and brand / service provider.
+CREATE PROCEDURE DamageReportAll(IN `from` DATETIME, IN `to` DATETIME)
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, IFNULL(p.productName, '') AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`)
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageReportByProductId(IN `from` DATETIME, IN `to` DATETIME, IN productId VARCHAR(50))
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, IFNULL(p.productName, '') AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`) AND d.productId = productId
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageReportByGroupId(IN `from` DATETIME, IN `to` DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, p.productName AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`) AND p.productGroupId = productGroupId
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageReportByGroupIdAndBrandOrSP(IN `from` DATETIME, IN `to` DATETIME, IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, p.productName AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`) AND p.productGroupId = productGroupId
+      AND EXISTS (SELECT 1 FROM ProductBrandOrSp b WHERE b.productId = p.productId AND b.brandOrSpId = brandOrSpId)
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+-- DamageStockDetailsOneSP: View reads 0 id, 1 master, 2 product, 3 category, 4 quantity,
+-- 5 rate, 6 amount, 7 description; the master's lines add 8 the product name.
+CREATE PROCEDURE DamageStockDetailsOneAdd(IN DamageStockDetailsOneId VARCHAR(50), IN DamageStockMasteId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DamageStockDetailsOne (DamageStockDetailsOneId, DamageStockMasteId, productId, category, quantity, rate, amount, exDescription)
+    VALUES (DamageStockDetailsOneId, DamageStockMasteId, productId, category, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneEdit(IN DamageStockDetailsOneId VARCHAR(50), IN DamageStockMasteId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DamageStockDetailsOne d
+    SET d.DamageStockMasteId = DamageStockMasteId, d.productId = productId, d.category = category,
+        d.quantity = IFNULL(quantity, 0), d.rate = IFNULL(rate, 0), d.amount = IFNULL(amount, 0), d.exDescription = exDescription
+    WHERE d.DamageStockDetailsOneId = DamageStockDetailsOneId;
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneViewAll()
+BEGIN
+    SELECT d.DamageStockDetailsOneId, d.DamageStockMasteId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM DamageStockDetailsOne d
+    ORDER BY CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneViewbyMsaterId(IN DamageStockMasteId VARCHAR(50))
+BEGIN
+    SELECT d.DamageStockDetailsOneId, d.DamageStockMasteId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription, IFNULL(p.productName, '') AS productName
+    FROM DamageStockDetailsOne d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.DamageStockMasteId = DamageStockMasteId
+    ORDER BY CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneView(IN DamageStockDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d.DamageStockDetailsOneId, d.DamageStockMasteId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM DamageStockDetailsOne d
+    WHERE d.DamageStockDetailsOneId = DamageStockDetailsOneId;
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneDelete(IN DamageStockDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE d FROM DamageStockDetailsOne d WHERE d.DamageStockDetailsOneId = DamageStockDetailsOneId;
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.DamageStockDetailsOneId AS SIGNED)), 0) + 1 FROM DamageStockDetailsOne d;
+END$$
+
+-- DamageStockMobileDetailsTwoSP: imeiNumber keeps the ImeiCheck serial; views give 0 id,
+-- 1 line id, 2 ImeiCheck serial, 3 description, then 4 the IMEI.
+CREATE PROCEDURE DamageStockMobileDetailsTwoAdd(IN damageStockMobileDetailstwoId VARCHAR(50), IN damageStockDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DamageStockMobileDetailsTwo (damageStockMobileDetailstwoId, damageStockDetailsOneId, imeiNumber, exDescription)
+    VALUES (damageStockMobileDetailstwoId, damageStockDetailsOneId, imeiNumber, exDescription);
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoEdit(IN damageStockMobileDetailstwoId VARCHAR(50), IN damageStockDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DamageStockMobileDetailsTwo d2
+    SET d2.damageStockDetailsOneId = damageStockDetailsOneId, d2.imeiNumber = imeiNumber, d2.exDescription = exDescription
+    WHERE d2.damageStockMobileDetailstwoId = damageStockMobileDetailstwoId;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoViewAll()
+BEGIN
+    SELECT d2.damageStockMobileDetailstwoId, d2.damageStockDetailsOneId, d2.imeiNumber, IFNULL(d2.exDescription, '') AS exDescription,
+           IFNULL(i.imeiNumber, '') AS imei
+    FROM DamageStockMobileDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+    ORDER BY CAST(d2.damageStockMobileDetailstwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoView(IN damageStockMobileDetailstwoId VARCHAR(50))
+BEGIN
+    SELECT d2.damageStockMobileDetailstwoId, d2.damageStockDetailsOneId, d2.imeiNumber, IFNULL(d2.exDescription, '') AS exDescription
+    FROM DamageStockMobileDetailsTwo d2
+    WHERE d2.damageStockMobileDetailstwoId = damageStockMobileDetailstwoId;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoDelete(IN damageStockMobileDetailstwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM DamageStockMobileDetailsTwo d2 WHERE d2.damageStockMobileDetailstwoId = damageStockMobileDetailstwoId;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.damageStockMobileDetailstwoId AS SIGNED)), 0) + 1 FROM DamageStockMobileDetailsTwo d2;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoViewbydetailsId(IN damageStockDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d2.damageStockMobileDetailstwoId, d2.damageStockDetailsOneId, d2.imeiNumber, IFNULL(d2.exDescription, '') AS exDescription,
+           IFNULL(i.imeiNumber, '') AS imei
+    FROM DamageStockMobileDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+    WHERE d2.damageStockDetailsOneId = damageStockDetailsOneId
+    ORDER BY CAST(d2.damageStockMobileDetailstwoId AS SIGNED);
+END$$
+
+DELIMITER ;
