@@ -15,6 +15,12 @@ namespace RenriTec
         string strDamageMasterId = "";
         bool isAddOrModify = false;
         /// <summary>
+        /// True once Load has run; the entry asked for by the register is kept in
+        /// strRegisterMasterId and filled by every Load.
+        /// </summary>
+        bool isLoaded = false;
+        string strRegisterMasterId = "";
+        /// <summary>
         /// Voucher type of the outward stock postings of a damage entry.
         /// </summary>
         const string strVoucherType = "Damage Stock";
@@ -471,9 +477,15 @@ namespace RenriTec
         /// </summary>
         public void ShowFromRegisterForEdit(string strMasterId, frmDamageRegister frmReg)
         {
-            Show();
             frmRegister = frmReg;
-            FillControls(strMasterId);
+            strRegisterMasterId = strMasterId;
+            Show();
+            // Under Mono Load may come (again) once the screen is parented; Load then fills the
+            // entry itself.
+            if (isLoaded)
+            {
+                FillControls(strMasterId);
+            }
         }
 
         #endregion Functions
@@ -531,6 +543,11 @@ namespace RenriTec
                 dtpDate.MaxDate = FinancialYearInfo._financialYearEndingDate;
                 FillGroupCombo();
                 ClearFunction();
+                isLoaded = true;
+                if (strRegisterMasterId != "")
+                {
+                    FillControls(strRegisterMasterId);
+                }
             }
             catch (Exception ex)
             {

@@ -15,6 +15,12 @@ namespace RenriTec
         string strReturnMasterId = "";
         bool isAddOrModify = false;
         /// <summary>
+        /// True once Load has run; the entry asked for by the register is kept in
+        /// strRegisterMasterId and filled by every Load.
+        /// </summary>
+        bool isLoaded = false;
+        string strRegisterMasterId = "";
+        /// <summary>
         /// True while the controls are filled from a stored return, so the vendor and invoice
         /// changes do not clear the lines.
         /// </summary>
@@ -105,13 +111,24 @@ namespace RenriTec
             DataTable dtbl = new DataTable();
             dtbl.Columns.Add("ProductId");
             dtbl.Columns.Add("ProductName");
+            // Product names from the price list (0 id, 1 name), active products and inactive ones.
             ProductCreationSP prdSP = new ProductCreationSP();
+            DataTable dtblProducts = prdSP.ProductCreationViewAll_Rpt(true, dtpDate.Value);
+            dtblProducts.Merge(prdSP.ProductCreationViewAll_Rpt(false, dtpDate.Value));
             foreach (DataRow dr in dtblInvoiceLines.Rows)
             {
                 string strProductId = dr.ItemArray[2].ToString();
                 if (dtbl.Select("ProductId = '" + strProductId.Replace("'", "''") + "'").Length == 0)
                 {
-                    dtbl.Rows.Add(strProductId, prdSP.ProductCreationView(strProductId).ProductName);
+                    string strName = strProductId;
+                    foreach (DataRow drProduct in dtblProducts.Rows)
+                    {
+                        if (drProduct.ItemArray[0].ToString() == strProductId)
+                        {
+                            strName = drProduct.ItemArray[1].ToString();
+                        }
+                    }
+                    dtbl.Rows.Add(strProductId, strName);
                 }
             }
             cmbProduct.ValueMember = "ProductId";
@@ -554,9 +571,15 @@ namespace RenriTec
         /// </summary>
         public void ShowFromRegisterForEdit(string strMasterId, frmPurchaseReturnRegister frmReg)
         {
-            Show();
             frmRegister = frmReg;
-            FillControls(strMasterId);
+            strRegisterMasterId = strMasterId;
+            Show();
+            // Under Mono Load may come (again) once the screen is parented; Load then fills the
+            // entry itself.
+            if (isLoaded)
+            {
+                FillControls(strMasterId);
+            }
         }
 
         #endregion Functions
@@ -614,6 +637,11 @@ namespace RenriTec
                 dtpDate.MaxDate = FinancialYearInfo._financialYearEndingDate;
                 FillVendorCombo();
                 ClearFunction();
+                isLoaded = true;
+                if (strRegisterMasterId != "")
+                {
+                    FillControls(strRegisterMasterId);
+                }
             }
             catch (Exception ex)
             {
