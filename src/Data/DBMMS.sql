@@ -959,6 +959,496 @@ END$$
 
 DELIMITER ;
 
+-- =============================================================================================
+-- Issue 8: masters (brands, service providers and their CAF periods, plan features, plans with
+-- their feature lines, tax rates)
+-- =============================================================================================
+
+CREATE TABLE Brand (
+    brandId VARCHAR(50) NOT NULL PRIMARY KEY,
+    brandName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceProviderMaster (
+    serviceProviderMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderName VARCHAR(100) NOT NULL,
+    customerCareNo VARCHAR(50),
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceProviderDetails (
+    serviceProviderDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    cafPeriod INT NOT NULL,
+    effectiveFrom DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE Feature (
+    featureId VARCHAR(50) NOT NULL PRIMARY KEY,
+    featureName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PlanMaster (
+    planMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    planName VARCHAR(100) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    actveOrNot BOOLEAN NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PlanDetails (
+    planDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    planMasterId VARCHAR(50) NOT NULL,
+    featureId VARCHAR(50) NOT NULL,
+    particular VARCHAR(200),
+    exDescription VARCHAR(500)
+);
+
+-- A tax rate in percent; products carry its taxId.
+CREATE TABLE Tax (
+    taxId VARCHAR(50) NOT NULL PRIMARY KEY,
+    taxName VARCHAR(100) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL
+);
+
+DELIMITER $$
+
+-- Brand; BrandViewAll is read by position (0 id, 1 name) and by the names "Brand Id"/"Brand Name"
+
+CREATE PROCEDURE BrandAdd(IN brandId VARCHAR(50), IN brandName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Brand (brandId, brandName, description)
+    VALUES (brandId, brandName, description);
+END$$
+
+CREATE PROCEDURE BrandEdit(IN brandId VARCHAR(50), IN brandName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    UPDATE Brand b
+    SET b.brandName = brandName, b.description = description
+    WHERE b.brandId = brandId;
+END$$
+
+CREATE PROCEDURE BrandViewAll()
+BEGIN
+    SELECT b.brandId AS `Brand Id`, b.brandName AS `Brand Name`, IFNULL(b.description, '') AS `Description`
+    FROM Brand b
+    ORDER BY b.brandName;
+END$$
+
+CREATE PROCEDURE BrandView(IN brandId VARCHAR(50))
+BEGIN
+    SELECT b.brandId, b.brandName, IFNULL(b.description, '')
+    FROM Brand b
+    WHERE b.brandId = brandId;
+END$$
+
+CREATE PROCEDURE BrandDelete(IN brandId VARCHAR(50))
+BEGIN
+    DELETE b FROM Brand b WHERE b.brandId = brandId;
+END$$
+
+CREATE PROCEDURE BrandCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(b.brandId AS SIGNED)), 0) + 1 FROM Brand b;
+END$$
+
+CREATE PROCEDURE BrandDuplicateName(IN brandName VARCHAR(100))
+BEGIN
+    SELECT b.brandId FROM Brand b WHERE b.brandName = brandName;
+END$$
+
+-- True when the brand can be deleted (no row refers to it).
+CREATE PROCEDURE BrandCheckedForDelete(IN brandId VARCHAR(50))
+BEGIN
+    DECLARE canDelete BOOLEAN DEFAULT TRUE;
+    SELECT canDelete;
+END$$
+
+-- ServiceProviderMaster; ServiceProviderMasterViewAll is read by the names
+-- "Service Provider Master Id"/"Service Provider Name"
+
+CREATE PROCEDURE ServiceProviderMasterAdd(IN serviceProviderMasterId VARCHAR(50), IN serviceProviderName VARCHAR(100), IN customerCareNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceProviderMaster (serviceProviderMasterId, serviceProviderName, customerCareNo, description)
+    VALUES (serviceProviderMasterId, serviceProviderName, customerCareNo, description);
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterEdit(IN serviceProviderMasterId VARCHAR(50), IN serviceProviderName VARCHAR(100), IN customerCareNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    UPDATE ServiceProviderMaster s
+    SET s.serviceProviderName = serviceProviderName, s.customerCareNo = customerCareNo, s.description = description
+    WHERE s.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterViewAll()
+BEGIN
+    SELECT s.serviceProviderMasterId AS `Service Provider Master Id`, s.serviceProviderName AS `Service Provider Name`,
+           IFNULL(s.customerCareNo, '') AS `Customer Care No`, IFNULL(s.description, '') AS `Description`
+    FROM ServiceProviderMaster s
+    ORDER BY s.serviceProviderName;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterView(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT s.serviceProviderMasterId, s.serviceProviderName, IFNULL(s.customerCareNo, ''), IFNULL(s.description, '')
+    FROM ServiceProviderMaster s
+    WHERE s.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterDelete(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    DELETE s FROM ServiceProviderMaster s WHERE s.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(s.serviceProviderMasterId AS SIGNED)), 0) + 1 FROM ServiceProviderMaster s;
+END$$
+
+CREATE PROCEDURE ServiceProviderDuplicateName(IN spName VARCHAR(100))
+BEGIN
+    SELECT s.serviceProviderMasterId FROM ServiceProviderMaster s WHERE s.serviceProviderName = spName;
+END$$
+
+-- True when the provider can be deleted: no plan refers to it (its own CAF periods go with it).
+CREATE PROCEDURE ServiceProviderCheckedForDelete(IN serviceproviderId VARCHAR(50))
+BEGIN
+    DECLARE canDelete BOOLEAN DEFAULT TRUE;
+    IF EXISTS (SELECT 1 FROM PlanMaster p WHERE p.serviceProviderMasterId = serviceproviderId) THEN
+        SET canDelete = FALSE;
+    END IF;
+    SELECT canDelete;
+END$$
+
+-- ServiceProviderDetails: a provider's CAF period in force from a date
+
+CREATE PROCEDURE ServiceProviderDetailsAdd(IN serviceProviderDetailsId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN cafPeriod INT, IN effectiveFrom DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceProviderDetails (serviceProviderDetailsId, serviceProviderMasterId, cafPeriod, effectiveFrom, exDescription)
+    VALUES (serviceProviderDetailsId, serviceProviderMasterId, cafPeriod, effectiveFrom, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsEdit(IN serviceProviderDetailsId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN cafPeriod INT, IN effectiveFrom DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ServiceProviderDetails sd
+    SET sd.serviceProviderMasterId = serviceProviderMasterId, sd.cafPeriod = cafPeriod,
+        sd.effectiveFrom = effectiveFrom, sd.exDescription = exDescription
+    WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsViewAll()
+BEGIN
+    SELECT sd.serviceProviderDetailsId AS `Service Provider Details Id`, sd.serviceProviderMasterId AS `Service Provider Master Id`,
+           s.serviceProviderName AS `Service Provider Name`, sd.cafPeriod AS `CAF Period`, sd.effectiveFrom AS `Effective From`,
+           IFNULL(sd.exDescription, '') AS `Description`
+    FROM ServiceProviderDetails sd
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = sd.serviceProviderMasterId
+    ORDER BY s.serviceProviderName, sd.effectiveFrom;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsView(IN serviceProviderDetailsId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
+END$$
+
+-- The provider's CAF period in force today.
+CREATE PROCEDURE ServiceProviderViewByDate(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId AND DATE(sd.effectiveFrom) <= CURDATE()
+    ORDER BY sd.effectiveFrom DESC
+    LIMIT 1;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsDelete(IN serviceProviderDetailsId VARCHAR(50))
+BEGIN
+    DELETE sd FROM ServiceProviderDetails sd WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sd.serviceProviderDetailsId AS SIGNED)), 0) + 1 FROM ServiceProviderDetails sd;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsDistictDate(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT sd.effectiveFrom AS `Effective From`
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY sd.effectiveFrom;
+END$$
+
+-- The CAF period in force on a date. The date comes as text (the code sends a DateTime as
+-- VarChar): month-first as SQL Server reads it, or ISO.
+CREATE PROCEDURE ServiceProviderDetailsViewByDate(IN serviceProviderMasterId VARCHAR(50), IN date VARCHAR(50))
+BEGIN
+    DECLARE onDate DATE;
+    SET onDate = IF(date LIKE '%/%', STR_TO_DATE(SUBSTRING_INDEX(TRIM(date), ' ', 1), '%m/%d/%Y'), DATE(date));
+    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId AND DATE(sd.effectiveFrom) <= onDate
+    ORDER BY sd.effectiveFrom DESC
+    LIMIT 1;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsViewBySPId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceProviderDetailsId AS `Service Provider Details Id`, sd.cafPeriod AS `CAF Period`,
+           sd.effectiveFrom AS `Effective From`, IFNULL(sd.exDescription, '') AS `Description`
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY sd.effectiveFrom;
+END$$
+
+-- Feature (a tariff-plan feature)
+
+CREATE PROCEDURE FeatureAdd(IN featureId VARCHAR(50), IN featureName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Feature (featureId, featureName, description)
+    VALUES (featureId, featureName, description);
+END$$
+
+CREATE PROCEDURE FeatureEdit(IN featureId VARCHAR(50), IN featureName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    UPDATE Feature f
+    SET f.featureName = featureName, f.description = description
+    WHERE f.featureId = featureId;
+END$$
+
+CREATE PROCEDURE FeatureViewAll()
+BEGIN
+    SELECT f.featureId AS `Feature Id`, f.featureName AS `Feature Name`, IFNULL(f.description, '') AS `Description`
+    FROM Feature f
+    ORDER BY f.featureName;
+END$$
+
+-- A row when a plan line uses the feature.
+CREATE PROCEDURE FeatureIdCheckinPlan(IN featureId VARCHAR(50))
+BEGIN
+    SELECT pd.planDetailsId FROM PlanDetails pd WHERE pd.featureId = featureId LIMIT 1;
+END$$
+
+CREATE PROCEDURE FeatureDuplicateName(IN featureName VARCHAR(100))
+BEGIN
+    SELECT f.featureId FROM Feature f WHERE f.featureName = featureName;
+END$$
+
+CREATE PROCEDURE FeatureView(IN featureId VARCHAR(50))
+BEGIN
+    SELECT f.featureId, f.featureName, IFNULL(f.description, '')
+    FROM Feature f
+    WHERE f.featureId = featureId;
+END$$
+
+CREATE PROCEDURE FeatureDelete(IN featureId VARCHAR(50))
+BEGIN
+    DELETE f FROM Feature f WHERE f.featureId = featureId;
+END$$
+
+CREATE PROCEDURE FeatureCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(f.featureId AS SIGNED)), 0) + 1 FROM Feature f;
+END$$
+
+-- PlanMaster; every list has the columns "Plan Master Id", "Plan Name", "Service Provider",
+-- "Amount", "Active", "Date", "Description"
+
+CREATE PROCEDURE PlanMasterAdd(IN planMasterId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN planName VARCHAR(100), IN amount DECIMAL(18,2), IN actveOrNot BOOLEAN, IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO PlanMaster (planMasterId, serviceProviderMasterId, planName, amount, actveOrNot, date, description)
+    VALUES (planMasterId, serviceProviderMasterId, planName, amount, actveOrNot, date, description);
+END$$
+
+CREATE PROCEDURE PlanMasterEdit(IN planMasterId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN planName VARCHAR(100), IN amount DECIMAL(18,2), IN actveOrNot BOOLEAN, IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE PlanMaster p
+    SET p.serviceProviderMasterId = serviceProviderMasterId, p.planName = planName, p.amount = amount,
+        p.actveOrNot = actveOrNot, p.date = date, p.description = description
+    WHERE p.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterViewAllbydate(IN date DATETIME)
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE DATE(p.date) = DATE(date)
+    ORDER BY s.serviceProviderName, p.planName;
+END$$
+
+CREATE PROCEDURE PlanMasterView(IN planMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId, p.serviceProviderMasterId, p.planName, p.amount, p.actveOrNot, p.date, IFNULL(p.description, '')
+    FROM PlanMaster p
+    WHERE p.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterViewAll()
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    ORDER BY s.serviceProviderName, p.planName;
+END$$
+
+-- Plans report: one row per plan (all, or one provider's), or the feature lines of one plan.
+CREATE PROCEDURE PlanmasterViewAllForrpt()
+BEGIN
+    SELECT s.serviceProviderName AS `Service Provider`, p.planName AS `Plan Name`, p.amount AS `Amount`,
+           p.date AS `Date`, IF(p.actveOrNot, 'Yes', 'No') AS `Active`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    ORDER BY s.serviceProviderName, p.planName;
+END$$
+
+CREATE PROCEDURE planMaterrptbyserviceproviderId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT s.serviceProviderName AS `Service Provider`, p.planName AS `Plan Name`, p.amount AS `Amount`,
+           p.date AS `Date`, IF(p.actveOrNot, 'Yes', 'No') AS `Active`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY p.planName;
+END$$
+
+CREATE PROCEDURE PlanmasterrptbyplanIdandServiceproviderId(IN serviceProviderMasterId VARCHAR(50), IN planMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planName AS `Plan Name`, p.amount AS `Amount`, f.featureName AS `Feature`,
+           IFNULL(pd.particular, '') AS `Particular`, IFNULL(pd.exDescription, '') AS `Description`
+    FROM PlanMaster p
+    JOIN PlanDetails pd ON pd.planMasterId = p.planMasterId
+    JOIN Feature f ON f.featureId = pd.featureId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND p.planMasterId = planMasterId
+    ORDER BY CAST(pd.planDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PlanMasterViewBydateandServiceProviderId(IN serviceProviderMasterId VARCHAR(50), IN date DATETIME)
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND DATE(p.date) = DATE(date)
+    ORDER BY p.planName;
+END$$
+
+-- The plan goes with its feature lines.
+CREATE PROCEDURE PlanMasterDelete(IN planMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PlanDetails pd WHERE pd.planMasterId = planMasterId;
+    DELETE p FROM PlanMaster p WHERE p.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.planMasterId AS SIGNED)), 0) + 1 FROM PlanMaster p;
+END$$
+
+CREATE PROCEDURE PlanMasterDuplicateName(IN planName VARCHAR(100), IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId FROM PlanMaster p
+    WHERE p.planName = planName AND p.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterViewBySpId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY p.planName;
+END$$
+
+CREATE PROCEDURE PlanMasterViewActiveBySpId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND p.actveOrNot = TRUE
+    ORDER BY p.planName;
+END$$
+
+-- PlanDetails (PlanDetailsSP): a plan's feature lines
+
+CREATE PROCEDURE PlanDetailsAdd(IN planDetailsId VARCHAR(50), IN planMasterId VARCHAR(50), IN featureId VARCHAR(50), IN particular VARCHAR(200), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PlanDetails (planDetailsId, planMasterId, featureId, particular, exDescription)
+    VALUES (planDetailsId, planMasterId, featureId, particular, exDescription);
+END$$
+
+CREATE PROCEDURE PlanDetailsViewByPlanMasterId(IN planMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.planDetailsId AS `Plan Details Id`, pd.featureId AS `Feature Id`, f.featureName AS `Feature`,
+           IFNULL(pd.particular, '') AS `Particular`, IFNULL(pd.exDescription, '') AS `Description`
+    FROM PlanDetails pd
+    JOIN Feature f ON f.featureId = pd.featureId
+    WHERE pd.planMasterId = planMasterId
+    ORDER BY CAST(pd.planDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PlanDetailsDeleteByPlanMasterId(IN planMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PlanDetails pd WHERE pd.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pd.planDetailsId AS SIGNED)), 0) + 1 FROM PlanDetails pd;
+END$$
+
+-- Tax (TaxSP); TaxViewAll has the columns "Tax Id", "Tax Name", "Rate"
+
+CREATE PROCEDURE TaxAdd(IN taxId VARCHAR(50), IN taxName VARCHAR(100), IN rate DECIMAL(18,2))
+BEGIN
+    INSERT INTO Tax (taxId, taxName, rate) VALUES (taxId, taxName, rate);
+END$$
+
+CREATE PROCEDURE TaxEdit(IN taxId VARCHAR(50), IN taxName VARCHAR(100), IN rate DECIMAL(18,2))
+BEGIN
+    UPDATE Tax t SET t.taxName = taxName, t.rate = rate WHERE t.taxId = taxId;
+END$$
+
+CREATE PROCEDURE TaxViewAll()
+BEGIN
+    SELECT t.taxId AS `Tax Id`, t.taxName AS `Tax Name`, t.rate AS `Rate`
+    FROM Tax t
+    ORDER BY t.rate, t.taxName;
+END$$
+
+CREATE PROCEDURE TaxView(IN taxId VARCHAR(50))
+BEGIN
+    SELECT t.taxId, t.taxName, t.rate FROM Tax t WHERE t.taxId = taxId;
+END$$
+
+CREATE PROCEDURE TaxDelete(IN taxId VARCHAR(50))
+BEGIN
+    DELETE t FROM Tax t WHERE t.taxId = taxId;
+END$$
+
+CREATE PROCEDURE TaxCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(t.taxId AS SIGNED)), 0) + 1 FROM Tax t;
+END$$
+
+CREATE PROCEDURE TaxDuplicateName(IN taxName VARCHAR(100))
+BEGIN
+    SELECT t.taxId FROM Tax t WHERE t.taxName = taxName;
+END$$
+
+DELIMITER ;
+
 -- ---------------------------------------------------------------------------------------------
 -- Issue 13: returns and damage. Purchase returns (PurchaseReturnMaster, PurchaseReturnDetails,
 -- PurchaseReturnDetailsTwo), sales returns (SalesReturnMaster, SalesReturnDetails,
@@ -1739,6 +2229,2105 @@ BEGIN
     FROM DamageStockMobileDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
     WHERE d2.damageStockDetailsOneId = damageStockDetailsOneId
     ORDER BY CAST(d2.damageStockMobileDetailstwoId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 17: payroll setup
+-- Pay heads, commission types, designations (with their pay heads), employees, monthly
+-- attendance, advance payments (Salary) and dated salary settings (master and details). Ids are
+-- text, given by the screens from the Count procedures (next id). Month texts ("Dec 2026") are
+-- stored as the screens format them. The salary voucher joins Employee.designationId,
+-- SalarySettingsDetails (payheadId, commissionTypeId, amount), AttendanceDetails.present and
+-- Salary (advances, paidOrPending FALSE until deducted).
+-- Seed rows the code relies on: designation '1' (service men, EmployeeViewByDesigantion("1") in
+-- frmServiceVoucher); built-in pay heads 1 Basic Pay, 2 Attendance Bonus, 3 Commission,
+-- 4 Advance Deduction; commission types 1 bill amount wise, 2 service amount based,
+-- 3 service quantity based (the three service-man totals); amountOrPercentage TRUE = amount.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE Payhead (
+    payheadId VARCHAR(50) NOT NULL PRIMARY KEY,
+    payheadName VARCHAR(200) NOT NULL,
+    payheadType VARCHAR(50) NOT NULL,
+    commissionbaseOrNot BOOLEAN NOT NULL,
+    description VARCHAR(500),
+    inBuiltPayHead BOOLEAN NOT NULL
+);
+
+CREATE TABLE CommissionTypes (
+    commissionTypeId VARCHAR(50) NOT NULL PRIMARY KEY,
+    commissionType VARCHAR(200) NOT NULL,
+    amountOrPercentage BOOLEAN NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE DesignationMaster (
+    designationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    designationName VARCHAR(200) NOT NULL,
+    leaveDays INT NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE DesignationDetails (
+    designationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    designationMasterId VARCHAR(50) NOT NULL,
+    payheadId VARCHAR(50) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE Employee (
+    employeeId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeName VARCHAR(200) NOT NULL,
+    designationId VARCHAR(50) NOT NULL,
+    address VARCHAR(500),
+    phone VARCHAR(50),
+    activeOrNot BOOLEAN NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE AttendanceBonusMaster (
+    attendanceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    monthAndYear VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    totalWorkingDays INT NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE AttendanceDetails (
+    attendanceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    attendanceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    present DECIMAL(18,2) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE Salary (
+    salaryId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    salaryDate DATETIME NOT NULL,
+    month VARCHAR(50) NOT NULL,
+    salary DECIMAL(18,2) NOT NULL,
+    paidOrPending BOOLEAN NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE SalarySettingsMaster (
+    salarySettingsMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE SalarySettingsDetails (
+    salarySettingsDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salarySettingsMasterId VARCHAR(50) NOT NULL,
+    payheadId VARCHAR(50) NOT NULL,
+    commissionTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+INSERT INTO Payhead (payheadId, payheadName, payheadType, commissionbaseOrNot, description, inBuiltPayHead) VALUES
+('1', 'Basic Pay', 'Earnings', FALSE, '', TRUE),
+('2', 'Attendance Bonus', 'Earnings', FALSE, '', TRUE),
+('3', 'Commission', 'Earnings', TRUE, '', TRUE),
+('4', 'Advance Deduction', 'Deductions', FALSE, '', TRUE);
+
+INSERT INTO CommissionTypes (commissionTypeId, commissionType, amountOrPercentage, exDescription) VALUES
+('1', 'Bill Amount Wise', FALSE, ''),
+('2', 'Service Amount Based', FALSE, ''),
+('3', 'Service Quantity Based', TRUE, '');
+
+INSERT INTO DesignationMaster (designationMasterId, designationName, leaveDays, description) VALUES
+('1', 'Service Man', 0, '');
+
+DELIMITER $$
+
+-- Payhead: views give 0 id, 1 name, 2 type, 3 commission based, 4 description, 5 built-in.
+CREATE PROCEDURE PayheadAdd(IN payheadId VARCHAR(50), IN payheadName VARCHAR(200), IN payheadType VARCHAR(50), IN commissionbaseOrNot BOOLEAN, IN description VARCHAR(500), IN inBuiltPayHead BOOLEAN)
+BEGIN
+    INSERT INTO Payhead (payheadId, payheadName, payheadType, commissionbaseOrNot, description, inBuiltPayHead)
+    VALUES (payheadId, payheadName, payheadType, IFNULL(commissionbaseOrNot, FALSE), description, IFNULL(inBuiltPayHead, FALSE));
+END$$
+
+CREATE PROCEDURE PayheadEdit(IN payheadId VARCHAR(50), IN payheadName VARCHAR(200), IN payheadType VARCHAR(50), IN commissionbaseOrNot BOOLEAN, IN description VARCHAR(500), IN inBuiltPayHead BOOLEAN)
+BEGIN
+    UPDATE Payhead p
+    SET p.payheadName = payheadName, p.payheadType = payheadType,
+        p.commissionbaseOrNot = IFNULL(commissionbaseOrNot, FALSE), p.description = description
+    WHERE p.payheadId = payheadId AND p.inBuiltPayHead = FALSE;
+END$$
+
+CREATE PROCEDURE PayheadViewAll()
+BEGIN
+    SELECT p.payheadId AS `Payhead Id`, p.payheadName AS `Payhead Name`, p.payheadType AS `Payhead Type`,
+           p.commissionbaseOrNot AS `Commission Based`, IFNULL(p.description, '') AS `Description`,
+           p.inBuiltPayHead AS `Built In`
+    FROM Payhead p
+    ORDER BY CAST(p.payheadId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PayheadView(IN payheadId VARCHAR(50))
+BEGIN
+    SELECT p.payheadId, p.payheadName, p.payheadType, p.commissionbaseOrNot, IFNULL(p.description, ''), p.inBuiltPayHead
+    FROM Payhead p
+    WHERE p.payheadId = payheadId;
+END$$
+
+CREATE PROCEDURE PayheadViewByName(IN payheadName VARCHAR(200))
+BEGIN
+    SELECT p.payheadId, p.payheadName, p.payheadType, p.commissionbaseOrNot, IFNULL(p.description, ''), p.inBuiltPayHead
+    FROM Payhead p
+    WHERE p.payheadName = payheadName;
+END$$
+
+CREATE PROCEDURE PayheadDuplicateName(IN payheadName VARCHAR(200))
+BEGIN
+    SELECT p.payheadId FROM Payhead p WHERE p.payheadName = payheadName;
+END$$
+
+CREATE PROCEDURE PayheadIdCheckinDesignation(IN payheadId VARCHAR(50))
+BEGIN
+    SELECT d.designationDetailsId FROM DesignationDetails d WHERE d.payheadId = payheadId LIMIT 1;
+END$$
+
+CREATE PROCEDURE PayheadDelete(IN payheadId VARCHAR(50))
+BEGIN
+    DELETE p FROM Payhead p WHERE p.payheadId = payheadId AND p.inBuiltPayHead = FALSE;
+END$$
+
+CREATE PROCEDURE PayheadCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.payheadId AS SIGNED)), 0) + 1 FROM Payhead p;
+END$$
+
+-- CommissionTypes: 0 id, 1 type, 2 amount (TRUE) or percentage (FALSE), 3 description.
+CREATE PROCEDURE CommissionTypesAdd(IN commissionTypeId VARCHAR(50), IN commissionType VARCHAR(200), IN amountOrPercentage BOOLEAN, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO CommissionTypes (commissionTypeId, commissionType, amountOrPercentage, exDescription)
+    VALUES (commissionTypeId, commissionType, IFNULL(amountOrPercentage, FALSE), exDescription);
+END$$
+
+CREATE PROCEDURE CommissionTypesEdit(IN commissionTypeId VARCHAR(50), IN commissionType VARCHAR(200), IN amountOrPercentage BOOLEAN, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE CommissionTypes c
+    SET c.commissionType = commissionType, c.amountOrPercentage = IFNULL(amountOrPercentage, FALSE), c.exDescription = exDescription
+    WHERE c.commissionTypeId = commissionTypeId;
+END$$
+
+CREATE PROCEDURE CommissionTypesViewAll()
+BEGIN
+    SELECT c.commissionTypeId AS `Commission Type Id`, c.commissionType AS `Commission Type`,
+           c.amountOrPercentage AS `Amount Or Percentage`, IFNULL(c.exDescription, '') AS `Description`
+    FROM CommissionTypes c
+    ORDER BY CAST(c.commissionTypeId AS SIGNED);
+END$$
+
+CREATE PROCEDURE CommissionTypesView(IN commissionTypeId VARCHAR(50))
+BEGIN
+    SELECT c.commissionTypeId, c.commissionType, c.amountOrPercentage, IFNULL(c.exDescription, '')
+    FROM CommissionTypes c
+    WHERE c.commissionTypeId = commissionTypeId;
+END$$
+
+CREATE PROCEDURE CommissionTypesDelete(IN commissionTypeId VARCHAR(50))
+BEGIN
+    DELETE c FROM CommissionTypes c WHERE c.commissionTypeId = commissionTypeId;
+END$$
+
+CREATE PROCEDURE CommissionTypesCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(c.commissionTypeId AS SIGNED)), 0) + 1 FROM CommissionTypes c;
+END$$
+
+-- DesignationMaster: 0 id, 1 name, 2 leave days, 3 description.
+CREATE PROCEDURE DesignationMasterAdd(IN designationMasterId VARCHAR(50), IN designationName VARCHAR(200), IN leaveDays INT, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO DesignationMaster (designationMasterId, designationName, leaveDays, description)
+    VALUES (designationMasterId, designationName, IFNULL(leaveDays, 0), description);
+END$$
+
+CREATE PROCEDURE DesignationMasterEdit(IN designationMasterId VARCHAR(50), IN designationName VARCHAR(200), IN leaveDays INT, IN description VARCHAR(500))
+BEGIN
+    UPDATE DesignationMaster m
+    SET m.designationName = designationName, m.leaveDays = IFNULL(leaveDays, 0), m.description = description
+    WHERE m.designationMasterId = designationMasterId;
+END$$
+
+CREATE PROCEDURE DesignationMasterViewAll()
+BEGIN
+    SELECT m.designationMasterId AS `Designation Id`, m.designationName AS `Designation Name`,
+           m.leaveDays AS `Leave Days`, IFNULL(m.description, '') AS `Description`
+    FROM DesignationMaster m
+    ORDER BY CAST(m.designationMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DesignationMasterView(IN designationMasterId VARCHAR(50))
+BEGIN
+    SELECT m.designationMasterId, m.designationName, m.leaveDays, IFNULL(m.description, '')
+    FROM DesignationMaster m
+    WHERE m.designationMasterId = designationMasterId;
+END$$
+
+-- Removes the designation with its pay head lines.
+CREATE PROCEDURE DesignationMasterDelete(IN designationMasterId VARCHAR(50))
+BEGIN
+    DELETE d FROM DesignationDetails d WHERE d.designationMasterId = designationMasterId;
+    DELETE m FROM DesignationMaster m WHERE m.designationMasterId = designationMasterId;
+END$$
+
+CREATE PROCEDURE DesignationMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.designationMasterId AS SIGNED)), 0) + 1 FROM DesignationMaster m;
+END$$
+
+CREATE PROCEDURE DesignationDuplicateName(IN designationName VARCHAR(200))
+BEGIN
+    SELECT m.designationMasterId FROM DesignationMaster m WHERE m.designationName = designationName;
+END$$
+
+-- DesignationDetails: 0 id, 1 designation id, 2 pay head id, 3 description; by designation also
+-- 4 pay head name, 5 pay head type, 6 commission based.
+CREATE PROCEDURE DesignationDetailsAdd(IN designationDetailsId VARCHAR(50), IN designationMasterId VARCHAR(50), IN payheadId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DesignationDetails (designationDetailsId, designationMasterId, payheadId, exDescription)
+    VALUES (designationDetailsId, designationMasterId, payheadId, exDescription);
+END$$
+
+CREATE PROCEDURE DesignationDetailsEdit(IN designationDetailsId VARCHAR(50), IN designationMasterId VARCHAR(50), IN payheadId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DesignationDetails d
+    SET d.designationMasterId = designationMasterId, d.payheadId = payheadId, d.exDescription = exDescription
+    WHERE d.designationDetailsId = designationDetailsId;
+END$$
+
+CREATE PROCEDURE DesignationDetailsViewAll()
+BEGIN
+    SELECT d.designationDetailsId, d.designationMasterId, d.payheadId, IFNULL(d.exDescription, '')
+    FROM DesignationDetails d
+    ORDER BY CAST(d.designationDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DesignationDetailsView(IN designationDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.designationDetailsId, d.designationMasterId, d.payheadId, IFNULL(d.exDescription, '')
+    FROM DesignationDetails d
+    WHERE d.designationDetailsId = designationDetailsId;
+END$$
+
+CREATE PROCEDURE DesignationDetailsViewBydesignationMasterId(IN designationMasterId VARCHAR(50))
+BEGIN
+    SELECT d.designationDetailsId, d.designationMasterId, d.payheadId, IFNULL(d.exDescription, ''),
+           p.payheadName, p.payheadType, p.commissionbaseOrNot
+    FROM DesignationDetails d
+    INNER JOIN Payhead p ON p.payheadId = d.payheadId
+    WHERE d.designationMasterId = designationMasterId
+    ORDER BY CAST(d.designationDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DesignationDetailsDelete(IN designationDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM DesignationDetails d WHERE d.designationDetailsId = designationDetailsId;
+END$$
+
+CREATE PROCEDURE DesignationDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.designationDetailsId AS SIGNED)), 0) + 1 FROM DesignationDetails d;
+END$$
+
+-- Employee: 0 id, 1 name, 2 designation id, 3 address, 4 phone, 5 active, 6 description; the lists give "Employee Id", "Employee Name" first.
+CREATE PROCEDURE EmployeeAdd(IN employeeId VARCHAR(50), IN employeeName VARCHAR(200), IN designationId VARCHAR(50), IN address VARCHAR(500), IN phone VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Employee (employeeId, employeeName, designationId, address, phone, activeOrNot, description)
+    VALUES (employeeId, employeeName, designationId, address, phone, IFNULL(activeOrNot, TRUE), description);
+END$$
+
+CREATE PROCEDURE EmployeeEdit(IN employeeId VARCHAR(50), IN employeeName VARCHAR(200), IN designationId VARCHAR(50), IN address VARCHAR(500), IN phone VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE Employee e
+    SET e.employeeName = employeeName, e.designationId = designationId, e.address = address, e.phone = phone,
+        e.activeOrNot = IFNULL(activeOrNot, TRUE), e.description = description
+    WHERE e.employeeId = employeeId;
+END$$
+
+CREATE PROCEDURE EmployeeViewAll()
+BEGIN
+    SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`, IFNULL(m.designationName, '') AS `Designation`,
+           IFNULL(e.address, '') AS `Address`, IFNULL(e.phone, '') AS `Phone`, e.activeOrNot AS `Active`, e.designationId AS `Designation Id`
+    FROM Employee e
+    LEFT JOIN DesignationMaster m ON m.designationMasterId = e.designationId
+    ORDER BY CAST(e.employeeId AS SIGNED);
+END$$
+
+CREATE PROCEDURE EmployeeView(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT e.employeeId, e.employeeName, e.designationId, IFNULL(e.address, ''), IFNULL(e.phone, ''),
+           e.activeOrNot, IFNULL(e.description, '')
+    FROM Employee e
+    WHERE e.employeeId = employeeId;
+END$$
+
+CREATE PROCEDURE EmployeeViewAllbyactive()
+BEGIN
+    SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`
+    FROM Employee e
+    WHERE e.activeOrNot = TRUE
+    ORDER BY e.employeeName;
+END$$
+
+CREATE PROCEDURE EmployeeViewByDesigantion(IN designationId VARCHAR(50))
+BEGIN
+    SELECT e.employeeId AS `Employee Id`, e.employeeName AS `Employee Name`
+    FROM Employee e
+    WHERE e.designationId = designationId AND e.activeOrNot = TRUE
+    ORDER BY e.employeeName;
+END$$
+
+CREATE PROCEDURE EmployeeDelete(IN employeeId VARCHAR(50))
+BEGIN
+    DELETE e FROM Employee e WHERE e.employeeId = employeeId;
+END$$
+
+CREATE PROCEDURE EmployeeCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(e.employeeId AS SIGNED)), 0) + 1 FROM Employee e;
+END$$
+
+CREATE PROCEDURE EmployeeDuplicateName(IN employeeName VARCHAR(200))
+BEGIN
+    SELECT e.employeeId FROM Employee e WHERE e.employeeName = employeeName;
+END$$
+
+-- In use: any advance or salary setting of the employee (attendance: CheckAttendanceEmployeeExist).
+CREATE PROCEDURE EmployeeCheckForDelete(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT s.employeeId FROM Salary s WHERE s.employeeId = employeeId
+    UNION SELECT t.employeeId FROM SalarySettingsMaster t WHERE t.employeeId = employeeId
+    LIMIT 1;
+END$$
+
+-- AttendanceBonusMaster: 0 id, 1 month, 2 date, 3 working days, 4 description.
+CREATE PROCEDURE AttendanceBonusMasterAdd(IN attendanceMasterId VARCHAR(50), IN monthAndYear VARCHAR(50), IN date DATETIME, IN totalWorkingDays INT, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO AttendanceBonusMaster (attendanceMasterId, monthAndYear, date, totalWorkingDays, exDescription)
+    VALUES (attendanceMasterId, monthAndYear, date, IFNULL(totalWorkingDays, 0), exDescription);
+END$$
+
+CREATE PROCEDURE AttendanceBonusMasterEdit(IN attendanceMasterId VARCHAR(50), IN monthAndYear VARCHAR(50), IN date DATETIME, IN totalWorkingDays INT, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE AttendanceBonusMaster a
+    SET a.monthAndYear = monthAndYear, a.date = date, a.totalWorkingDays = IFNULL(totalWorkingDays, 0), a.exDescription = exDescription
+    WHERE a.attendanceMasterId = attendanceMasterId;
+END$$
+
+CREATE PROCEDURE AttendanceBonusMasterViewAll()
+BEGIN
+    SELECT a.attendanceMasterId AS `Attendance Id`, a.monthAndYear AS `Month`, a.date AS `Date`,
+           a.totalWorkingDays AS `Working Days`, IFNULL(a.exDescription, '') AS `Description`
+    FROM AttendanceBonusMaster a
+    ORDER BY a.date;
+END$$
+
+CREATE PROCEDURE AttendanceBonusMasterView(IN attendanceMasterId VARCHAR(50))
+BEGIN
+    SELECT a.attendanceMasterId, a.monthAndYear, a.date, a.totalWorkingDays, IFNULL(a.exDescription, '')
+    FROM AttendanceBonusMaster a
+    WHERE a.attendanceMasterId = attendanceMasterId;
+END$$
+
+CREATE PROCEDURE AttendanceBonusMasteranddetailsDelete(IN attendanceMasterId VARCHAR(50))
+BEGIN
+    DELETE d FROM AttendanceDetails d WHERE d.attendanceMasterId = attendanceMasterId;
+    DELETE a FROM AttendanceBonusMaster a WHERE a.attendanceMasterId = attendanceMasterId;
+END$$
+
+-- A month's entry with its lines: 0 master id, 1 month, 2 date, 3 working days, 4 description,
+-- 5 details id, 6 employee id, 7 employee name, 8 present, 9 line description.
+CREATE PROCEDURE AttendanceBonusMasteranddetailsbydate(IN monthAndYear VARCHAR(50))
+BEGIN
+    SELECT a.attendanceMasterId, a.monthAndYear, a.date, a.totalWorkingDays, IFNULL(a.exDescription, ''),
+           d.attendanceDetailsId, d.employeeId, IFNULL(e.employeeName, ''), d.present, IFNULL(d.description, '')
+    FROM AttendanceBonusMaster a
+    INNER JOIN AttendanceDetails d ON d.attendanceMasterId = a.attendanceMasterId
+    LEFT JOIN Employee e ON e.employeeId = d.employeeId
+    WHERE a.monthAndYear = monthAndYear
+    ORDER BY CAST(d.attendanceDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AttendanceBonusMasterIdbymonthandyear(IN monthAndYear VARCHAR(50))
+BEGIN
+    SELECT a.attendanceMasterId FROM AttendanceBonusMaster a WHERE a.monthAndYear = monthAndYear;
+END$$
+
+-- Report: 0 employee, 1 designation, 2 working days, 3 present, 4 absent.
+CREATE PROCEDURE Attendancerptbymonth(IN monthAndYear VARCHAR(50))
+BEGIN
+    SELECT IFNULL(e.employeeName, '') AS `Employee`, IFNULL(m.designationName, '') AS `Designation`,
+           a.totalWorkingDays AS `Working Days`, d.present AS `Present`, a.totalWorkingDays - d.present AS `Absent`
+    FROM AttendanceBonusMaster a
+    INNER JOIN AttendanceDetails d ON d.attendanceMasterId = a.attendanceMasterId
+    LEFT JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster m ON m.designationMasterId = e.designationId
+    WHERE a.monthAndYear = monthAndYear
+    ORDER BY e.employeeName;
+END$$
+
+CREATE PROCEDURE AttendanceBonusMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(a.attendanceMasterId AS SIGNED)), 0) + 1 FROM AttendanceBonusMaster a;
+END$$
+
+-- AttendanceDetails: 0 id, 1 master id, 2 employee id, 3 present, 4 description.
+CREATE PROCEDURE AttendanceDetailsAdd(IN attendanceDetailsId VARCHAR(50), IN attendanceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN present DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO AttendanceDetails (attendanceDetailsId, attendanceMasterId, employeeId, present, description)
+    VALUES (attendanceDetailsId, attendanceMasterId, employeeId, IFNULL(present, 0), description);
+END$$
+
+CREATE PROCEDURE AttendanceDetailsEdit(IN attendanceDetailsId VARCHAR(50), IN attendanceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN present DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    UPDATE AttendanceDetails d
+    SET d.attendanceMasterId = attendanceMasterId, d.employeeId = employeeId, d.present = IFNULL(present, 0), d.description = description
+    WHERE d.attendanceDetailsId = attendanceDetailsId;
+END$$
+
+CREATE PROCEDURE AttendanceDetailsViewAll()
+BEGIN
+    SELECT d.attendanceDetailsId, d.attendanceMasterId, d.employeeId, d.present, IFNULL(d.description, '')
+    FROM AttendanceDetails d
+    ORDER BY CAST(d.attendanceDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AttendanceDetailsView(IN attendanceDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.attendanceDetailsId, d.attendanceMasterId, d.employeeId, d.present, IFNULL(d.description, '')
+    FROM AttendanceDetails d
+    WHERE d.attendanceDetailsId = attendanceDetailsId;
+END$$
+
+CREATE PROCEDURE AttendanceDetailsDelete(IN attendanceDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM AttendanceDetails d WHERE d.attendanceDetailsId = attendanceDetailsId;
+END$$
+
+CREATE PROCEDURE AttendanceDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.attendanceDetailsId AS SIGNED)), 0) + 1 FROM AttendanceDetails d;
+END$$
+
+CREATE PROCEDURE CheckAttendanceEmployeeExist(IN employee VARCHAR(50))
+BEGIN
+    SELECT d.attendanceDetailsId FROM AttendanceDetails d WHERE d.employeeId = employee LIMIT 1;
+END$$
+
+-- Salary (advance payments): 0 id, 1 employee id, 2 date, 3 month, 4 amount, 5 paid (deducted)
+-- or pending, 6 description; the list adds 7 employee name.
+CREATE PROCEDURE SalaryAdd(IN salaryId VARCHAR(50), IN employeeId VARCHAR(50), IN salaryDate DATETIME, IN month VARCHAR(50), IN salary DECIMAL(18,2), IN paidOrPending BOOLEAN, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO Salary (salaryId, employeeId, salaryDate, month, salary, paidOrPending, exDescription)
+    VALUES (salaryId, employeeId, salaryDate, month, IFNULL(salary, 0), IFNULL(paidOrPending, FALSE), exDescription);
+END$$
+
+CREATE PROCEDURE SalaryEdit(IN salaryId VARCHAR(50), IN employeeId VARCHAR(50), IN salaryDate DATETIME, IN month VARCHAR(50), IN salary DECIMAL(18,2), IN paidOrPending BOOLEAN, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE Salary s
+    SET s.employeeId = employeeId, s.salaryDate = salaryDate, s.month = month, s.salary = IFNULL(salary, 0),
+        s.paidOrPending = IFNULL(paidOrPending, FALSE), s.exDescription = exDescription
+    WHERE s.salaryId = salaryId;
+END$$
+
+CREATE PROCEDURE SalaryViewAll()
+BEGIN
+    SELECT s.salaryId AS `Salary Id`, s.employeeId AS `Employee Id`, s.salaryDate AS `Date`, s.month AS `Salary Month`,
+           s.salary AS `Amount`, s.paidOrPending AS `Deducted`, IFNULL(s.exDescription, '') AS `Description`,
+           IFNULL(e.employeeName, '') AS `Employee`
+    FROM Salary s
+    LEFT JOIN Employee e ON e.employeeId = s.employeeId
+    ORDER BY s.salaryDate, CAST(s.salaryId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalaryView(IN salaryId VARCHAR(50))
+BEGIN
+    SELECT s.salaryId, s.employeeId, s.salaryDate, s.month, s.salary, s.paidOrPending, IFNULL(s.exDescription, '')
+    FROM Salary s
+    WHERE s.salaryId = salaryId;
+END$$
+
+CREATE PROCEDURE SalaryDelete(IN salaryId VARCHAR(50))
+BEGIN
+    DELETE s FROM Salary s WHERE s.salaryId = salaryId;
+END$$
+
+CREATE PROCEDURE SalaryCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(s.salaryId AS SIGNED)), 0) + 1 FROM Salary s;
+END$$
+
+-- SalarySettingsMaster: 0 id, 1 employee id, 2 date (the version starts), 3 description.
+CREATE PROCEDURE SalarySettingsMasterAdd(IN salarySettingsMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalarySettingsMaster (salarySettingsMasterId, employeeId, date, exDescription)
+    VALUES (salarySettingsMasterId, employeeId, date, exDescription);
+END$$
+
+CREATE PROCEDURE SalarySettingsMasterEdit(IN salarySettingsMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalarySettingsMaster s
+    SET s.employeeId = employeeId, s.date = date, s.exDescription = exDescription
+    WHERE s.salarySettingsMasterId = salarySettingsMasterId;
+END$$
+
+CREATE PROCEDURE SalarySettingsMasterViewAll()
+BEGIN
+    SELECT s.salarySettingsMasterId, s.employeeId, s.date, IFNULL(s.exDescription, '')
+    FROM SalarySettingsMaster s
+    ORDER BY s.date;
+END$$
+
+CREATE PROCEDURE SalarySettingsMasterView(IN salarySettingsMasterId VARCHAR(50))
+BEGIN
+    SELECT s.salarySettingsMasterId, s.employeeId, s.date, IFNULL(s.exDescription, '')
+    FROM SalarySettingsMaster s
+    WHERE s.salarySettingsMasterId = salarySettingsMasterId;
+END$$
+
+-- The reader keeps the last row: the latest version.
+CREATE PROCEDURE SalarySettingsMasterViewByEmployeeId(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT s.salarySettingsMasterId, s.employeeId, s.date, IFNULL(s.exDescription, '')
+    FROM SalarySettingsMaster s
+    WHERE s.employeeId = employeeId
+    ORDER BY s.date, CAST(s.salarySettingsMasterId AS SIGNED);
+END$$
+
+-- The version in force on the date: the latest one starting on or before it.
+CREATE PROCEDURE SalarySettingsMasterViewByDateAndEmployee(IN employeeId VARCHAR(50), IN date DATETIME)
+BEGIN
+    SELECT s.salarySettingsMasterId, s.employeeId, s.date, IFNULL(s.exDescription, '')
+    FROM SalarySettingsMaster s
+    WHERE s.employeeId = employeeId AND s.date <= date
+    ORDER BY s.date, CAST(s.salarySettingsMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalarySettingsMasterDelete(IN salarySettingsMasterId VARCHAR(50))
+BEGIN
+    DELETE d FROM SalarySettingsDetails d WHERE d.salarySettingsMasterId = salarySettingsMasterId;
+    DELETE s FROM SalarySettingsMaster s WHERE s.salarySettingsMasterId = salarySettingsMasterId;
+END$$
+
+CREATE PROCEDURE SalarySettingsMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(s.salarySettingsMasterId AS SIGNED)), 0) + 1 FROM SalarySettingsMaster s;
+END$$
+
+-- History: 0 master id, 1 date, newest first.
+CREATE PROCEDURE SalarySettingsMasterViewByDistinctDates(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT s.salarySettingsMasterId AS `Salary Settings Id`, s.date AS `Date`
+    FROM SalarySettingsMaster s
+    WHERE s.employeeId = employeeId
+    ORDER BY s.date DESC;
+END$$
+
+-- SalarySettingsDetails: 0 id, 1 master id, 2 pay head id, 3 commission type id ('0' none),
+-- 4 amount, 5 description, 6 pay head name, 7 commission type name.
+CREATE PROCEDURE SalarySettingsDetailsAdd(IN salarySettingsDetailsId VARCHAR(50), IN salarySettingsMasterId VARCHAR(50), IN payheadId VARCHAR(50), IN commissionTypeId VARCHAR(50), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalarySettingsDetails (salarySettingsDetailsId, salarySettingsMasterId, payheadId, commissionTypeId, amount, exDescription)
+    VALUES (salarySettingsDetailsId, salarySettingsMasterId, payheadId, IFNULL(commissionTypeId, '0'), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE SalarySettingsDetailsViewBySalarySettingsMasterId(IN salarySettingsMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salarySettingsDetailsId, d.salarySettingsMasterId, d.payheadId, d.commissionTypeId, d.amount,
+           IFNULL(d.exDescription, ''), IFNULL(p.payheadName, ''), IFNULL(c.commissionType, '')
+    FROM SalarySettingsDetails d
+    LEFT JOIN Payhead p ON p.payheadId = d.payheadId
+    LEFT JOIN CommissionTypes c ON c.commissionTypeId = d.commissionTypeId
+    WHERE d.salarySettingsMasterId = salarySettingsMasterId
+    ORDER BY CAST(d.salarySettingsDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalarySettingsDetailsDeleteBySalarySettingsMasterId(IN salarySettingsMasterId VARCHAR(50))
+BEGIN
+    DELETE d FROM SalarySettingsDetails d WHERE d.salarySettingsMasterId = salarySettingsMasterId;
+END$$
+
+CREATE PROCEDURE SalarySettingsDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.salarySettingsDetailsId AS SIGNED)), 0) + 1 FROM SalarySettingsDetails d;
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 9: contacts and accounts
+-- Contacts with their pricing level, TIN/CST and executive company rows; the purchase master
+-- tables whose supplier (a ledger id) frmContacts checks before a delete.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE Contacts (
+    contactId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50),
+    name VARCHAR(200) NOT NULL,
+    address VARCHAR(500),
+    city VARCHAR(100),
+    state VARCHAR(100),
+    country VARCHAR(100),
+    phone VARCHAR(50),
+    mobile VARCHAR(50),
+    fax VARCHAR(50),
+    emailId VARCHAR(100),
+    webAddress VARCHAR(100),
+    type VARCHAR(50) NOT NULL,
+    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PricingLevel (
+    pricingLevelId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    pricingLevels VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE TinAndCst (
+    tinAndCstId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    tinNo VARCHAR(50),
+    cstNo VARCHAR(50),
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ExecutiveCompany (
+    executivecompanyId VARCHAR(50) NOT NULL PRIMARY KEY,
+    contactId VARCHAR(50) NOT NULL,
+    brandOrSpId VARCHAR(50) NOT NULL,
+    brandOrSp VARCHAR(10) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+-- Coupon purchase header (CouponPurchaseMasterInfo); accountLedgerId is the supplier.
+CREATE TABLE CouponPurchaseMaster (
+    couponPurchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    InvoiceNo VARCHAR(50),
+    description VARCHAR(500)
+);
+
+-- Flexi (top-up) purchase voucher: the supplier ledger, the provider, the voucher number its
+-- FlexiPosting rows carry, the date and the top-up amount bought (FlexiPostingInfo.InwardTopup).
+CREATE TABLE FlexiPurchase (
+    flexiPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    inwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    description VARCHAR(500)
+);
+
+-- SIM purchase header (SimPurchaseMasterInfo, in its order); accountLedgerId is the supplier.
+CREATE TABLE SimPurchaseMaster (
+    simPurchaseId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- Contacts: every register view returns the ContactsView columns in RegisterEnum order.
+
+CREATE PROCEDURE ContactsAdd(IN contactId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN name VARCHAR(200), IN address VARCHAR(500), IN city VARCHAR(100), IN state VARCHAR(100), IN country VARCHAR(100), IN phone VARCHAR(50), IN mobile VARCHAR(50), IN fax VARCHAR(50), IN emailId VARCHAR(100), IN webAddress VARCHAR(100), IN type VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Contacts (contactId, accountLedgerId, name, address, city, state, country, phone, mobile, fax, emailId, webAddress, type, activeOrNot, description)
+    VALUES (contactId, accountLedgerId, name, address, city, state, country, phone, mobile, fax, emailId, webAddress, type, IFNULL(activeOrNot, TRUE), description);
+END$$
+
+CREATE PROCEDURE ContactsEdit(IN contactId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN name VARCHAR(200), IN address VARCHAR(500), IN city VARCHAR(100), IN state VARCHAR(100), IN country VARCHAR(100), IN phone VARCHAR(50), IN mobile VARCHAR(50), IN fax VARCHAR(50), IN emailId VARCHAR(100), IN webAddress VARCHAR(100), IN type VARCHAR(50), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE Contacts c
+    SET c.accountLedgerId = accountLedgerId, c.name = name, c.address = address, c.city = city,
+        c.state = state, c.country = country, c.phone = phone, c.mobile = mobile, c.fax = fax,
+        c.emailId = emailId, c.webAddress = webAddress, c.type = type,
+        c.activeOrNot = IFNULL(activeOrNot, TRUE), c.description = description
+    WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsViewAll()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsView(IN contactId VARCHAR(50))
+BEGIN
+    SELECT c.contactId, c.accountLedgerId, c.name, c.address, c.city, c.state, c.country, c.phone,
+           c.mobile, c.fax, c.emailId, c.webAddress, c.type, c.activeOrNot, c.description
+    FROM Contacts c
+    WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsViewByLedger(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT c.contactId, c.accountLedgerId, c.name, c.address, c.city, c.state, c.country, c.phone,
+           c.mobile, c.fax, c.emailId, c.webAddress, c.type, c.activeOrNot, c.description
+    FROM Contacts c
+    WHERE c.accountLedgerId = accountLedgerId;
+END$$
+
+CREATE PROCEDURE ContactsDelete(IN contactId VARCHAR(50))
+BEGIN
+    DELETE c FROM Contacts c WHERE c.contactId = contactId;
+END$$
+
+-- The contact with its pricing level, TIN/CST and executive rows and its own ledger.
+CREATE PROCEDURE ContactsAllDelete(IN contactId VARCHAR(50))
+BEGIN
+    DELETE al FROM AccountLedger al
+    WHERE al.accountLedgerId = (SELECT c.accountLedgerId FROM Contacts c WHERE c.contactId = contactId);
+    DELETE p FROM PricingLevel p WHERE p.contactId = contactId;
+    DELETE t FROM TinAndCst t WHERE t.contactId = contactId;
+    DELETE e FROM ExecutiveCompany e WHERE e.contactId = contactId;
+    DELETE c FROM Contacts c WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(c.contactId AS SIGNED)), 0) + 1 FROM Contacts c;
+END$$
+
+CREATE PROCEDURE ContactsDuplicateName(IN name VARCHAR(200))
+BEGIN
+    SELECT c.contactId FROM Contacts c WHERE c.name = TRIM(name);
+END$$
+
+CREATE PROCEDURE ContactsViewByCustomer()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Customer'
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByVendor()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Vendor'
+    ORDER BY c.name;
+END$$
+
+-- Called without activeOrNot by the register (all executives) and with it by the address book.
+CREATE PROCEDURE ContactsViewByExicutive(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Executive'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByOther()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Other'
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByAgency()
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Agency'
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewActiveVendor()
+BEGIN
+    SELECT c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`, c.contactId AS `Contact Id`
+    FROM Contacts c
+    WHERE c.type = 'Vendor' AND c.activeOrNot = TRUE
+    ORDER BY c.name;
+END$$
+
+-- Customer combos: 0 name, 1 contact id, 2 mobile, 3 ledger id (rptSalesReturn writes [0] and [3]).
+CREATE PROCEDURE ContactsByCustomer()
+BEGIN
+    SELECT c.name AS `Name`, c.contactId AS `Contact Id`, c.mobile AS `Mobile`, c.accountLedgerId AS `Ledger Id`
+    FROM Contacts c
+    WHERE c.type = 'Customer' AND c.activeOrNot = TRUE
+    ORDER BY c.name;
+END$$
+
+-- Read by position: 1 address, 2 contact id, 3 ledger id, 4 mobile, 6 pricing level.
+CREATE PROCEDURE ContactsCustomerDetailsById(IN contactId VARCHAR(50))
+BEGIN
+    SELECT c.name AS `Name`, c.address AS `Address`, c.contactId AS `Contact Id`, c.accountLedgerId AS `Ledger Id`,
+           c.mobile AS `Mobile`, c.phone AS `Phone`, IFNULL(p.pricingLevels, '') AS `Pricing Level`
+    FROM Contacts c
+    LEFT JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.contactId = contactId;
+END$$
+
+CREATE PROCEDURE ContactsGetIdByName(IN name VARCHAR(200))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`
+    FROM Contacts c
+    WHERE c.name = TRIM(name);
+END$$
+
+-- Executives of one service provider (their ledgers supply flexi, coupons and SIMs).
+CREATE PROCEDURE ContactsViewByExicutiveForSP(IN brandOrSpId VARCHAR(50))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`
+    FROM Contacts c
+    INNER JOIN ExecutiveCompany e ON e.contactId = c.contactId
+    WHERE c.type = 'Executive' AND c.activeOrNot = TRUE AND e.brandOrSp = 'SP' AND e.brandOrSpId = brandOrSpId
+    ORDER BY c.name;
+END$$
+
+-- Address book filters: activeOrNot is 'All' (or empty), 'Active' or 'Inactive'; the rows have
+-- the register columns.
+
+CREATE PROCEDURE ContactsViewAllbyActive(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByCustomeractiveornot(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Customer'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewbywholesale(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    INNER JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.type = 'Customer' AND p.pricingLevels = 'Wholesale'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewbyretailer(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    INNER JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.type = 'Customer' AND p.pricingLevels = 'Retail'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewbyconsumer(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    INNER JOIN PricingLevel p ON p.contactId = c.contactId
+    WHERE c.type = 'Customer' AND p.pricingLevels = 'Consumer'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewActiveornotvendor(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Vendor'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+CREATE PROCEDURE ContactsViewByactiveExicutive(IN activeOrNot VARCHAR(20))
+BEGIN
+    CALL ContactsViewByExicutive(activeOrNot);
+END$$
+
+CREATE PROCEDURE ContactsViewByActiveOther(IN activeOrNot VARCHAR(20))
+BEGIN
+    SELECT c.contactId AS `Contact Id`, c.accountLedgerId AS `Account Ledger Id`, c.name AS `Name`,
+           c.address AS `Address`, c.city AS `City`, c.state AS `State`, c.country AS `Country`,
+           c.phone AS `Phone`, c.mobile AS `Mobile`, c.fax AS `Fax`, c.emailId AS `Email Id`,
+           c.webAddress AS `Web Site`, c.type AS `Type`, c.activeOrNot AS `Active`, c.description AS `Description`
+    FROM Contacts c
+    WHERE c.type = 'Other'
+      AND (activeOrNot IS NULL OR activeOrNot IN ('', 'All') OR c.activeOrNot = (activeOrNot IN ('Active', 'True', '1')))
+    ORDER BY c.name;
+END$$
+
+-- PricingLevel: one row per customer ("Wholesale", "Retail" or "Consumer").
+
+CREATE PROCEDURE PricingLevelAdd(IN pricingLevelId VARCHAR(50), IN contactId VARCHAR(50), IN pricingLevels VARCHAR(50))
+BEGIN
+    INSERT INTO PricingLevel (pricingLevelId, contactId, pricingLevels) VALUES (pricingLevelId, contactId, pricingLevels);
+END$$
+
+CREATE PROCEDURE PricingLevelEdit(IN pricingLevelId VARCHAR(50), IN contactId VARCHAR(50), IN pricingLevels VARCHAR(50))
+BEGIN
+    UPDATE PricingLevel p SET p.contactId = contactId, p.pricingLevels = pricingLevels
+    WHERE p.pricingLevelId = pricingLevelId;
+END$$
+
+CREATE PROCEDURE PricingLevelDelete(IN pricingLevelId VARCHAR(50))
+BEGIN
+    DELETE p FROM PricingLevel p WHERE p.pricingLevelId = pricingLevelId;
+END$$
+
+CREATE PROCEDURE PricingLevelCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.pricingLevelId AS SIGNED)), 0) + 1 FROM PricingLevel p;
+END$$
+
+CREATE PROCEDURE PricingLevelViewByContactId(IN contactId VARCHAR(50))
+BEGIN
+    SELECT p.pricingLevelId, p.contactId, p.pricingLevels FROM PricingLevel p WHERE p.contactId = contactId;
+END$$
+
+-- TinAndCst: a contact's TIN and CST numbers.
+
+CREATE PROCEDURE TinAndCstAdd(IN tinAndCstId VARCHAR(50), IN contactId VARCHAR(50), IN tinNo VARCHAR(50), IN cstNo VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO TinAndCst (tinAndCstId, contactId, tinNo, cstNo, exDescription) VALUES (tinAndCstId, contactId, tinNo, cstNo, exDescription);
+END$$
+
+CREATE PROCEDURE TinAndCstEdit(IN tinAndCstId VARCHAR(50), IN contactId VARCHAR(50), IN tinNo VARCHAR(50), IN cstNo VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE TinAndCst t SET t.contactId = contactId, t.tinNo = tinNo, t.cstNo = cstNo, t.exDescription = exDescription
+    WHERE t.tinAndCstId = tinAndCstId;
+END$$
+
+CREATE PROCEDURE TinAndCstDelete(IN tinAndCstId VARCHAR(50))
+BEGIN
+    DELETE t FROM TinAndCst t WHERE t.tinAndCstId = tinAndCstId;
+END$$
+
+CREATE PROCEDURE TinAndCstCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(t.tinAndCstId AS SIGNED)), 0) + 1 FROM TinAndCst t;
+END$$
+
+CREATE PROCEDURE TinAndCstViewByContactId(IN contactId VARCHAR(50))
+BEGIN
+    SELECT t.tinAndCstId, t.contactId, t.tinNo, t.cstNo, t.exDescription FROM TinAndCst t WHERE t.contactId = contactId;
+END$$
+
+-- ExecutiveCompany: the brand ("Brand") or service provider ("SP") an executive works for.
+
+CREATE PROCEDURE ExecutiveCompanyAdd(IN executivecompanyId VARCHAR(50), IN contactId VARCHAR(50), IN brandOrSpId VARCHAR(50), IN brandOrSp VARCHAR(10), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ExecutiveCompany (executivecompanyId, contactId, brandOrSpId, brandOrSp, exDescription)
+    VALUES (executivecompanyId, contactId, brandOrSpId, brandOrSp, exDescription);
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyEdit(IN executivecompanyId VARCHAR(50), IN contactId VARCHAR(50), IN brandOrSpId VARCHAR(50), IN brandOrSp VARCHAR(10), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ExecutiveCompany e
+    SET e.contactId = contactId, e.brandOrSpId = brandOrSpId, e.brandOrSp = brandOrSp, e.exDescription = exDescription
+    WHERE e.executivecompanyId = executivecompanyId;
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyDelete(IN executivecompanyId VARCHAR(50))
+BEGIN
+    DELETE e FROM ExecutiveCompany e WHERE e.executivecompanyId = executivecompanyId;
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(e.executivecompanyId AS SIGNED)), 0) + 1 FROM ExecutiveCompany e;
+END$$
+
+CREATE PROCEDURE ExecutiveCompanyViewByContactId(IN contactId VARCHAR(50))
+BEGIN
+    SELECT e.executivecompanyId, e.contactId, e.brandOrSpId, e.brandOrSp, e.exDescription
+    FROM ExecutiveCompany e WHERE e.contactId = contactId;
+END$$
+
+-- The purchase masters' full lists; the supplier ledger id sits at CouponPurchaseEnum.Supplier
+-- (1), FlexiPurchaseEnum.Supplier (1) and SimPurchaseEnum.Supplier (2).
+
+CREATE PROCEDURE CouponPurchaseMasterViewAll()
+BEGIN
+    SELECT m.couponPurchaseMasterId, m.accountLedgerId, m.serviceProviderMasterId, m.date, m.InvoiceNo, m.description
+    FROM CouponPurchaseMaster m
+    ORDER BY m.date, CAST(m.couponPurchaseMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE FlexiPurchaseViewAll()
+BEGIN
+    SELECT f.flexiPurchaseId, f.accountLedgerId, f.serviceProviderMasterId, f.voucherNo, f.date, f.inwardTopup, f.description
+    FROM FlexiPurchase f
+    ORDER BY f.date, CAST(f.flexiPurchaseId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SimPurchaseMasterViewAll()
+BEGIN
+    SELECT s.simPurchaseId, s.serviceProviderMasterId, s.accountLedgerId, s.date, s.description
+    FROM SimPurchaseMaster s
+    ORDER BY s.date, CAST(s.simPurchaseId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 10: products and stock
+-- ProductGroup (seed: "1" is the IMEI-tracked handset group; BrandOrSp "Brand", "Sp" or ''),
+-- ProductCreation, ProductBrandOrSp, ProductRate (dated rates, the latest on or before a date
+-- applies), ProductGuarantyWarranty, ProductSimValidity, MobileSpecification, and the stock
+-- and sales report procedures of StockPostingSP.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE ProductGroup (
+    productGroupId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productGroupName VARCHAR(100) NOT NULL,
+    brandOrSp VARCHAR(20) NOT NULL DEFAULT ''
+);
+
+INSERT INTO ProductGroup (productGroupId, productGroupName, brandOrSp) VALUES
+    ('1', 'Mobile Phone', 'Brand'),
+    ('2', 'Accessories', 'Brand'),
+    ('3', 'Spare Parts', ''),
+    ('4', 'Sim Card', 'Sp'),
+    ('5', 'Coupon', 'Sp');
+
+CREATE TABLE ProductCreation (
+    productId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productGroupId VARCHAR(50) NOT NULL,
+    productName VARCHAR(200) NOT NULL,
+    taxId VARCHAR(50) NOT NULL DEFAULT '',
+    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE
+);
+
+CREATE TABLE ProductBrandOrSp (
+    productBrandOrSpId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    brandOrSpId VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE ProductRate (
+    productRateId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    purchaseRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    wholeSaleRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    retailRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    consumerRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    mrp DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE ProductGuarantyWarranty (
+    productGuarantyWarrantyId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    guarrantyPeriod VARCHAR(100) NOT NULL DEFAULT '',
+    warrantyPeriod VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE ProductSimValidity (
+    productSimValidityId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    paidOrFreeSim BOOLEAN NOT NULL DEFAULT FALSE,
+    validityPeriod VARCHAR(100) NOT NULL DEFAULT '',
+    exDescription VARCHAR(500) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE MobileSpecification (
+    mobileSpecificationId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    modelNo VARCHAR(100) NOT NULL DEFAULT '',
+    display VARCHAR(100) NOT NULL DEFAULT '',
+    memory VARCHAR(100) NOT NULL DEFAULT '',
+    musicPlayer VARCHAR(20) NOT NULL DEFAULT '',
+    fmRadio VARCHAR(20) NOT NULL DEFAULT '',
+    bluetooth VARCHAR(20) NOT NULL DEFAULT '',
+    infraRed VARCHAR(20) NOT NULL DEFAULT '',
+    gprs VARCHAR(20) NOT NULL DEFAULT '',
+    edge VARCHAR(20) NOT NULL DEFAULT '',
+    threeG VARCHAR(20) NOT NULL DEFAULT '',
+    exDescription VARCHAR(500) NOT NULL DEFAULT ''
+);
+
+DELIMITER $$
+
+-- ProductGroupSP ------------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductGroupAdd(IN productGroupId VARCHAR(50), IN productGroupName VARCHAR(100), IN brandOrSp VARCHAR(20))
+BEGIN
+    INSERT INTO ProductGroup (productGroupId, productGroupName, brandOrSp)
+    VALUES (productGroupId, productGroupName, IFNULL(brandOrSp, ''));
+END$$
+
+CREATE PROCEDURE ProductGroupEdit(IN productGroupId VARCHAR(50), IN productGroupName VARCHAR(100), IN brandOrSp VARCHAR(20))
+BEGIN
+    UPDATE ProductGroup g
+    SET g.productGroupName = productGroupName, g.brandOrSp = IFNULL(brandOrSp, '')
+    WHERE g.productGroupId = productGroupId;
+END$$
+
+CREATE PROCEDURE ProductGroupViewAll()
+BEGIN
+    SELECT g.productGroupId AS `Product Group Id`, g.productGroupName AS `Product Group Name`, g.brandOrSp AS `Brand Or Sp`
+    FROM ProductGroup g
+    ORDER BY CAST(g.productGroupId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGroupViewAllBrandsOnly()
+BEGIN
+    SELECT g.productGroupId AS `Product Group Id`, g.productGroupName AS `Product Group Name`
+    FROM ProductGroup g
+    WHERE g.brandOrSp = 'Brand'
+    ORDER BY CAST(g.productGroupId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGroupView(IN productGroupId VARCHAR(50))
+BEGIN
+    SELECT g.productGroupId, g.productGroupName, g.brandOrSp
+    FROM ProductGroup g
+    WHERE g.productGroupId = productGroupId;
+END$$
+
+CREATE PROCEDURE ProductGroupDelete(IN productGroupId VARCHAR(50))
+BEGIN
+    DELETE g FROM ProductGroup g WHERE g.productGroupId = productGroupId;
+END$$
+
+CREATE PROCEDURE ProductGroupCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(g.productGroupId AS SIGNED)), 0) + 1 FROM ProductGroup g;
+END$$
+
+-- Products of a brand group (Brands Report): product, group and latest MRP; a group id or brand
+-- id of '0' (the "All" rows) or '' takes all.
+CREATE PROCEDURE ProductGroupViewPrdByBrands_rpt(IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    SELECT p.productName AS `Product`, g.productGroupName AS `Group`,
+           IFNULL((SELECT r.mrp FROM ProductRate r WHERE r.productId = p.productId
+                   ORDER BY r.date DESC, CAST(r.productRateId AS SIGNED) DESC LIMIT 1), '') AS `MRP`
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    INNER JOIN ProductBrandOrSp pb ON pb.productId = p.productId
+    WHERE g.brandOrSp = 'Brand'
+      AND (IFNULL(productGroupId, '') IN ('', '0') OR p.productGroupId = productGroupId)
+      AND (IFNULL(brandOrSpId, '') IN ('', '0') OR pb.brandOrSpId = brandOrSpId)
+    ORDER BY g.productGroupName, p.productName;
+END$$
+
+-- ProductCreationSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductCreationAdd(IN productId VARCHAR(50), IN productGroupId VARCHAR(50), IN productName VARCHAR(200), IN taxId VARCHAR(50), IN activeOrNot BOOLEAN)
+BEGIN
+    INSERT INTO ProductCreation (productId, productGroupId, productName, taxId, activeOrNot)
+    VALUES (productId, productGroupId, productName, IFNULL(taxId, ''), IFNULL(activeOrNot, TRUE));
+END$$
+
+CREATE PROCEDURE ProductCreationEdit(IN productId VARCHAR(50), IN productGroupId VARCHAR(50), IN productName VARCHAR(200), IN taxId VARCHAR(50), IN activeOrNot BOOLEAN)
+BEGIN
+    UPDATE ProductCreation p
+    SET p.productGroupId = productGroupId, p.productName = productName, p.taxId = IFNULL(taxId, ''),
+        p.activeOrNot = IFNULL(activeOrNot, TRUE)
+    WHERE p.productId = productId;
+END$$
+
+-- Removes the product together with its rates, brand or provider link, guarantee, SIM validity
+-- and specification rows.
+CREATE PROCEDURE ProductCreationDelete(IN productId VARCHAR(50))
+BEGIN
+    DELETE r FROM ProductRate r WHERE r.productId = productId;
+    DELETE pb FROM ProductBrandOrSp pb WHERE pb.productId = productId;
+    DELETE gw FROM ProductGuarantyWarranty gw WHERE gw.productId = productId;
+    DELETE sv FROM ProductSimValidity sv WHERE sv.productId = productId;
+    DELETE ms FROM MobileSpecification ms WHERE ms.productId = productId;
+    DELETE p FROM ProductCreation p WHERE p.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductCreationCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.productId AS SIGNED)), 0) + 1 FROM ProductCreation p;
+END$$
+
+-- 0 id, 1 group id, 2 name, 3 tax id, 4 active
+CREATE PROCEDURE ProductCreationView(IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productId, p.productGroupId, p.productName, p.taxId, p.activeOrNot
+    FROM ProductCreation p
+    WHERE p.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductCreationViewAll()
+BEGIN
+    SELECT p.productId AS `Product Id`, p.productName AS `Product Name`, g.productGroupName AS `Group`,
+           p.activeOrNot AS `Active`
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    ORDER BY p.productName;
+END$$
+
+-- A row when another product already has the name.
+CREATE PROCEDURE ProductCreationCheckDuplicateName(IN productName VARCHAR(200), IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productId FROM ProductCreation p
+    WHERE p.productName = productName AND p.productId <> IFNULL(productId, '');
+END$$
+
+-- A row when stock postings refer to the product.
+CREATE PROCEDURE ProductCreationCheckForDelete(IN productId VARCHAR(50))
+BEGIN
+    SELECT s.productId FROM StockPosting s WHERE s.productId = productId LIMIT 1;
+END$$
+
+-- Item combos: 0 id (text), 1 group id, 2 group name, 3 product name (shown)
+CREATE PROCEDURE ProductCreationViewAllBrand()
+BEGIN
+    SELECT p.productId AS `Product Id`, p.productGroupId AS `Product Group Id`, g.productGroupName AS `Group`,
+           p.productName AS `Product Name`
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    ORDER BY p.productName;
+END$$
+
+CREATE PROCEDURE ProductCreationViewByPartsAndAccessory()
+BEGIN
+    SELECT p.productId AS `Product Id`, p.productName AS `Product Name`
+    FROM ProductCreation p
+    WHERE p.productGroupId IN ('2', '3') AND p.activeOrNot = TRUE
+    ORDER BY p.productName;
+END$$
+
+-- ProductRateSP -------------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductRateAdd(IN productRateId VARCHAR(50), IN productId VARCHAR(50), IN date DATETIME, IN purchaseRate DECIMAL(18,2), IN wholeSaleRate DECIMAL(18,2), IN retailRate DECIMAL(18,2), IN consumerRate DECIMAL(18,2), IN mrp DECIMAL(18,2))
+BEGIN
+    INSERT INTO ProductRate (productRateId, productId, date, purchaseRate, wholeSaleRate, retailRate, consumerRate, mrp)
+    VALUES (productRateId, productId, date, purchaseRate, wholeSaleRate, retailRate, consumerRate, mrp);
+END$$
+
+CREATE PROCEDURE ProductRateEdit(IN productRateId VARCHAR(50), IN productId VARCHAR(50), IN date DATETIME, IN purchaseRate DECIMAL(18,2), IN wholeSaleRate DECIMAL(18,2), IN retailRate DECIMAL(18,2), IN consumerRate DECIMAL(18,2), IN mrp DECIMAL(18,2))
+BEGIN
+    UPDATE ProductRate r
+    SET r.productId = productId, r.date = date, r.purchaseRate = purchaseRate, r.wholeSaleRate = wholeSaleRate,
+        r.retailRate = retailRate, r.consumerRate = consumerRate, r.mrp = mrp
+    WHERE r.productRateId = productRateId;
+END$$
+
+CREATE PROCEDURE ProductRateCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(r.productRateId AS SIGNED)), 0) + 1 FROM ProductRate r;
+END$$
+
+-- The product's latest rate: 0 id, 1 product, 2 date, 3 purchase, 4 wholesale, 5 retail,
+-- 6 consumer, 7 MRP
+CREATE PROCEDURE ProductRateViewByProductID(IN productId VARCHAR(50))
+BEGIN
+    SELECT r.productRateId, r.productId, r.date, r.purchaseRate, r.wholeSaleRate, r.retailRate, r.consumerRate, r.mrp
+    FROM ProductRate r
+    WHERE r.productId = productId
+    ORDER BY r.date DESC, CAST(r.productRateId AS SIGNED) DESC
+    LIMIT 1;
+END$$
+
+-- ProductBrandOrSpSP --------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductBrandOrSpAdd(IN productBrandOrSpId VARCHAR(50), IN productId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    INSERT INTO ProductBrandOrSp (productBrandOrSpId, productId, brandOrSpId)
+    VALUES (productBrandOrSpId, productId, brandOrSpId);
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpEdit(IN productBrandOrSpId VARCHAR(50), IN productId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    UPDATE ProductBrandOrSp pb
+    SET pb.productId = productId, pb.brandOrSpId = brandOrSpId
+    WHERE pb.productBrandOrSpId = productBrandOrSpId;
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpViewAll()
+BEGIN
+    SELECT pb.productBrandOrSpId, pb.productId, pb.brandOrSpId
+    FROM ProductBrandOrSp pb
+    ORDER BY CAST(pb.productBrandOrSpId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpView(IN productBrandOrSpId VARCHAR(50))
+BEGIN
+    SELECT pb.productBrandOrSpId, pb.productId, pb.brandOrSpId
+    FROM ProductBrandOrSp pb
+    WHERE pb.productBrandOrSpId = productBrandOrSpId;
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT pb.productBrandOrSpId, pb.productId, pb.brandOrSpId
+    FROM ProductBrandOrSp pb
+    WHERE pb.productId = productId
+    ORDER BY CAST(pb.productBrandOrSpId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpDelete(IN productBrandOrSpId VARCHAR(50))
+BEGIN
+    DELETE pb FROM ProductBrandOrSp pb WHERE pb.productBrandOrSpId = productBrandOrSpId;
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pb.productBrandOrSpId AS SIGNED)), 0) + 1 FROM ProductBrandOrSp pb;
+END$$
+
+-- ProductGuarantyWarrantySP -------------------------------------------------------------------
+
+CREATE PROCEDURE ProductGuarantyWarrantyAdd(IN productGuarantyWarrantyId VARCHAR(50), IN productId VARCHAR(50), IN guarrantyPeriod VARCHAR(100), IN warrantyPeriod VARCHAR(100))
+BEGIN
+    INSERT INTO ProductGuarantyWarranty (productGuarantyWarrantyId, productId, guarrantyPeriod, warrantyPeriod)
+    VALUES (productGuarantyWarrantyId, productId, IFNULL(guarrantyPeriod, ''), IFNULL(warrantyPeriod, ''));
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyEdit(IN productGuarantyWarrantyId VARCHAR(50), IN productId VARCHAR(50), IN guarrantyPeriod VARCHAR(100), IN warrantyPeriod VARCHAR(100))
+BEGIN
+    UPDATE ProductGuarantyWarranty gw
+    SET gw.productId = productId, gw.guarrantyPeriod = IFNULL(guarrantyPeriod, ''), gw.warrantyPeriod = IFNULL(warrantyPeriod, '')
+    WHERE gw.productGuarantyWarrantyId = productGuarantyWarrantyId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyViewAll()
+BEGIN
+    SELECT gw.productGuarantyWarrantyId, gw.productId, gw.guarrantyPeriod, gw.warrantyPeriod
+    FROM ProductGuarantyWarranty gw
+    ORDER BY CAST(gw.productGuarantyWarrantyId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyView(IN productGuarantyWarrantyId VARCHAR(50))
+BEGIN
+    SELECT gw.productGuarantyWarrantyId, gw.productId, gw.guarrantyPeriod, gw.warrantyPeriod
+    FROM ProductGuarantyWarranty gw
+    WHERE gw.productGuarantyWarrantyId = productGuarantyWarrantyId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT gw.productGuarantyWarrantyId, gw.productId, gw.guarrantyPeriod, gw.warrantyPeriod
+    FROM ProductGuarantyWarranty gw
+    WHERE gw.productId = productId
+    ORDER BY CAST(gw.productGuarantyWarrantyId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyDelete(IN productGuarantyWarrantyId VARCHAR(50))
+BEGIN
+    DELETE gw FROM ProductGuarantyWarranty gw WHERE gw.productGuarantyWarrantyId = productGuarantyWarrantyId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyDeleteByProductId(IN productId VARCHAR(50))
+BEGIN
+    DELETE gw FROM ProductGuarantyWarranty gw WHERE gw.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(gw.productGuarantyWarrantyId AS SIGNED)), 0) + 1 FROM ProductGuarantyWarranty gw;
+END$$
+
+-- ProductSimValiditySP ------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductSimValidityAdd(IN productSimValidityId VARCHAR(50), IN productId VARCHAR(50), IN paidOrFreeSim BOOLEAN, IN validityPeriod VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ProductSimValidity (productSimValidityId, productId, paidOrFreeSim, validityPeriod, exDescription)
+    VALUES (productSimValidityId, productId, IFNULL(paidOrFreeSim, FALSE), IFNULL(validityPeriod, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE ProductSimValidityEdit(IN productSimValidityId VARCHAR(50), IN productId VARCHAR(50), IN paidOrFreeSim BOOLEAN, IN validityPeriod VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ProductSimValidity sv
+    SET sv.productId = productId, sv.paidOrFreeSim = IFNULL(paidOrFreeSim, FALSE),
+        sv.validityPeriod = IFNULL(validityPeriod, ''), sv.exDescription = IFNULL(exDescription, '')
+    WHERE sv.productSimValidityId = productSimValidityId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityViewAll()
+BEGIN
+    SELECT sv.productSimValidityId, sv.productId, sv.paidOrFreeSim, sv.validityPeriod, sv.exDescription
+    FROM ProductSimValidity sv
+    ORDER BY CAST(sv.productSimValidityId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductSimValidityView(IN productSimValidityId VARCHAR(50))
+BEGIN
+    SELECT sv.productSimValidityId, sv.productId, sv.paidOrFreeSim, sv.validityPeriod, sv.exDescription
+    FROM ProductSimValidity sv
+    WHERE sv.productSimValidityId = productSimValidityId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT sv.productSimValidityId, sv.productId, sv.paidOrFreeSim, sv.validityPeriod, sv.exDescription
+    FROM ProductSimValidity sv
+    WHERE sv.productId = productId
+    ORDER BY CAST(sv.productSimValidityId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductSimValidityDelete(IN productSimValidityId VARCHAR(50))
+BEGIN
+    DELETE sv FROM ProductSimValidity sv WHERE sv.productSimValidityId = productSimValidityId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityDeleteByProductId(IN productId VARCHAR(50))
+BEGIN
+    DELETE sv FROM ProductSimValidity sv WHERE sv.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sv.productSimValidityId AS SIGNED)), 0) + 1 FROM ProductSimValidity sv;
+END$$
+
+-- MobileSpecificationSP -----------------------------------------------------------------------
+
+CREATE PROCEDURE MobileSpecificationAdd(IN mobileSpecificationId VARCHAR(50), IN productId VARCHAR(50), IN modelNo VARCHAR(100), IN display VARCHAR(100), IN memory VARCHAR(100), IN musicPlayer VARCHAR(20), IN fmRadio VARCHAR(20), IN bluetooth VARCHAR(20), IN infraRed VARCHAR(20), IN gprs VARCHAR(20), IN edge VARCHAR(20), IN threeG VARCHAR(20), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO MobileSpecification (mobileSpecificationId, productId, modelNo, display, memory, musicPlayer, fmRadio,
+                                     bluetooth, infraRed, gprs, edge, threeG, exDescription)
+    VALUES (mobileSpecificationId, productId, IFNULL(modelNo, ''), IFNULL(display, ''), IFNULL(memory, ''),
+            IFNULL(musicPlayer, ''), IFNULL(fmRadio, ''), IFNULL(bluetooth, ''), IFNULL(infraRed, ''), IFNULL(gprs, ''),
+            IFNULL(edge, ''), IFNULL(threeG, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE MobileSpecificationCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ms.mobileSpecificationId AS SIGNED)), 0) + 1 FROM MobileSpecification ms;
+END$$
+
+-- 0 id, 1 product, 2 model, 3 display, 4 memory, 5 music player, 6 FM radio, 7 Bluetooth,
+-- 8 infrared, 9 GPRS, 10 EDGE, 11 3G, 12 description
+CREATE PROCEDURE MobileSpecificationViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT ms.mobileSpecificationId, ms.productId, ms.modelNo, ms.display, ms.memory, ms.musicPlayer, ms.fmRadio,
+           ms.bluetooth, ms.infraRed, ms.gprs, ms.edge, ms.threeG, ms.exDescription
+    FROM MobileSpecification ms
+    WHERE ms.productId = productId;
+END$$
+
+CREATE PROCEDURE MobileSpecificationDeleteByProductId(IN productId VARCHAR(50))
+BEGIN
+    DELETE ms FROM MobileSpecification ms WHERE ms.productId = productId;
+END$$
+
+-- Mobile Features report: one row per handset; a product id of '0' or '' takes all.
+CREATE PROCEDURE MobileSpecificationViewAll(IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productName AS `Product`, ms.modelNo AS `Model No`, ms.display AS `Display`, ms.memory AS `Memory`,
+           ms.musicPlayer AS `Music Player`, ms.fmRadio AS `FM Radio`, ms.bluetooth AS `Bluetooth`,
+           ms.infraRed AS `Infra Red`, ms.gprs AS `GPRS`, ms.edge AS `EDGE`, ms.threeG AS `3G`,
+           ms.exDescription AS `Description`
+    FROM MobileSpecification ms
+    INNER JOIN ProductCreation p ON p.productId = ms.productId
+    WHERE IFNULL(productId, '') IN ('', '0') OR ms.productId = productId
+    ORDER BY p.productName;
+END$$
+
+-- StockPostingSP: stock and sales report ------------------------------------------------------
+-- One row per product: 0 id, 1 product, 2 group, 3 opening (before the start date), 4 inward
+-- and 5 outward between the dates, 6 closing (up to the end date); with value also 7 rate (the
+-- average inward rate up to the end date) and 8 value (closing x rate). Empty filters take all.
+
+CREATE PROCEDURE StockAndSalesReportRows(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50), IN productId VARCHAR(50), IN withValue BOOLEAN)
+BEGIN
+    DROP TEMPORARY TABLE IF EXISTS StockAndSalesReportTemp;
+    CREATE TEMPORARY TABLE StockAndSalesReportTemp AS
+    SELECT p.productId AS pid, p.productName AS pname, g.productGroupName AS gname,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) < DATE(SartDate) THEN s.inwardQuantity - s.outwardQuantity ELSE 0 END), 0) AS SIGNED) AS opening,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) BETWEEN DATE(SartDate) AND DATE(EndDate) THEN s.inwardQuantity ELSE 0 END), 0) AS SIGNED) AS inward,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) BETWEEN DATE(SartDate) AND DATE(EndDate) THEN s.outwardQuantity ELSE 0 END), 0) AS SIGNED) AS outward,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) <= DATE(EndDate) THEN s.inwardQuantity - s.outwardQuantity ELSE 0 END), 0) AS SIGNED) AS closing,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) <= DATE(EndDate) THEN s.inwardQuantity * s.rate ELSE 0 END)
+                / NULLIF(SUM(CASE WHEN DATE(s.date) <= DATE(EndDate) THEN s.inwardQuantity ELSE 0 END), 0), 0) AS DECIMAL(18,2)) AS rate
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    LEFT JOIN StockPosting s ON s.productId = p.productId
+    WHERE (IFNULL(productGroupId, '') = '' OR p.productGroupId = productGroupId)
+      AND (IFNULL(productId, '') = '' OR p.productId = productId)
+      AND (IFNULL(brandOrSpId, '') = ''
+           OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = p.productId AND pb.brandOrSpId = brandOrSpId))
+    GROUP BY p.productId, p.productName, g.productGroupName;
+    IF withValue THEN
+        SELECT t.pid AS `Product Id`, t.pname AS `Product`, t.gname AS `Group`, t.opening AS `Opening`,
+               t.inward AS `Inward`, t.outward AS `Outward`, t.closing AS `Closing`, t.rate AS `Rate`,
+               CAST(t.closing * t.rate AS DECIMAL(18,2)) AS `Value`
+        FROM StockAndSalesReportTemp t ORDER BY t.pname;
+    ELSE
+        SELECT t.pid AS `Product Id`, t.pname AS `Product`, t.gname AS `Group`, t.opening AS `Opening`,
+               t.inward AS `Inward`, t.outward AS `Outward`, t.closing AS `Closing`
+        FROM StockAndSalesReportTemp t ORDER BY t.pname;
+    END IF;
+    DROP TEMPORARY TABLE IF EXISTS StockAndSalesReportTemp;
+END$$
+
+CREATE PROCEDURE StockAndSalesReportAll(IN SartDate DATETIME, IN EndDate DATETIME)
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, '', '', '', FALSE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportAllWithValue(IN SartDate DATETIME, IN EndDate DATETIME)
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, '', '', '', TRUE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByGroupId(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, productGroupId, '', '', FALSE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByGroupIdWithValue(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, productGroupId, '', '', TRUE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByGroupIdAndBrandOrSpWithValue(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, productGroupId, brandOrSpId, '', TRUE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByProductIdWithValue(IN SartDate DATETIME, IN EndDate DATETIME, IN productId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, '', '', productId, TRUE);
+END$$
+
+-- ProductCreationSP: rates and tax ------------------------------------------------------------
+
+-- 0 id, 1 tax rate ('' without tax; Tax of issue 8), 2 purchase rate (latest)
+CREATE PROCEDURE ProductCreationViewJoinDtbl(IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productId, IFNULL(t.rate, '') AS taxRate, IFNULL(r.purchaseRate, '') AS purchaseRate
+    FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
+    LEFT JOIN ProductRate r ON r.productRateId =
+        (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId
+         ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
+    WHERE p.productId = productId;
+END$$
+
+-- 0 id, 1 tax rate ('' without tax), 2 sales rate for the customer's pricing level (latest)
+CREATE PROCEDURE ProductCreationJoinFormTaxAndSalesRateByProductId(IN productId VARCHAR(50), IN contactId VARCHAR(50))
+BEGIN
+    DECLARE vLevel VARCHAR(50) DEFAULT '';
+    BEGIN
+        -- Without a pricing level the MRP applies.
+        DECLARE CONTINUE HANDLER FOR SQLEXCEPTION SET vLevel = '';
+        SELECT IFNULL(MAX(pl.pricingLevels), '') INTO vLevel FROM PricingLevel pl WHERE pl.contactId = contactId;
+    END;
+    CALL ProductCreationProductDetailsForNewCustomer(productId, vLevel);
+END$$
+
+CREATE PROCEDURE ProductCreationProductDetailsForNewCustomer(IN productId VARCHAR(50), IN pricingLevel VARCHAR(50))
+BEGIN
+    SELECT p.productId, IFNULL(t.rate, '') AS taxRate,
+           IFNULL(CASE IFNULL(pricingLevel, '')
+                      WHEN 'Wholesale' THEN r.wholeSaleRate
+                      WHEN 'Retail' THEN r.retailRate
+                      WHEN 'Consumer' THEN r.consumerRate
+                      ELSE r.mrp END, '') AS salesRate
+    FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
+    LEFT JOIN ProductRate r ON r.productRateId =
+        (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId
+         ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
+    WHERE p.productId = productId;
+END$$
+
+-- Price list: 0 id, 1 product, 2 purchase, 3 wholesale, 4 retail, 5 consumer, 6 MRP, 7 tax, at
+-- the rates in force on the date (blank when none yet); active or inactive products.
+CREATE PROCEDURE ProductCreationViewByGroupIDAndSpOrBrandID_Rpt(IN brandOrSpId VARCHAR(50), IN productGroupId VARCHAR(50), IN activeOrNot BOOLEAN, IN date DATETIME)
+BEGIN
+    SELECT p.productId, p.productName, r.purchaseRate, r.wholeSaleRate, r.retailRate, r.consumerRate, r.mrp,
+           IFNULL(t.rate, '') AS taxRate
+    FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
+    LEFT JOIN ProductRate r ON r.productRateId =
+        (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId AND DATE(r2.date) <= DATE(date)
+         ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
+    WHERE p.activeOrNot = activeOrNot
+      AND (IFNULL(productGroupId, '') IN ('', '0') OR p.productGroupId = productGroupId)
+      AND (IFNULL(brandOrSpId, '') IN ('', '0')
+           OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = p.productId AND pb.brandOrSpId = brandOrSpId))
+    ORDER BY p.productName;
+END$$
+
+CREATE PROCEDURE ProductCreationViewByGroupID_Rpt(IN productGroupId VARCHAR(50), IN activeOrNot BOOLEAN, IN date DATETIME)
+BEGIN
+    CALL ProductCreationViewByGroupIDAndSpOrBrandID_Rpt('', productGroupId, activeOrNot, date);
+END$$
+
+CREATE PROCEDURE ProductCreationViewAll_Rpt(IN activeOrNot BOOLEAN, IN date DATETIME)
+BEGIN
+    CALL ProductCreationViewByGroupIDAndSpOrBrandID_Rpt('', '', activeOrNot, date);
+END$$
+
+DELIMITER ;
+
+-- End of issue 10: products and stock
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 11: purchase
+-- Purchase invoice master, its lines (PurchaseDetailsOne) and their serials (PurchaseDetailsTwo);
+-- register, report and printing procedures. Vendor names come from AccountLedger, product
+-- names, groups and brands from ProductCreation; sold serials from ImeiCheck. The purchase-return
+-- look-ups read PurchaseReturnMaster/PurchaseReturnDetails only when those tables are present.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE PurchaseMaster (
+    purchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    purchaseDate DATETIME NOT NULL,
+    invoiceNo VARCHAR(50) NOT NULL,
+    invoiceDate DATETIME NOT NULL,
+    paidOrNot BOOLEAN NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PurchaseDetailsOne (
+    purchaseDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    unitPrice DECIMAL(18,2) NOT NULL,
+    rateOfTax DECIMAL(18,2) NOT NULL,
+    includedOrExcluded VARCHAR(20),
+    quantity INT NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    taxAmount DECIMAL(18,2) NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE PurchaseDetailsTwo (
+    purchaseDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseDetailsOneId VARCHAR(50) NOT NULL,
+    modelNumber VARCHAR(100),
+    imeiNumber VARCHAR(100) NOT NULL,
+    mobileSerialNumber VARCHAR(100),
+    exDescription VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- PurchaseMasterSP ----------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseMasterAdd(IN purchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN purchaseDate DATETIME, IN invoiceNo VARCHAR(50), IN invoiceDate DATETIME, IN paidOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseMaster (purchaseMasterId, accountLedgerId, purchaseDate, invoiceNo, invoiceDate, paidOrNot, description)
+    VALUES (purchaseMasterId, accountLedgerId, purchaseDate, invoiceNo, invoiceDate, paidOrNot, description);
+END$$
+
+CREATE PROCEDURE PurchaseMasterEdit(IN purchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN purchaseDate DATETIME, IN invoiceNo VARCHAR(50), IN invoiceDate DATETIME, IN paidOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE PurchaseMaster pm
+    SET pm.accountLedgerId = accountLedgerId, pm.purchaseDate = purchaseDate, pm.invoiceNo = invoiceNo,
+        pm.invoiceDate = invoiceDate, pm.paidOrNot = paidOrNot, pm.description = description
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterViewAll()
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    ORDER BY CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterViewByAccountLedger(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    WHERE pm.accountLedgerId = accountLedgerId
+    ORDER BY CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+-- read by position: 0 id, 1 vendor ledger, 2 purchase date, 3 invoice no, 4 invoice date,
+-- 5 paid (bool), 6 description
+CREATE PROCEDURE PurchaseMasterView(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterDelete(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE pm FROM PurchaseMaster pm WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseDeleteMasterAndDetalsOneByMasterId(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PurchaseDetailsOne pd WHERE pd.purchaseMasterId = purchaseMasterId;
+    DELETE pm FROM PurchaseMaster pm WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pm.purchaseMasterId AS SIGNED)), 0) + 1 FROM PurchaseMaster pm;
+END$$
+
+-- no row when the vendor has no invoice of this number
+CREATE PROCEDURE PurchaseMasterCheckDuplicateInvoiceNo(IN invoiceNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId
+    FROM PurchaseMaster pm
+    WHERE pm.invoiceNo = invoiceNo AND pm.accountLedgerId = accountLedgerId;
+END$$
+
+-- the register: 0 id (hidden), 1 invoice no, 2 invoice date, 3 purchase date, 4 vendor,
+-- 5 paid, 6 total
+CREATE PROCEDURE PurchaseMasterViewByDate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT pm.purchaseMasterId AS `Purchase Master Id`, pm.invoiceNo AS `Invoice No`,
+           DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
+           DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
+           CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
+           IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Total`
+    FROM PurchaseMaster pm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    WHERE DATE(pm.invoiceDate) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+-- the purchase report (rptPurchaseInvoices): 0 invoice date, 1 invoice no, 2 vendor, 3 product,
+-- 4 quantity, 5 unit price, 6 tax amount, 7 total
+CREATE PROCEDURE PurchaseMasterAll_Rpt(IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByGroup_Rpt(IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    INNER JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pc.productGroupId = productGroupId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByBrandAndGroup_Rpt(IN brandId VARCHAR(50), IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    INNER JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pc.brandId = brandId AND pc.productGroupId = productGroupId
+      AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByProduct_Rpt(IN productId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.productId = productId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+-- printing (Printreports.PurchaseReport): Table = the invoice, Table1 = its lines,
+-- Table2 = the serials of its handset lines
+CREATE PROCEDURE ZPurchaseInvoicePrinting(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT IFNULL((SELECT c.companyName FROM Company c LIMIT 1), '') AS `Company`,
+           pm.invoiceNo AS `Invoice No`, DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
+           DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
+           CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
+           IFNULL(pm.description, '') AS `Description`,
+           IFNULL((SELECT SUM(pd.taxAmount) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Tax`,
+           IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Grand Total`
+    FROM PurchaseMaster pm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+
+    SELECT IFNULL(pc.productName, '') AS `Item`, pd.unitPrice AS `Unit Price`, pd.quantity AS `Quantity`,
+           pd.unitPrice * pd.quantity AS `Gross Value`, pd.discount AS `Discount`,
+           pd.rateOfTax AS `Rate of Tax`, IFNULL(pd.includedOrExcluded, '') AS `Tax Type`,
+           pd.taxAmount AS `Tax Amount`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+
+    SELECT IFNULL(pc.productName, '') AS `Item`, p2.imeiNumber AS `IMEI No`,
+           IFNULL(p2.mobileSerialNumber, '') AS `Serial No`
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED), CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+-- purchase returns made against this invoice number and vendor (they block its delete)
+CREATE PROCEDURE PurchaseMasterViewIDBySlnoAndVender(IN purchaseSerialNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.TABLES t
+               WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_NAME = 'PurchaseReturnMaster') THEN
+        SELECT pr.purchaseReturnMasterId
+        FROM PurchaseReturnMaster pr
+        WHERE pr.purchaseSerialNo = purchaseSerialNo AND pr.accountLedgerId = accountLedgerId;
+    ELSE
+        SELECT purchaseSerialNo AS purchaseReturnMasterId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- PurchaseDetailsOneSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseDetailsOneAdd(IN purchaseDetailsOneId VARCHAR(50), IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN unitPrice DECIMAL(18,2), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(20), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseDetailsOne (purchaseDetailsOneId, purchaseMasterId, productId, category, unitPrice, rateOfTax,
+                                    includedOrExcluded, quantity, discount, taxAmount, total, exDescription)
+    VALUES (purchaseDetailsOneId, purchaseMasterId, productId, category, IFNULL(unitPrice, 0), IFNULL(rateOfTax, 0),
+            includedOrExcluded, IFNULL(quantity, 0), IFNULL(discount, 0), IFNULL(taxAmount, 0), IFNULL(total, 0), exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneEdit(IN purchaseDetailsOneId VARCHAR(50), IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN unitPrice DECIMAL(18,2), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(20), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseDetailsOne pd
+    SET pd.purchaseMasterId = purchaseMasterId, pd.productId = productId, pd.category = category,
+        pd.unitPrice = IFNULL(unitPrice, 0), pd.rateOfTax = IFNULL(rateOfTax, 0),
+        pd.includedOrExcluded = includedOrExcluded, pd.quantity = IFNULL(quantity, 0),
+        pd.discount = IFNULL(discount, 0), pd.taxAmount = IFNULL(taxAmount, 0), pd.total = IFNULL(total, 0),
+        pd.exDescription = exDescription
+    WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 product, 3 category, 4 unit price, 5 rate of tax,
+-- 6 included/excluded, 7 quantity (int), 8 discount, 9 tax amount, 10 total, 11 ex description
+CREATE PROCEDURE PurchaseDetailsOneViewByPurchaseMaster(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+-- products of this invoice with a serial that has been sold
+CREATE PROCEDURE PurchaseDetailsSoldProduct(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT pd.productId
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseDetailsTwo p2 ON p2.purchaseDetailsOneId = pd.purchaseDetailsOneId
+    INNER JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId AND ic.Sold = TRUE;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneViewAll()
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneView(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneViewByMasterIdAndPrdt(IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseMasterId = purchaseMasterId AND pd.productId = productId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneDelete(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PurchaseDetailsOne pd WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pd.purchaseDetailsOneId AS SIGNED)), 0) + 1 FROM PurchaseDetailsOne pd;
+END$$
+
+-- products returned against this invoice number and vendor
+CREATE PROCEDURE PurchaseReturnViewProdctByVenderAndInvice(IN purchaseSerialNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.TABLES t
+               WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_NAME = 'PurchaseReturnDetails') THEN
+        SELECT DISTINCT rd.productId
+        FROM PurchaseReturnDetails rd
+        INNER JOIN PurchaseReturnMaster pr ON pr.purchaseReturnMasterId = rd.purchaseReturnMasterId
+        WHERE pr.purchaseSerialNo = purchaseSerialNo AND pr.accountLedgerId = accountLedgerId;
+    ELSE
+        SELECT purchaseSerialNo AS productId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- PurchaseDetailsTwoSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseDetailsTwoAdd(IN purchaseDetailsTwoId VARCHAR(50), IN purchaseDetailsOneId VARCHAR(50), IN modelNumber VARCHAR(100), IN imeiNumber VARCHAR(100), IN mobileSerialNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseDetailsTwo (purchaseDetailsTwoId, purchaseDetailsOneId, modelNumber, imeiNumber, mobileSerialNumber, exDescription)
+    VALUES (purchaseDetailsTwoId, purchaseDetailsOneId, modelNumber, imeiNumber, mobileSerialNumber, exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoEdit(IN purchaseDetailsTwoId VARCHAR(50), IN purchaseDetailsOneId VARCHAR(50), IN modelNumber VARCHAR(100), IN imeiNumber VARCHAR(100), IN mobileSerialNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseDetailsTwo p2
+    SET p2.purchaseDetailsOneId = purchaseDetailsOneId, p2.modelNumber = modelNumber, p2.imeiNumber = imeiNumber,
+        p2.mobileSerialNumber = mobileSerialNumber, p2.exDescription = exDescription
+    WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewAll()
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewbyDetailsOne(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewByProductUnsold(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+      AND NOT EXISTS (SELECT 1 FROM ImeiCheck ic
+                      WHERE ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId AND ic.Sold = TRUE)
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewByProductSold(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+      AND EXISTS (SELECT 1 FROM ImeiCheck ic
+                  WHERE ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId AND ic.Sold = TRUE)
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoView(IN purchaseDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoDelete(IN purchaseDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE p2 FROM PurchaseDetailsTwo p2 WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoDeleteByOneId(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE p2 FROM PurchaseDetailsTwo p2 WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p2.purchaseDetailsTwoId AS SIGNED)), 0) + 1 FROM PurchaseDetailsTwo p2;
+END$$
+
+-- read by position: 0 master, 1 details-one id, 2 details-two id, 3 IMEI, 4 serial no,
+-- 5 product, 6 sold (bool), 7 ImeiCheck serial no
+CREATE PROCEDURE PurchaseDetailsTwoViewIMEIByMasterId(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseMasterId, p2.purchaseDetailsOneId, p2.purchaseDetailsTwoId, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, pd.productId, ic.Sold, ic.SerialNo
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    LEFT JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
 END$$
 
 DELIMITER ;
