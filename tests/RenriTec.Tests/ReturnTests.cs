@@ -15,10 +15,10 @@ namespace RenriTec.Tests
     public class ReturnTests : LoggedInTest
     {
         /// <summary>
-        /// The contacts, products, purchases and sales these tests start from are stored by the
-        /// procedures of issues 9 to 12; once those are in main, this skip goes.
+        /// The sales these tests start from are stored by the procedures of issue 12; once those
+        /// are in main, this skip goes.
         /// </summary>
-        private const string NeedsIssues9To12 = "needs the contacts, products, purchase and sales procedures of issues 9-12";
+        private const string NeedsIssue12 = "needs the sales procedures of issue 12";
 
         private string vendor, customer, phone, cover;
 
@@ -44,20 +44,11 @@ namespace RenriTec.Tests
             return ledgerId;
         }
 
-        /// <summary>
-        /// Through ProductCreationSP.ProductCreationCount/ProductCreationAdd, which come with issue
-        /// 10 (products): called by name, so this file builds before that issue is in.
-        /// </summary>
         private static string AddProduct(string name, string groupId)
         {
             ProductCreationSP productSP = new ProductCreationSP();
-            string id = typeof(ProductCreationSP).GetMethod("ProductCreationCount").Invoke(productSP, null).ToString();
-            ProductCreationInfo info = new ProductCreationInfo();
-            foreach (Tuple<string, object> value in new[] { Tuple.Create("ProductId", (object)id), Tuple.Create("ProductGroupId", (object)groupId), Tuple.Create("ProductName", (object)name), Tuple.Create("TaxId", (object)""), Tuple.Create("ActiveOrNot", (object)true) })
-            {
-                typeof(ProductCreationInfo).GetProperty(value.Item1).SetValue(info, value.Item2, null);
-            }
-            typeof(ProductCreationSP).GetMethod("ProductCreationAdd").Invoke(productSP, new object[] { info });
+            string id = productSP.ProductCreationCount().ToString();
+            productSP.ProductCreationAdd(new ProductCreationInfo { ProductId = id, ProductGroupId = groupId, ProductName = name, TaxId = "", ActiveOrNot = true });
             return id;
         }
 
@@ -201,7 +192,7 @@ namespace RenriTec.Tests
 
         #endregion helpers
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact]
         public void PurchaseReturnOfAHandsetByImeiAndAnAccessoryPostsStockAndLedger()
         {
             ReturnToVendor();
@@ -218,7 +209,7 @@ namespace RenriTec.Tests
             Assert.Equal(2, new PurchaseDetailsOneSP().PurchaseReturnViewProdctByVenderAndInvice("INV-1", vendor).Rows.Count);
         }
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact]
         public void PurchaseReturnRefusesMoreThanPurchasedAndAClosedYearAndEditAndDeleteUndoIt()
         {
             frmPurchaseReturn screen = ReturnToVendor();
@@ -258,7 +249,7 @@ namespace RenriTec.Tests
             Assert.Empty(Postings("1", "Purchase Return"));
         }
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact(Skip = NeedsIssue12)]
         public void SalesReturnMakesTheImeiSellableAgainAndPostsStockAndLedger()
         {
             frmSalesReturn screen = ReturnFromCustomer();
@@ -278,7 +269,7 @@ namespace RenriTec.Tests
             Assert.Empty(Postings("1", "Sales Return"));
         }
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact]
         public void DamageBeyondStockIsRefusedAndDeleteTakesTheStockBack()
         {
             frmDamageStrock screen = Open<frmDamageStrock>("damageStockToolStripMenuItem");
@@ -308,7 +299,7 @@ namespace RenriTec.Tests
             Assert.False(Sold("222"));
         }
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact(Skip = NeedsIssue12)]
         public void EachRegisterOpensItsEntry()
         {
             ReturnToVendor().Close();
@@ -336,7 +327,7 @@ namespace RenriTec.Tests
             Assert.True(register.Enabled);
         }
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact(Skip = NeedsIssue12)]
         public void EachReportListsWhatWasEntered()
         {
             ReturnToVendor().Close();
@@ -359,7 +350,7 @@ namespace RenriTec.Tests
             Assert.Equal(3, GridRows(Field<DataGridView>(damageReport, "dgvDamageStock")).Length - 1);
         }
 
-        [Fact(Skip = NeedsIssues9To12)]
+        [Fact]
         public void ExportWithHeaderLeavesAnHtmlFileWithTheHeaderAndTheRows()
         {
             Damage().Close();
