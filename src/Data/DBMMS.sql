@@ -276,6 +276,511 @@ END$$
 
 DELIMITER ;
 
+-- =============================================================================================
+-- Issue 8: masters (brands, service providers and their CAF periods, plan features, plans with
+-- their feature lines, tax rates)
+-- =============================================================================================
+
+CREATE TABLE Brand (
+    brandId VARCHAR(50) NOT NULL PRIMARY KEY,
+    brandName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceProviderMaster (
+    serviceProviderMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderName VARCHAR(100) NOT NULL,
+    customerCareNo VARCHAR(50),
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceProviderDetails (
+    serviceProviderDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    cafPeriod INT NOT NULL,
+    effectiveFrom DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE Feature (
+    featureId VARCHAR(50) NOT NULL PRIMARY KEY,
+    featureName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PlanMaster (
+    planMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    planName VARCHAR(100) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    actveOrNot BOOLEAN NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PlanDetails (
+    planDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    planMasterId VARCHAR(50) NOT NULL,
+    featureId VARCHAR(50) NOT NULL,
+    particular VARCHAR(200),
+    exDescription VARCHAR(500)
+);
+
+-- A tax rate in percent; products carry its taxId.
+CREATE TABLE Tax (
+    taxId VARCHAR(50) NOT NULL PRIMARY KEY,
+    taxName VARCHAR(100) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL
+);
+
+DELIMITER $$
+
+-- Brand; BrandViewAll is read by position (0 id, 1 name) and by the names "Brand Id"/"Brand Name"
+
+CREATE PROCEDURE BrandAdd(IN brandId VARCHAR(50), IN brandName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Brand (brandId, brandName, description)
+    VALUES (brandId, brandName, description);
+END$$
+
+CREATE PROCEDURE BrandEdit(IN brandId VARCHAR(50), IN brandName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    UPDATE Brand b
+    SET b.brandName = brandName, b.description = description
+    WHERE b.brandId = brandId;
+END$$
+
+CREATE PROCEDURE BrandViewAll()
+BEGIN
+    SELECT b.brandId AS `Brand Id`, b.brandName AS `Brand Name`, IFNULL(b.description, '') AS `Description`
+    FROM Brand b
+    ORDER BY b.brandName;
+END$$
+
+CREATE PROCEDURE BrandView(IN brandId VARCHAR(50))
+BEGIN
+    SELECT b.brandId, b.brandName, IFNULL(b.description, '')
+    FROM Brand b
+    WHERE b.brandId = brandId;
+END$$
+
+CREATE PROCEDURE BrandDelete(IN brandId VARCHAR(50))
+BEGIN
+    DELETE b FROM Brand b WHERE b.brandId = brandId;
+END$$
+
+CREATE PROCEDURE BrandCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(b.brandId AS SIGNED)), 0) + 1 FROM Brand b;
+END$$
+
+CREATE PROCEDURE BrandDuplicateName(IN brandName VARCHAR(100))
+BEGIN
+    SELECT b.brandId FROM Brand b WHERE b.brandName = brandName;
+END$$
+
+-- True when the brand can be deleted (no row refers to it).
+CREATE PROCEDURE BrandCheckedForDelete(IN brandId VARCHAR(50))
+BEGIN
+    DECLARE canDelete BOOLEAN DEFAULT TRUE;
+    IF EXISTS (SELECT 1 FROM ExecutiveCompany e WHERE e.brandOrSp = 'Brand' AND e.brandOrSpId = brandId)
+       OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb
+                  JOIN ProductCreation p ON p.productId = pb.productId
+                  JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+                  WHERE g.brandOrSp = 'Brand' AND pb.brandOrSpId = brandId) THEN
+        SET canDelete = FALSE;
+    END IF;
+    SELECT canDelete;
+END$$
+
+-- ServiceProviderMaster; ServiceProviderMasterViewAll is read by the names
+-- "Service Provider Master Id"/"Service Provider Name"
+
+CREATE PROCEDURE ServiceProviderMasterAdd(IN serviceProviderMasterId VARCHAR(50), IN serviceProviderName VARCHAR(100), IN customerCareNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceProviderMaster (serviceProviderMasterId, serviceProviderName, customerCareNo, description)
+    VALUES (serviceProviderMasterId, serviceProviderName, customerCareNo, description);
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterEdit(IN serviceProviderMasterId VARCHAR(50), IN serviceProviderName VARCHAR(100), IN customerCareNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    UPDATE ServiceProviderMaster s
+    SET s.serviceProviderName = serviceProviderName, s.customerCareNo = customerCareNo, s.description = description
+    WHERE s.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterViewAll()
+BEGIN
+    SELECT s.serviceProviderMasterId AS `Service Provider Master Id`, s.serviceProviderName AS `Service Provider Name`,
+           IFNULL(s.customerCareNo, '') AS `Customer Care No`, IFNULL(s.description, '') AS `Description`
+    FROM ServiceProviderMaster s
+    ORDER BY s.serviceProviderName;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterView(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT s.serviceProviderMasterId, s.serviceProviderName, IFNULL(s.customerCareNo, ''), IFNULL(s.description, '')
+    FROM ServiceProviderMaster s
+    WHERE s.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterDelete(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    DELETE s FROM ServiceProviderMaster s WHERE s.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE ServiceProviderMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(s.serviceProviderMasterId AS SIGNED)), 0) + 1 FROM ServiceProviderMaster s;
+END$$
+
+CREATE PROCEDURE ServiceProviderDuplicateName(IN spName VARCHAR(100))
+BEGIN
+    SELECT s.serviceProviderMasterId FROM ServiceProviderMaster s WHERE s.serviceProviderName = spName;
+END$$
+
+-- True when the provider can be deleted: no plan refers to it (its own CAF periods go with it).
+CREATE PROCEDURE ServiceProviderCheckedForDelete(IN serviceproviderId VARCHAR(50))
+BEGIN
+    DECLARE canDelete BOOLEAN DEFAULT TRUE;
+    IF EXISTS (SELECT 1 FROM PlanMaster p WHERE p.serviceProviderMasterId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM ExecutiveCompany e WHERE e.brandOrSp = 'SP' AND e.brandOrSpId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb
+                  JOIN ProductCreation pc ON pc.productId = pb.productId
+                  JOIN ProductGroup g ON g.productGroupId = pc.productGroupId
+                  WHERE g.brandOrSp = 'Sp' AND pb.brandOrSpId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM CouponPurchaseMaster c WHERE c.serviceProviderMasterId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM FlexiPurchase fp WHERE fp.serviceProviderMasterId = serviceproviderId)
+       OR EXISTS (SELECT 1 FROM SimPurchaseMaster sp WHERE sp.serviceProviderMasterId = serviceproviderId) THEN
+        SET canDelete = FALSE;
+    END IF;
+    SELECT canDelete;
+END$$
+
+-- ServiceProviderDetails: a provider's CAF period in force from a date
+
+CREATE PROCEDURE ServiceProviderDetailsAdd(IN serviceProviderDetailsId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN cafPeriod INT, IN effectiveFrom DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceProviderDetails (serviceProviderDetailsId, serviceProviderMasterId, cafPeriod, effectiveFrom, exDescription)
+    VALUES (serviceProviderDetailsId, serviceProviderMasterId, cafPeriod, effectiveFrom, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsEdit(IN serviceProviderDetailsId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN cafPeriod INT, IN effectiveFrom DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ServiceProviderDetails sd
+    SET sd.serviceProviderMasterId = serviceProviderMasterId, sd.cafPeriod = cafPeriod,
+        sd.effectiveFrom = effectiveFrom, sd.exDescription = exDescription
+    WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsViewAll()
+BEGIN
+    SELECT sd.serviceProviderDetailsId AS `Service Provider Details Id`, sd.serviceProviderMasterId AS `Service Provider Master Id`,
+           s.serviceProviderName AS `Service Provider Name`, sd.cafPeriod AS `CAF Period`, sd.effectiveFrom AS `Effective From`,
+           IFNULL(sd.exDescription, '') AS `Description`
+    FROM ServiceProviderDetails sd
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = sd.serviceProviderMasterId
+    ORDER BY s.serviceProviderName, sd.effectiveFrom;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsView(IN serviceProviderDetailsId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
+END$$
+
+-- The provider's CAF period in force today.
+CREATE PROCEDURE ServiceProviderViewByDate(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId AND DATE(sd.effectiveFrom) <= CURDATE()
+    ORDER BY sd.effectiveFrom DESC
+    LIMIT 1;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsDelete(IN serviceProviderDetailsId VARCHAR(50))
+BEGIN
+    DELETE sd FROM ServiceProviderDetails sd WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sd.serviceProviderDetailsId AS SIGNED)), 0) + 1 FROM ServiceProviderDetails sd;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsDistictDate(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT sd.effectiveFrom AS `Effective From`
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY sd.effectiveFrom;
+END$$
+
+-- The CAF period in force on a date. The date comes as text (the code sends a DateTime as
+-- VarChar): month-first as SQL Server reads it, or ISO.
+CREATE PROCEDURE ServiceProviderDetailsViewByDate(IN serviceProviderMasterId VARCHAR(50), IN date VARCHAR(50))
+BEGIN
+    DECLARE onDate DATE;
+    SET onDate = IF(date LIKE '%/%', STR_TO_DATE(SUBSTRING_INDEX(TRIM(date), ' ', 1), '%m/%d/%Y'), DATE(date));
+    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId AND DATE(sd.effectiveFrom) <= onDate
+    ORDER BY sd.effectiveFrom DESC
+    LIMIT 1;
+END$$
+
+CREATE PROCEDURE ServiceProviderDetailsViewBySPId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceProviderDetailsId AS `Service Provider Details Id`, sd.cafPeriod AS `CAF Period`,
+           sd.effectiveFrom AS `Effective From`, IFNULL(sd.exDescription, '') AS `Description`
+    FROM ServiceProviderDetails sd
+    WHERE sd.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY sd.effectiveFrom;
+END$$
+
+-- Feature (a tariff-plan feature)
+
+CREATE PROCEDURE FeatureAdd(IN featureId VARCHAR(50), IN featureName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Feature (featureId, featureName, description)
+    VALUES (featureId, featureName, description);
+END$$
+
+CREATE PROCEDURE FeatureEdit(IN featureId VARCHAR(50), IN featureName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    UPDATE Feature f
+    SET f.featureName = featureName, f.description = description
+    WHERE f.featureId = featureId;
+END$$
+
+CREATE PROCEDURE FeatureViewAll()
+BEGIN
+    SELECT f.featureId AS `Feature Id`, f.featureName AS `Feature Name`, IFNULL(f.description, '') AS `Description`
+    FROM Feature f
+    ORDER BY f.featureName;
+END$$
+
+-- A row when a plan line uses the feature.
+CREATE PROCEDURE FeatureIdCheckinPlan(IN featureId VARCHAR(50))
+BEGIN
+    SELECT pd.planDetailsId FROM PlanDetails pd WHERE pd.featureId = featureId LIMIT 1;
+END$$
+
+CREATE PROCEDURE FeatureDuplicateName(IN featureName VARCHAR(100))
+BEGIN
+    SELECT f.featureId FROM Feature f WHERE f.featureName = featureName;
+END$$
+
+CREATE PROCEDURE FeatureView(IN featureId VARCHAR(50))
+BEGIN
+    SELECT f.featureId, f.featureName, IFNULL(f.description, '')
+    FROM Feature f
+    WHERE f.featureId = featureId;
+END$$
+
+CREATE PROCEDURE FeatureDelete(IN featureId VARCHAR(50))
+BEGIN
+    DELETE f FROM Feature f WHERE f.featureId = featureId;
+END$$
+
+CREATE PROCEDURE FeatureCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(f.featureId AS SIGNED)), 0) + 1 FROM Feature f;
+END$$
+
+-- PlanMaster; every list has the columns "Plan Master Id", "Plan Name", "Service Provider",
+-- "Amount", "Active", "Date", "Description"
+
+CREATE PROCEDURE PlanMasterAdd(IN planMasterId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN planName VARCHAR(100), IN amount DECIMAL(18,2), IN actveOrNot BOOLEAN, IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO PlanMaster (planMasterId, serviceProviderMasterId, planName, amount, actveOrNot, date, description)
+    VALUES (planMasterId, serviceProviderMasterId, planName, amount, actveOrNot, date, description);
+END$$
+
+CREATE PROCEDURE PlanMasterEdit(IN planMasterId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN planName VARCHAR(100), IN amount DECIMAL(18,2), IN actveOrNot BOOLEAN, IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE PlanMaster p
+    SET p.serviceProviderMasterId = serviceProviderMasterId, p.planName = planName, p.amount = amount,
+        p.actveOrNot = actveOrNot, p.date = date, p.description = description
+    WHERE p.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterViewAllbydate(IN date DATETIME)
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE DATE(p.date) = DATE(date)
+    ORDER BY s.serviceProviderName, p.planName;
+END$$
+
+CREATE PROCEDURE PlanMasterView(IN planMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId, p.serviceProviderMasterId, p.planName, p.amount, p.actveOrNot, p.date, IFNULL(p.description, '')
+    FROM PlanMaster p
+    WHERE p.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterViewAll()
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    ORDER BY s.serviceProviderName, p.planName;
+END$$
+
+-- Plans report: one row per plan (all, or one provider's), or the feature lines of one plan.
+CREATE PROCEDURE PlanmasterViewAllForrpt()
+BEGIN
+    SELECT s.serviceProviderName AS `Service Provider`, p.planName AS `Plan Name`, p.amount AS `Amount`,
+           p.date AS `Date`, IF(p.actveOrNot, 'Yes', 'No') AS `Active`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    ORDER BY s.serviceProviderName, p.planName;
+END$$
+
+CREATE PROCEDURE planMaterrptbyserviceproviderId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT s.serviceProviderName AS `Service Provider`, p.planName AS `Plan Name`, p.amount AS `Amount`,
+           p.date AS `Date`, IF(p.actveOrNot, 'Yes', 'No') AS `Active`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY p.planName;
+END$$
+
+CREATE PROCEDURE PlanmasterrptbyplanIdandServiceproviderId(IN serviceProviderMasterId VARCHAR(50), IN planMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planName AS `Plan Name`, p.amount AS `Amount`, f.featureName AS `Feature`,
+           IFNULL(pd.particular, '') AS `Particular`, IFNULL(pd.exDescription, '') AS `Description`
+    FROM PlanMaster p
+    JOIN PlanDetails pd ON pd.planMasterId = p.planMasterId
+    JOIN Feature f ON f.featureId = pd.featureId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND p.planMasterId = planMasterId
+    ORDER BY CAST(pd.planDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PlanMasterViewBydateandServiceProviderId(IN serviceProviderMasterId VARCHAR(50), IN date DATETIME)
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND DATE(p.date) = DATE(date)
+    ORDER BY p.planName;
+END$$
+
+-- The plan goes with its feature lines.
+CREATE PROCEDURE PlanMasterDelete(IN planMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PlanDetails pd WHERE pd.planMasterId = planMasterId;
+    DELETE p FROM PlanMaster p WHERE p.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.planMasterId AS SIGNED)), 0) + 1 FROM PlanMaster p;
+END$$
+
+CREATE PROCEDURE PlanMasterDuplicateName(IN planName VARCHAR(100), IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId FROM PlanMaster p
+    WHERE p.planName = planName AND p.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE PlanMasterViewBySpId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId
+    ORDER BY p.planName;
+END$$
+
+CREATE PROCEDURE PlanMasterViewActiveBySpId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
+           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
+    FROM PlanMaster p
+    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
+    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND p.actveOrNot = TRUE
+    ORDER BY p.planName;
+END$$
+
+-- PlanDetails (PlanDetailsSP): a plan's feature lines
+
+CREATE PROCEDURE PlanDetailsAdd(IN planDetailsId VARCHAR(50), IN planMasterId VARCHAR(50), IN featureId VARCHAR(50), IN particular VARCHAR(200), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PlanDetails (planDetailsId, planMasterId, featureId, particular, exDescription)
+    VALUES (planDetailsId, planMasterId, featureId, particular, exDescription);
+END$$
+
+CREATE PROCEDURE PlanDetailsViewByPlanMasterId(IN planMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.planDetailsId AS `Plan Details Id`, pd.featureId AS `Feature Id`, f.featureName AS `Feature`,
+           IFNULL(pd.particular, '') AS `Particular`, IFNULL(pd.exDescription, '') AS `Description`
+    FROM PlanDetails pd
+    JOIN Feature f ON f.featureId = pd.featureId
+    WHERE pd.planMasterId = planMasterId
+    ORDER BY CAST(pd.planDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PlanDetailsDeleteByPlanMasterId(IN planMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PlanDetails pd WHERE pd.planMasterId = planMasterId;
+END$$
+
+CREATE PROCEDURE PlanDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pd.planDetailsId AS SIGNED)), 0) + 1 FROM PlanDetails pd;
+END$$
+
+-- Tax (TaxSP); TaxViewAll has the columns "Tax Id", "Tax Name", "Rate"
+
+CREATE PROCEDURE TaxAdd(IN taxId VARCHAR(50), IN taxName VARCHAR(100), IN rate DECIMAL(18,2))
+BEGIN
+    INSERT INTO Tax (taxId, taxName, rate) VALUES (taxId, taxName, rate);
+END$$
+
+CREATE PROCEDURE TaxEdit(IN taxId VARCHAR(50), IN taxName VARCHAR(100), IN rate DECIMAL(18,2))
+BEGIN
+    UPDATE Tax t SET t.taxName = taxName, t.rate = rate WHERE t.taxId = taxId;
+END$$
+
+CREATE PROCEDURE TaxViewAll()
+BEGIN
+    SELECT t.taxId AS `Tax Id`, t.taxName AS `Tax Name`, t.rate AS `Rate`
+    FROM Tax t
+    ORDER BY t.rate, t.taxName;
+END$$
+
+CREATE PROCEDURE TaxView(IN taxId VARCHAR(50))
+BEGIN
+    SELECT t.taxId, t.taxName, t.rate FROM Tax t WHERE t.taxId = taxId;
+END$$
+
+CREATE PROCEDURE TaxDelete(IN taxId VARCHAR(50))
+BEGIN
+    DELETE t FROM Tax t WHERE t.taxId = taxId;
+END$$
+
+CREATE PROCEDURE TaxCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(t.taxId AS SIGNED)), 0) + 1 FROM Tax t;
+END$$
+
+CREATE PROCEDURE TaxDuplicateName(IN taxName VARCHAR(100))
+BEGIN
+    SELECT t.taxId FROM Tax t WHERE t.taxName = taxName;
+END$$
+
+DELIMITER ;
+
 -- ---------------------------------------------------------------------------------------------
 -- Core: postings and accounts (AccountGroup, AccountLedger, LedgerPosting, StockPosting,
 -- ImeiCheck). Built-in account groups 1-28 (27 Sundry Creditors, 28 Sundry Debtors) and
@@ -955,496 +1460,6 @@ END$$
 CREATE PROCEDURE PaymentCount()
 BEGIN
     SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
-END$$
-
-DELIMITER ;
-
--- =============================================================================================
--- Issue 8: masters (brands, service providers and their CAF periods, plan features, plans with
--- their feature lines, tax rates)
--- =============================================================================================
-
-CREATE TABLE Brand (
-    brandId VARCHAR(50) NOT NULL PRIMARY KEY,
-    brandName VARCHAR(100) NOT NULL,
-    description VARCHAR(500)
-);
-
-CREATE TABLE ServiceProviderMaster (
-    serviceProviderMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderName VARCHAR(100) NOT NULL,
-    customerCareNo VARCHAR(50),
-    description VARCHAR(500)
-);
-
-CREATE TABLE ServiceProviderDetails (
-    serviceProviderDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    cafPeriod INT NOT NULL,
-    effectiveFrom DATETIME NOT NULL,
-    exDescription VARCHAR(500)
-);
-
-CREATE TABLE Feature (
-    featureId VARCHAR(50) NOT NULL PRIMARY KEY,
-    featureName VARCHAR(100) NOT NULL,
-    description VARCHAR(500)
-);
-
-CREATE TABLE PlanMaster (
-    planMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
-    serviceProviderMasterId VARCHAR(50) NOT NULL,
-    planName VARCHAR(100) NOT NULL,
-    amount DECIMAL(18,2) NOT NULL,
-    actveOrNot BOOLEAN NOT NULL,
-    date DATETIME NOT NULL,
-    description VARCHAR(500)
-);
-
-CREATE TABLE PlanDetails (
-    planDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
-    planMasterId VARCHAR(50) NOT NULL,
-    featureId VARCHAR(50) NOT NULL,
-    particular VARCHAR(200),
-    exDescription VARCHAR(500)
-);
-
--- A tax rate in percent; products carry its taxId.
-CREATE TABLE Tax (
-    taxId VARCHAR(50) NOT NULL PRIMARY KEY,
-    taxName VARCHAR(100) NOT NULL,
-    rate DECIMAL(18,2) NOT NULL
-);
-
-DELIMITER $$
-
--- Brand; BrandViewAll is read by position (0 id, 1 name) and by the names "Brand Id"/"Brand Name"
-
-CREATE PROCEDURE BrandAdd(IN brandId VARCHAR(50), IN brandName VARCHAR(100), IN description VARCHAR(500))
-BEGIN
-    INSERT INTO Brand (brandId, brandName, description)
-    VALUES (brandId, brandName, description);
-END$$
-
-CREATE PROCEDURE BrandEdit(IN brandId VARCHAR(50), IN brandName VARCHAR(100), IN description VARCHAR(500))
-BEGIN
-    UPDATE Brand b
-    SET b.brandName = brandName, b.description = description
-    WHERE b.brandId = brandId;
-END$$
-
-CREATE PROCEDURE BrandViewAll()
-BEGIN
-    SELECT b.brandId AS `Brand Id`, b.brandName AS `Brand Name`, IFNULL(b.description, '') AS `Description`
-    FROM Brand b
-    ORDER BY b.brandName;
-END$$
-
-CREATE PROCEDURE BrandView(IN brandId VARCHAR(50))
-BEGIN
-    SELECT b.brandId, b.brandName, IFNULL(b.description, '')
-    FROM Brand b
-    WHERE b.brandId = brandId;
-END$$
-
-CREATE PROCEDURE BrandDelete(IN brandId VARCHAR(50))
-BEGIN
-    DELETE b FROM Brand b WHERE b.brandId = brandId;
-END$$
-
-CREATE PROCEDURE BrandCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(b.brandId AS SIGNED)), 0) + 1 FROM Brand b;
-END$$
-
-CREATE PROCEDURE BrandDuplicateName(IN brandName VARCHAR(100))
-BEGIN
-    SELECT b.brandId FROM Brand b WHERE b.brandName = brandName;
-END$$
-
--- True when the brand can be deleted (no row refers to it).
-CREATE PROCEDURE BrandCheckedForDelete(IN brandId VARCHAR(50))
-BEGIN
-    DECLARE canDelete BOOLEAN DEFAULT TRUE;
-    SELECT canDelete;
-END$$
-
--- ServiceProviderMaster; ServiceProviderMasterViewAll is read by the names
--- "Service Provider Master Id"/"Service Provider Name"
-
-CREATE PROCEDURE ServiceProviderMasterAdd(IN serviceProviderMasterId VARCHAR(50), IN serviceProviderName VARCHAR(100), IN customerCareNo VARCHAR(50), IN description VARCHAR(500))
-BEGIN
-    INSERT INTO ServiceProviderMaster (serviceProviderMasterId, serviceProviderName, customerCareNo, description)
-    VALUES (serviceProviderMasterId, serviceProviderName, customerCareNo, description);
-END$$
-
-CREATE PROCEDURE ServiceProviderMasterEdit(IN serviceProviderMasterId VARCHAR(50), IN serviceProviderName VARCHAR(100), IN customerCareNo VARCHAR(50), IN description VARCHAR(500))
-BEGIN
-    UPDATE ServiceProviderMaster s
-    SET s.serviceProviderName = serviceProviderName, s.customerCareNo = customerCareNo, s.description = description
-    WHERE s.serviceProviderMasterId = serviceProviderMasterId;
-END$$
-
-CREATE PROCEDURE ServiceProviderMasterViewAll()
-BEGIN
-    SELECT s.serviceProviderMasterId AS `Service Provider Master Id`, s.serviceProviderName AS `Service Provider Name`,
-           IFNULL(s.customerCareNo, '') AS `Customer Care No`, IFNULL(s.description, '') AS `Description`
-    FROM ServiceProviderMaster s
-    ORDER BY s.serviceProviderName;
-END$$
-
-CREATE PROCEDURE ServiceProviderMasterView(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT s.serviceProviderMasterId, s.serviceProviderName, IFNULL(s.customerCareNo, ''), IFNULL(s.description, '')
-    FROM ServiceProviderMaster s
-    WHERE s.serviceProviderMasterId = serviceProviderMasterId;
-END$$
-
-CREATE PROCEDURE ServiceProviderMasterDelete(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    DELETE s FROM ServiceProviderMaster s WHERE s.serviceProviderMasterId = serviceProviderMasterId;
-END$$
-
-CREATE PROCEDURE ServiceProviderMasterCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(s.serviceProviderMasterId AS SIGNED)), 0) + 1 FROM ServiceProviderMaster s;
-END$$
-
-CREATE PROCEDURE ServiceProviderDuplicateName(IN spName VARCHAR(100))
-BEGIN
-    SELECT s.serviceProviderMasterId FROM ServiceProviderMaster s WHERE s.serviceProviderName = spName;
-END$$
-
--- True when the provider can be deleted: no plan refers to it (its own CAF periods go with it).
-CREATE PROCEDURE ServiceProviderCheckedForDelete(IN serviceproviderId VARCHAR(50))
-BEGIN
-    DECLARE canDelete BOOLEAN DEFAULT TRUE;
-    IF EXISTS (SELECT 1 FROM PlanMaster p WHERE p.serviceProviderMasterId = serviceproviderId) THEN
-        SET canDelete = FALSE;
-    END IF;
-    SELECT canDelete;
-END$$
-
--- ServiceProviderDetails: a provider's CAF period in force from a date
-
-CREATE PROCEDURE ServiceProviderDetailsAdd(IN serviceProviderDetailsId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN cafPeriod INT, IN effectiveFrom DATETIME, IN exDescription VARCHAR(500))
-BEGIN
-    INSERT INTO ServiceProviderDetails (serviceProviderDetailsId, serviceProviderMasterId, cafPeriod, effectiveFrom, exDescription)
-    VALUES (serviceProviderDetailsId, serviceProviderMasterId, cafPeriod, effectiveFrom, exDescription);
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsEdit(IN serviceProviderDetailsId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN cafPeriod INT, IN effectiveFrom DATETIME, IN exDescription VARCHAR(500))
-BEGIN
-    UPDATE ServiceProviderDetails sd
-    SET sd.serviceProviderMasterId = serviceProviderMasterId, sd.cafPeriod = cafPeriod,
-        sd.effectiveFrom = effectiveFrom, sd.exDescription = exDescription
-    WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsViewAll()
-BEGIN
-    SELECT sd.serviceProviderDetailsId AS `Service Provider Details Id`, sd.serviceProviderMasterId AS `Service Provider Master Id`,
-           s.serviceProviderName AS `Service Provider Name`, sd.cafPeriod AS `CAF Period`, sd.effectiveFrom AS `Effective From`,
-           IFNULL(sd.exDescription, '') AS `Description`
-    FROM ServiceProviderDetails sd
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = sd.serviceProviderMasterId
-    ORDER BY s.serviceProviderName, sd.effectiveFrom;
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsView(IN serviceProviderDetailsId VARCHAR(50))
-BEGIN
-    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
-    FROM ServiceProviderDetails sd
-    WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
-END$$
-
--- The provider's CAF period in force today.
-CREATE PROCEDURE ServiceProviderViewByDate(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
-    FROM ServiceProviderDetails sd
-    WHERE sd.serviceProviderMasterId = serviceProviderMasterId AND DATE(sd.effectiveFrom) <= CURDATE()
-    ORDER BY sd.effectiveFrom DESC
-    LIMIT 1;
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsDelete(IN serviceProviderDetailsId VARCHAR(50))
-BEGIN
-    DELETE sd FROM ServiceProviderDetails sd WHERE sd.serviceProviderDetailsId = serviceProviderDetailsId;
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(sd.serviceProviderDetailsId AS SIGNED)), 0) + 1 FROM ServiceProviderDetails sd;
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsDistictDate(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT DISTINCT sd.effectiveFrom AS `Effective From`
-    FROM ServiceProviderDetails sd
-    WHERE sd.serviceProviderMasterId = serviceProviderMasterId
-    ORDER BY sd.effectiveFrom;
-END$$
-
--- The CAF period in force on a date. The date comes as text (the code sends a DateTime as
--- VarChar): month-first as SQL Server reads it, or ISO.
-CREATE PROCEDURE ServiceProviderDetailsViewByDate(IN serviceProviderMasterId VARCHAR(50), IN date VARCHAR(50))
-BEGIN
-    DECLARE onDate DATE;
-    SET onDate = IF(date LIKE '%/%', STR_TO_DATE(SUBSTRING_INDEX(TRIM(date), ' ', 1), '%m/%d/%Y'), DATE(date));
-    SELECT sd.serviceProviderDetailsId, sd.serviceProviderMasterId, sd.cafPeriod, sd.effectiveFrom, IFNULL(sd.exDescription, '')
-    FROM ServiceProviderDetails sd
-    WHERE sd.serviceProviderMasterId = serviceProviderMasterId AND DATE(sd.effectiveFrom) <= onDate
-    ORDER BY sd.effectiveFrom DESC
-    LIMIT 1;
-END$$
-
-CREATE PROCEDURE ServiceProviderDetailsViewBySPId(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT sd.serviceProviderDetailsId AS `Service Provider Details Id`, sd.cafPeriod AS `CAF Period`,
-           sd.effectiveFrom AS `Effective From`, IFNULL(sd.exDescription, '') AS `Description`
-    FROM ServiceProviderDetails sd
-    WHERE sd.serviceProviderMasterId = serviceProviderMasterId
-    ORDER BY sd.effectiveFrom;
-END$$
-
--- Feature (a tariff-plan feature)
-
-CREATE PROCEDURE FeatureAdd(IN featureId VARCHAR(50), IN featureName VARCHAR(100), IN description VARCHAR(500))
-BEGIN
-    INSERT INTO Feature (featureId, featureName, description)
-    VALUES (featureId, featureName, description);
-END$$
-
-CREATE PROCEDURE FeatureEdit(IN featureId VARCHAR(50), IN featureName VARCHAR(100), IN description VARCHAR(500))
-BEGIN
-    UPDATE Feature f
-    SET f.featureName = featureName, f.description = description
-    WHERE f.featureId = featureId;
-END$$
-
-CREATE PROCEDURE FeatureViewAll()
-BEGIN
-    SELECT f.featureId AS `Feature Id`, f.featureName AS `Feature Name`, IFNULL(f.description, '') AS `Description`
-    FROM Feature f
-    ORDER BY f.featureName;
-END$$
-
--- A row when a plan line uses the feature.
-CREATE PROCEDURE FeatureIdCheckinPlan(IN featureId VARCHAR(50))
-BEGIN
-    SELECT pd.planDetailsId FROM PlanDetails pd WHERE pd.featureId = featureId LIMIT 1;
-END$$
-
-CREATE PROCEDURE FeatureDuplicateName(IN featureName VARCHAR(100))
-BEGIN
-    SELECT f.featureId FROM Feature f WHERE f.featureName = featureName;
-END$$
-
-CREATE PROCEDURE FeatureView(IN featureId VARCHAR(50))
-BEGIN
-    SELECT f.featureId, f.featureName, IFNULL(f.description, '')
-    FROM Feature f
-    WHERE f.featureId = featureId;
-END$$
-
-CREATE PROCEDURE FeatureDelete(IN featureId VARCHAR(50))
-BEGIN
-    DELETE f FROM Feature f WHERE f.featureId = featureId;
-END$$
-
-CREATE PROCEDURE FeatureCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(f.featureId AS SIGNED)), 0) + 1 FROM Feature f;
-END$$
-
--- PlanMaster; every list has the columns "Plan Master Id", "Plan Name", "Service Provider",
--- "Amount", "Active", "Date", "Description"
-
-CREATE PROCEDURE PlanMasterAdd(IN planMasterId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN planName VARCHAR(100), IN amount DECIMAL(18,2), IN actveOrNot BOOLEAN, IN date DATETIME, IN description VARCHAR(500))
-BEGIN
-    INSERT INTO PlanMaster (planMasterId, serviceProviderMasterId, planName, amount, actveOrNot, date, description)
-    VALUES (planMasterId, serviceProviderMasterId, planName, amount, actveOrNot, date, description);
-END$$
-
-CREATE PROCEDURE PlanMasterEdit(IN planMasterId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN planName VARCHAR(100), IN amount DECIMAL(18,2), IN actveOrNot BOOLEAN, IN date DATETIME, IN description VARCHAR(500))
-BEGIN
-    UPDATE PlanMaster p
-    SET p.serviceProviderMasterId = serviceProviderMasterId, p.planName = planName, p.amount = amount,
-        p.actveOrNot = actveOrNot, p.date = date, p.description = description
-    WHERE p.planMasterId = planMasterId;
-END$$
-
-CREATE PROCEDURE PlanMasterViewAllbydate(IN date DATETIME)
-BEGIN
-    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
-           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    WHERE DATE(p.date) = DATE(date)
-    ORDER BY s.serviceProviderName, p.planName;
-END$$
-
-CREATE PROCEDURE PlanMasterView(IN planMasterId VARCHAR(50))
-BEGIN
-    SELECT p.planMasterId, p.serviceProviderMasterId, p.planName, p.amount, p.actveOrNot, p.date, IFNULL(p.description, '')
-    FROM PlanMaster p
-    WHERE p.planMasterId = planMasterId;
-END$$
-
-CREATE PROCEDURE PlanMasterViewAll()
-BEGIN
-    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
-           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    ORDER BY s.serviceProviderName, p.planName;
-END$$
-
--- Plans report: one row per plan (all, or one provider's), or the feature lines of one plan.
-CREATE PROCEDURE PlanmasterViewAllForrpt()
-BEGIN
-    SELECT s.serviceProviderName AS `Service Provider`, p.planName AS `Plan Name`, p.amount AS `Amount`,
-           p.date AS `Date`, IF(p.actveOrNot, 'Yes', 'No') AS `Active`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    ORDER BY s.serviceProviderName, p.planName;
-END$$
-
-CREATE PROCEDURE planMaterrptbyserviceproviderId(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT s.serviceProviderName AS `Service Provider`, p.planName AS `Plan Name`, p.amount AS `Amount`,
-           p.date AS `Date`, IF(p.actveOrNot, 'Yes', 'No') AS `Active`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    WHERE p.serviceProviderMasterId = serviceProviderMasterId
-    ORDER BY p.planName;
-END$$
-
-CREATE PROCEDURE PlanmasterrptbyplanIdandServiceproviderId(IN serviceProviderMasterId VARCHAR(50), IN planMasterId VARCHAR(50))
-BEGIN
-    SELECT p.planName AS `Plan Name`, p.amount AS `Amount`, f.featureName AS `Feature`,
-           IFNULL(pd.particular, '') AS `Particular`, IFNULL(pd.exDescription, '') AS `Description`
-    FROM PlanMaster p
-    JOIN PlanDetails pd ON pd.planMasterId = p.planMasterId
-    JOIN Feature f ON f.featureId = pd.featureId
-    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND p.planMasterId = planMasterId
-    ORDER BY CAST(pd.planDetailsId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PlanMasterViewBydateandServiceProviderId(IN serviceProviderMasterId VARCHAR(50), IN date DATETIME)
-BEGIN
-    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
-           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND DATE(p.date) = DATE(date)
-    ORDER BY p.planName;
-END$$
-
--- The plan goes with its feature lines.
-CREATE PROCEDURE PlanMasterDelete(IN planMasterId VARCHAR(50))
-BEGIN
-    DELETE pd FROM PlanDetails pd WHERE pd.planMasterId = planMasterId;
-    DELETE p FROM PlanMaster p WHERE p.planMasterId = planMasterId;
-END$$
-
-CREATE PROCEDURE PlanMasterCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(p.planMasterId AS SIGNED)), 0) + 1 FROM PlanMaster p;
-END$$
-
-CREATE PROCEDURE PlanMasterDuplicateName(IN planName VARCHAR(100), IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT p.planMasterId FROM PlanMaster p
-    WHERE p.planName = planName AND p.serviceProviderMasterId = serviceProviderMasterId;
-END$$
-
-CREATE PROCEDURE PlanMasterViewBySpId(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
-           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    WHERE p.serviceProviderMasterId = serviceProviderMasterId
-    ORDER BY p.planName;
-END$$
-
-CREATE PROCEDURE PlanMasterViewActiveBySpId(IN serviceProviderMasterId VARCHAR(50))
-BEGIN
-    SELECT p.planMasterId AS `Plan Master Id`, p.planName AS `Plan Name`, s.serviceProviderName AS `Service Provider`,
-           p.amount AS `Amount`, p.actveOrNot AS `Active`, p.date AS `Date`, IFNULL(p.description, '') AS `Description`
-    FROM PlanMaster p
-    JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = p.serviceProviderMasterId
-    WHERE p.serviceProviderMasterId = serviceProviderMasterId AND p.actveOrNot = TRUE
-    ORDER BY p.planName;
-END$$
-
--- PlanDetails (PlanDetailsSP): a plan's feature lines
-
-CREATE PROCEDURE PlanDetailsAdd(IN planDetailsId VARCHAR(50), IN planMasterId VARCHAR(50), IN featureId VARCHAR(50), IN particular VARCHAR(200), IN exDescription VARCHAR(500))
-BEGIN
-    INSERT INTO PlanDetails (planDetailsId, planMasterId, featureId, particular, exDescription)
-    VALUES (planDetailsId, planMasterId, featureId, particular, exDescription);
-END$$
-
-CREATE PROCEDURE PlanDetailsViewByPlanMasterId(IN planMasterId VARCHAR(50))
-BEGIN
-    SELECT pd.planDetailsId AS `Plan Details Id`, pd.featureId AS `Feature Id`, f.featureName AS `Feature`,
-           IFNULL(pd.particular, '') AS `Particular`, IFNULL(pd.exDescription, '') AS `Description`
-    FROM PlanDetails pd
-    JOIN Feature f ON f.featureId = pd.featureId
-    WHERE pd.planMasterId = planMasterId
-    ORDER BY CAST(pd.planDetailsId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PlanDetailsDeleteByPlanMasterId(IN planMasterId VARCHAR(50))
-BEGIN
-    DELETE pd FROM PlanDetails pd WHERE pd.planMasterId = planMasterId;
-END$$
-
-CREATE PROCEDURE PlanDetailsCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(pd.planDetailsId AS SIGNED)), 0) + 1 FROM PlanDetails pd;
-END$$
-
--- Tax (TaxSP); TaxViewAll has the columns "Tax Id", "Tax Name", "Rate"
-
-CREATE PROCEDURE TaxAdd(IN taxId VARCHAR(50), IN taxName VARCHAR(100), IN rate DECIMAL(18,2))
-BEGIN
-    INSERT INTO Tax (taxId, taxName, rate) VALUES (taxId, taxName, rate);
-END$$
-
-CREATE PROCEDURE TaxEdit(IN taxId VARCHAR(50), IN taxName VARCHAR(100), IN rate DECIMAL(18,2))
-BEGIN
-    UPDATE Tax t SET t.taxName = taxName, t.rate = rate WHERE t.taxId = taxId;
-END$$
-
-CREATE PROCEDURE TaxViewAll()
-BEGIN
-    SELECT t.taxId AS `Tax Id`, t.taxName AS `Tax Name`, t.rate AS `Rate`
-    FROM Tax t
-    ORDER BY t.rate, t.taxName;
-END$$
-
-CREATE PROCEDURE TaxView(IN taxId VARCHAR(50))
-BEGIN
-    SELECT t.taxId, t.taxName, t.rate FROM Tax t WHERE t.taxId = taxId;
-END$$
-
-CREATE PROCEDURE TaxDelete(IN taxId VARCHAR(50))
-BEGIN
-    DELETE t FROM Tax t WHERE t.taxId = taxId;
-END$$
-
-CREATE PROCEDURE TaxCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(t.taxId AS SIGNED)), 0) + 1 FROM Tax t;
-END$$
-
-CREATE PROCEDURE TaxDuplicateName(IN taxName VARCHAR(100))
-BEGIN
-    SELECT t.taxId FROM Tax t WHERE t.taxName = taxName;
 END$$
 
 DELIMITER ;
@@ -3394,3 +3409,2472 @@ END$$
 DELIMITER ;
 
 -- End of issue 10: products and stock
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 11: purchase
+-- Purchase invoice master, its lines (PurchaseDetailsOne) and their serials (PurchaseDetailsTwo);
+-- register, report and printing procedures. Vendor names come from AccountLedger, product
+-- names, groups and brands from ProductCreation; sold serials from ImeiCheck. The purchase-return
+-- look-ups read PurchaseReturnMaster/PurchaseReturnDetails only when those tables are present.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE PurchaseMaster (
+    purchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    purchaseDate DATETIME NOT NULL,
+    invoiceNo VARCHAR(50) NOT NULL,
+    invoiceDate DATETIME NOT NULL,
+    paidOrNot BOOLEAN NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PurchaseDetailsOne (
+    purchaseDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    unitPrice DECIMAL(18,2) NOT NULL,
+    rateOfTax DECIMAL(18,2) NOT NULL,
+    includedOrExcluded VARCHAR(20),
+    quantity INT NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    taxAmount DECIMAL(18,2) NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE PurchaseDetailsTwo (
+    purchaseDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseDetailsOneId VARCHAR(50) NOT NULL,
+    modelNumber VARCHAR(100),
+    imeiNumber VARCHAR(100) NOT NULL,
+    mobileSerialNumber VARCHAR(100),
+    exDescription VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- PurchaseMasterSP ----------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseMasterAdd(IN purchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN purchaseDate DATETIME, IN invoiceNo VARCHAR(50), IN invoiceDate DATETIME, IN paidOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseMaster (purchaseMasterId, accountLedgerId, purchaseDate, invoiceNo, invoiceDate, paidOrNot, description)
+    VALUES (purchaseMasterId, accountLedgerId, purchaseDate, invoiceNo, invoiceDate, paidOrNot, description);
+END$$
+
+CREATE PROCEDURE PurchaseMasterEdit(IN purchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN purchaseDate DATETIME, IN invoiceNo VARCHAR(50), IN invoiceDate DATETIME, IN paidOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE PurchaseMaster pm
+    SET pm.accountLedgerId = accountLedgerId, pm.purchaseDate = purchaseDate, pm.invoiceNo = invoiceNo,
+        pm.invoiceDate = invoiceDate, pm.paidOrNot = paidOrNot, pm.description = description
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterViewAll()
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    ORDER BY CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterViewByAccountLedger(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    WHERE pm.accountLedgerId = accountLedgerId
+    ORDER BY CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+-- read by position: 0 id, 1 vendor ledger, 2 purchase date, 3 invoice no, 4 invoice date,
+-- 5 paid (bool), 6 description
+CREATE PROCEDURE PurchaseMasterView(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterDelete(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE pm FROM PurchaseMaster pm WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseDeleteMasterAndDetalsOneByMasterId(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PurchaseDetailsOne pd WHERE pd.purchaseMasterId = purchaseMasterId;
+    DELETE pm FROM PurchaseMaster pm WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pm.purchaseMasterId AS SIGNED)), 0) + 1 FROM PurchaseMaster pm;
+END$$
+
+-- no row when the vendor has no invoice of this number
+CREATE PROCEDURE PurchaseMasterCheckDuplicateInvoiceNo(IN invoiceNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId
+    FROM PurchaseMaster pm
+    WHERE pm.invoiceNo = invoiceNo AND pm.accountLedgerId = accountLedgerId;
+END$$
+
+-- the register: 0 id (hidden), 1 invoice no, 2 invoice date, 3 purchase date, 4 vendor,
+-- 5 paid, 6 total
+CREATE PROCEDURE PurchaseMasterViewByDate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT pm.purchaseMasterId AS `Purchase Master Id`, pm.invoiceNo AS `Invoice No`,
+           DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
+           DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
+           CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
+           IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Total`
+    FROM PurchaseMaster pm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    WHERE DATE(pm.invoiceDate) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+-- the purchase report (rptPurchaseInvoices): 0 invoice date, 1 invoice no, 2 vendor, 3 product,
+-- 4 quantity, 5 unit price, 6 tax amount, 7 total
+CREATE PROCEDURE PurchaseMasterAll_Rpt(IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByGroup_Rpt(IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    INNER JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pc.productGroupId = productGroupId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByBrandAndGroup_Rpt(IN brandId VARCHAR(50), IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    INNER JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pc.productGroupId = productGroupId
+      AND EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = pc.productId AND pb.brandOrSpId = brandId)
+      AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByProduct_Rpt(IN productId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.productId = productId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+-- printing (Printreports.PurchaseReport): Table = the invoice, Table1 = its lines,
+-- Table2 = the serials of its handset lines
+CREATE PROCEDURE ZPurchaseInvoicePrinting(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT IFNULL((SELECT c.companyName FROM Company c LIMIT 1), '') AS `Company`,
+           pm.invoiceNo AS `Invoice No`, DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
+           DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
+           CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
+           IFNULL(pm.description, '') AS `Description`,
+           IFNULL((SELECT SUM(pd.taxAmount) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Tax`,
+           IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Grand Total`
+    FROM PurchaseMaster pm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+
+    SELECT IFNULL(pc.productName, '') AS `Item`, pd.unitPrice AS `Unit Price`, pd.quantity AS `Quantity`,
+           pd.unitPrice * pd.quantity AS `Gross Value`, pd.discount AS `Discount`,
+           pd.rateOfTax AS `Rate of Tax`, IFNULL(pd.includedOrExcluded, '') AS `Tax Type`,
+           pd.taxAmount AS `Tax Amount`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+
+    SELECT IFNULL(pc.productName, '') AS `Item`, p2.imeiNumber AS `IMEI No`,
+           IFNULL(p2.mobileSerialNumber, '') AS `Serial No`
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED), CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+-- purchase returns made against this invoice number and vendor (they block its delete)
+CREATE PROCEDURE PurchaseMasterViewIDBySlnoAndVender(IN purchaseSerialNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.TABLES t
+               WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_NAME = 'PurchaseReturnMaster') THEN
+        SELECT pr.purchaseReturnMasterId
+        FROM PurchaseReturnMaster pr
+        WHERE pr.purchaseSerialNo = purchaseSerialNo AND pr.accountLedgerId = accountLedgerId;
+    ELSE
+        SELECT purchaseSerialNo AS purchaseReturnMasterId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- PurchaseDetailsOneSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseDetailsOneAdd(IN purchaseDetailsOneId VARCHAR(50), IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN unitPrice DECIMAL(18,2), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(20), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseDetailsOne (purchaseDetailsOneId, purchaseMasterId, productId, category, unitPrice, rateOfTax,
+                                    includedOrExcluded, quantity, discount, taxAmount, total, exDescription)
+    VALUES (purchaseDetailsOneId, purchaseMasterId, productId, category, IFNULL(unitPrice, 0), IFNULL(rateOfTax, 0),
+            includedOrExcluded, IFNULL(quantity, 0), IFNULL(discount, 0), IFNULL(taxAmount, 0), IFNULL(total, 0), exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneEdit(IN purchaseDetailsOneId VARCHAR(50), IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN unitPrice DECIMAL(18,2), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(20), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseDetailsOne pd
+    SET pd.purchaseMasterId = purchaseMasterId, pd.productId = productId, pd.category = category,
+        pd.unitPrice = IFNULL(unitPrice, 0), pd.rateOfTax = IFNULL(rateOfTax, 0),
+        pd.includedOrExcluded = includedOrExcluded, pd.quantity = IFNULL(quantity, 0),
+        pd.discount = IFNULL(discount, 0), pd.taxAmount = IFNULL(taxAmount, 0), pd.total = IFNULL(total, 0),
+        pd.exDescription = exDescription
+    WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 product, 3 category, 4 unit price, 5 rate of tax,
+-- 6 included/excluded, 7 quantity (int), 8 discount, 9 tax amount, 10 total, 11 ex description
+CREATE PROCEDURE PurchaseDetailsOneViewByPurchaseMaster(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+-- products of this invoice with a serial that has been sold
+CREATE PROCEDURE PurchaseDetailsSoldProduct(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT pd.productId
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseDetailsTwo p2 ON p2.purchaseDetailsOneId = pd.purchaseDetailsOneId
+    INNER JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId AND ic.Sold = TRUE;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneViewAll()
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneView(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneViewByMasterIdAndPrdt(IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseMasterId = purchaseMasterId AND pd.productId = productId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneDelete(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PurchaseDetailsOne pd WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pd.purchaseDetailsOneId AS SIGNED)), 0) + 1 FROM PurchaseDetailsOne pd;
+END$$
+
+-- products returned against this invoice number and vendor
+CREATE PROCEDURE PurchaseReturnViewProdctByVenderAndInvice(IN purchaseSerialNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.TABLES t
+               WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_NAME = 'PurchaseReturnDetails') THEN
+        SELECT DISTINCT rd.productId
+        FROM PurchaseReturnDetails rd
+        INNER JOIN PurchaseReturnMaster pr ON pr.purchaseReturnMasterId = rd.purchaseReturnMasterId
+        WHERE pr.purchaseSerialNo = purchaseSerialNo AND pr.accountLedgerId = accountLedgerId;
+    ELSE
+        SELECT purchaseSerialNo AS productId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- PurchaseDetailsTwoSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseDetailsTwoAdd(IN purchaseDetailsTwoId VARCHAR(50), IN purchaseDetailsOneId VARCHAR(50), IN modelNumber VARCHAR(100), IN imeiNumber VARCHAR(100), IN mobileSerialNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseDetailsTwo (purchaseDetailsTwoId, purchaseDetailsOneId, modelNumber, imeiNumber, mobileSerialNumber, exDescription)
+    VALUES (purchaseDetailsTwoId, purchaseDetailsOneId, modelNumber, imeiNumber, mobileSerialNumber, exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoEdit(IN purchaseDetailsTwoId VARCHAR(50), IN purchaseDetailsOneId VARCHAR(50), IN modelNumber VARCHAR(100), IN imeiNumber VARCHAR(100), IN mobileSerialNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseDetailsTwo p2
+    SET p2.purchaseDetailsOneId = purchaseDetailsOneId, p2.modelNumber = modelNumber, p2.imeiNumber = imeiNumber,
+        p2.mobileSerialNumber = mobileSerialNumber, p2.exDescription = exDescription
+    WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewAll()
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewbyDetailsOne(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewByProductUnsold(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+      AND NOT EXISTS (SELECT 1 FROM ImeiCheck ic
+                      WHERE ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId AND ic.Sold = TRUE)
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewByProductSold(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+      AND EXISTS (SELECT 1 FROM ImeiCheck ic
+                  WHERE ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId AND ic.Sold = TRUE)
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoView(IN purchaseDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoDelete(IN purchaseDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE p2 FROM PurchaseDetailsTwo p2 WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoDeleteByOneId(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE p2 FROM PurchaseDetailsTwo p2 WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p2.purchaseDetailsTwoId AS SIGNED)), 0) + 1 FROM PurchaseDetailsTwo p2;
+END$$
+
+-- read by position: 0 master, 1 details-one id, 2 details-two id, 3 IMEI, 4 serial no,
+-- 5 product, 6 sold (bool), 7 ImeiCheck serial no
+CREATE PROCEDURE PurchaseDetailsTwoViewIMEIByMasterId(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseMasterId, p2.purchaseDetailsOneId, p2.purchaseDetailsTwoId, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, pd.productId, ic.Sold, ic.SerialNo
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    LEFT JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 20: spare supply
+-- Spares issued to a service man against a customer job ('Customer Service') or an agency job
+-- ('Agency Service'), on the SpareSupplyMaster / SpareSupplyDetails tables of the customer
+-- service section; the AgencySpare link of an agency job to a supply; the spare supply book and
+-- report. Stock goes out through StockPosting with the voucher type 'Spare Supply'.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE AgencySpare (
+    agencySpareId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyServiceMasterId VARCHAR(50) NOT NULL,
+    spareSupplyMasterId VARCHAR(50) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- SpareSupplyMasterSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE SpareSupplyMasterAdd(IN spareSupplyMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN `date` DATETIME, IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50), IN remarks VARCHAR(1000))
+BEGIN
+    INSERT INTO SpareSupplyMaster (spareSupplyMasterId, employeeId, `date`, serviceMasterId, serviceType, remarks)
+    VALUES (spareSupplyMasterId, IFNULL(employeeId, ''), `date`, IFNULL(serviceMasterId, ''), IFNULL(serviceType, ''), IFNULL(remarks, ''));
+END$$
+
+CREATE PROCEDURE SpareSupplyMasterEdit(IN spareSupplyMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN `date` DATETIME, IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50), IN remarks VARCHAR(1000))
+BEGIN
+    UPDATE SpareSupplyMaster ss
+    SET ss.employeeId = IFNULL(employeeId, ''), ss.`date` = `date`, ss.serviceMasterId = IFNULL(serviceMasterId, ''),
+        ss.serviceType = IFNULL(serviceType, ''), ss.remarks = IFNULL(remarks, '')
+    WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+CREATE PROCEDURE SpareSupplyMasterViewAll()
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Spare Supply Master Id`, ss.`date` AS `Date`,
+           IFNULL(e.employeeName, '') AS `Service Man`, ss.serviceType AS `Service Type`,
+           ss.serviceMasterId AS `Job No`, IFNULL(ss.remarks, '') AS `Remarks`
+    FROM SpareSupplyMaster ss
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    ORDER BY CAST(ss.spareSupplyMasterId AS SIGNED);
+END$$
+
+-- read by position: 0 id, 1 employee id, 2 date, 3 job id, 4 service type, 5 remarks
+CREATE PROCEDURE SpareSupplyMasterView(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId, ss.employeeId, ss.`date`, ss.serviceMasterId, ss.serviceType, IFNULL(ss.remarks, '')
+    FROM SpareSupplyMaster ss
+    WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+-- the supply with its lines and its link rows
+CREATE PROCEDURE SpareSupplyMasterDelete(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    DELETE sd FROM SpareSupplyDetails sd WHERE sd.spareSupplyMasterId = spareSupplyMasterId;
+    DELETE a FROM AgencySpare a WHERE a.spareSupplyMasterId = spareSupplyMasterId;
+    DELETE ss FROM SpareSupplyMaster ss WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+CREATE PROCEDURE SpareSupplyMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ss.spareSupplyMasterId AS SIGNED)), 0) + 1 FROM SpareSupplyMaster ss;
+END$$
+
+-- the lines of a supply: 0 line id, 1 product id, 2 product, 3 rate, 4 quantity, 5 total, 6 IMEI
+CREATE PROCEDURE SpareSupplyAllByMaterId(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, sd.productId AS `Product Id`,
+           IFNULL(p.productName, '') AS `Product`, sd.rate AS `Rate`, sd.quantity AS `Quantity`,
+           sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`
+    FROM SpareSupplyDetails sd
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE sd.spareSupplyMasterId = spareSupplyMasterId
+    ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- book rows: 0 supply id, 1 date, 2 product, 3 rate, 4 quantity, 5 total, 6 IMEI, 7 service
+-- type, 8 job no
+CREATE PROCEDURE SpareSupplyDetailsForPartsRegister(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE ss.employeeId = employeeId
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SpareSupplyEmployeeAllpartsForRegister(IN fromdate DATETIME, IN todate DATETIME, IN employeeId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE ss.employeeId = employeeId AND DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SpareSupplyEmployeePartsForRegister(IN fromdate DATETIME, IN todate DATETIME, IN employeeId VARCHAR(50), IN productId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE ss.employeeId = employeeId AND sd.productId = productId
+      AND DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- report rows: 0 supply id, 1 date, 2 service man, 3 service type, 4 job no, 5 product, 6 rate,
+-- 7 quantity, 8 total
+CREATE PROCEDURE SpareSupplyDetailsAllbetweendate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(e.employeeName, '') AS `Service Man`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    WHERE DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY IFNULL(e.employeeName, ''), ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SpareSupplyDetailsbetweendate(IN fromdate DATETIME, IN todate DATETIME, IN employeeId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId AS `Supply No`, ss.`date` AS `Date`, IFNULL(e.employeeName, '') AS `Service Man`,
+           ss.serviceType AS `Service Type`, ss.serviceMasterId AS `Job No`, IFNULL(p.productName, '') AS `Product`,
+           sd.rate AS `Rate`, sd.quantity AS `Quantity`, sd.total AS `Total`
+    FROM SpareSupplyMaster ss
+    INNER JOIN SpareSupplyDetails sd ON sd.spareSupplyMasterId = ss.spareSupplyMasterId
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    WHERE ss.employeeId = employeeId AND DATE(ss.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY ss.`date`, CAST(ss.spareSupplyMasterId AS SIGNED), CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- Table the supply (id, date, service man, service type, job no, remarks), Table1 its lines
+CREATE PROCEDURE ZSpareSupplyPrint(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    SELECT ss.spareSupplyMasterId, ss.`date`, IFNULL(e.employeeName, '') AS employeeName, ss.serviceType,
+           ss.serviceMasterId, IFNULL(ss.remarks, '') AS remarks
+    FROM SpareSupplyMaster ss
+    LEFT JOIN Employee e ON e.employeeId = ss.employeeId
+    WHERE ss.spareSupplyMasterId = spareSupplyMasterId;
+    SELECT IFNULL(p.productName, '') AS productName, sd.rate, sd.quantity, sd.total, IFNULL(sd.imeiNumber, '') AS imeiNumber
+    FROM SpareSupplyDetails sd
+    LEFT JOIN ProductCreation p ON p.productId = sd.productId
+    WHERE sd.spareSupplyMasterId = spareSupplyMasterId
+    ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- TRUE when the job the spares went to has a bill (the supply is in use and is not deleted)
+CREATE PROCEDURE SpareSupplyCheckDelete(IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50))
+BEGIN
+    DECLARE inUse BOOLEAN DEFAULT FALSE;
+    IF serviceType = 'Agency Service' THEN
+        SET inUse = EXISTS (SELECT 1 FROM AgencyBillMaster ab WHERE ab.agencyMasterId = serviceMasterId);
+    ELSE
+        SET inUse = EXISTS (SELECT 1 FROM ServiceBillMaster sb WHERE sb.serviceMasterId = serviceMasterId);
+    END IF;
+    SELECT inUse;
+END$$
+
+-- spareSupplyDetailsSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE SpareSupplyDetailsAdd(IN spareSupplyDetailsId VARCHAR(50), IN spareSupplyMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN total DECIMAL(18,2), IN imeiNumber VARCHAR(50))
+BEGIN
+    INSERT INTO SpareSupplyDetails (spareSupplyDetailsId, spareSupplyMasterId, productId, rate, quantity, total, imeiNumber)
+    VALUES (spareSupplyDetailsId, spareSupplyMasterId, IFNULL(productId, ''), IFNULL(rate, 0), IFNULL(quantity, 0),
+            IFNULL(total, 0), IFNULL(imeiNumber, ''));
+END$$
+
+CREATE PROCEDURE SpareSupplyDetailsDeleteBySpareSupplyMasterId(IN spareSupplyMasterId VARCHAR(50))
+BEGIN
+    DELETE sd FROM SpareSupplyDetails sd WHERE sd.spareSupplyMasterId = spareSupplyMasterId;
+END$$
+
+CREATE PROCEDURE SpareSupplyDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sd.spareSupplyDetailsId AS SIGNED)), 0) + 1 FROM SpareSupplyDetails sd;
+END$$
+
+-- AgencySpareSP -----------------------------------------------------------------------------------
+
+CREATE PROCEDURE AgencySpareAdd(IN agencySpareId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN spareSupplyMasterId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO AgencySpare (agencySpareId, agencyServiceMasterId, spareSupplyMasterId, exDescription)
+    VALUES (agencySpareId, IFNULL(agencyServiceMasterId, ''), IFNULL(spareSupplyMasterId, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE AgencySpareEdit(IN agencySpareId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN spareSupplyMasterId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE AgencySpare a
+    SET a.agencyServiceMasterId = IFNULL(agencyServiceMasterId, ''), a.spareSupplyMasterId = IFNULL(spareSupplyMasterId, ''),
+        a.exDescription = IFNULL(exDescription, '')
+    WHERE a.agencySpareId = agencySpareId;
+END$$
+
+CREATE PROCEDURE AgencySpareViewAll()
+BEGIN
+    SELECT a.agencySpareId AS `Agency Spare Id`, a.agencyServiceMasterId AS `Agency Service Master Id`,
+           a.spareSupplyMasterId AS `Spare Supply Master Id`, IFNULL(a.exDescription, '') AS `Description`
+    FROM AgencySpare a
+    ORDER BY CAST(a.agencySpareId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AgencySpareView(IN agencySpareId VARCHAR(50))
+BEGIN
+    SELECT a.agencySpareId, a.agencyServiceMasterId, a.spareSupplyMasterId, IFNULL(a.exDescription, '')
+    FROM AgencySpare a
+    WHERE a.agencySpareId = agencySpareId;
+END$$
+
+CREATE PROCEDURE AgencySpareDelete(IN agencySpareId VARCHAR(50))
+BEGIN
+    DELETE a FROM AgencySpare a WHERE a.agencySpareId = agencySpareId;
+END$$
+
+CREATE PROCEDURE AgencySpareCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(a.agencySpareId AS SIGNED)), 0) + 1 FROM AgencySpare a;
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 18: customer service
+-- Service jobs (voucher, accessories, battery/charger), estimates, bills, service types, the
+-- accessory checklist, the service-man totals, the printing procedures, and the spare supply
+-- tables the voucher reads (SpareSupplyMaster/SpareSupplyDetails, full columns of their Info
+-- classes, for the spare-supply area to build on).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE ServiceMaster (
+    serviceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    customerName VARCHAR(200) NOT NULL,
+    address VARCHAR(500),
+    phoneNumber VARCHAR(50),
+    mobileNumber VARCHAR(50),
+    companyName VARCHAR(100),
+    modelNumber VARCHAR(100),
+    complaint VARCHAR(1000),
+    workingCondition BOOLEAN NOT NULL,
+    imeiBody VARCHAR(50),
+    imeiBrand VARCHAR(50),
+    missing VARCHAR(1000),
+    description VARCHAR(1000),
+    estimatedAmount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE ServiceAccessory (
+    serviceAccessoryId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceAccessoryName VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE ServiceDetails (
+    serviceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    accessoryId VARCHAR(50) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE BatteryChargerDetails (
+    batteryChargerDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    batteryNumber VARCHAR(100),
+    chargerNumber VARCHAR(100),
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceType (
+    serviceTypeId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceTypeName VARCHAR(100) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE ServiceEstimationMaster (
+    serviceEstimationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    dueDate DATETIME NOT NULL,
+    overDueDate DATETIME NOT NULL,
+    serviceCharge DECIMAL(18,2) NOT NULL,
+    status BOOLEAN NOT NULL,
+    description VARCHAR(1000)
+);
+
+CREATE TABLE ServiceEstimationDetails (
+    seviceEstimationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceEstimationMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceEstimationDetailsTwo (
+    serviceEstimationDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceEstimationMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE ServiceBillMaster (
+    serviceBillMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    dueDate DATETIME NOT NULL,
+    overDueDate DATETIME NOT NULL,
+    description VARCHAR(1000),
+    serviceBillAmount DECIMAL(18,2) NOT NULL,
+    otherAmount DECIMAL(18,2) NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    paidamount DECIMAL(18,2) NOT NULL,
+    deliveredOrNot BOOLEAN NOT NULL
+);
+
+CREATE TABLE ServiceBillDetails (
+    serviceBillDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceBillMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE ServiceBillDetailsTwo (
+    serviceBillDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceBillMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL
+);
+
+-- serviceMasterId is the job the spares went to (SpareSupplyMasterInfo.VoucherId): a customer
+-- service master id when serviceType is 'Customer Service', an agency one for 'Agency Service'.
+CREATE TABLE SpareSupplyMaster (
+    spareSupplyMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    employeeId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    serviceMasterId VARCHAR(50) NOT NULL,
+    serviceType VARCHAR(50) NOT NULL,
+    remarks VARCHAR(1000)
+);
+
+CREATE TABLE SpareSupplyDetails (
+    spareSupplyDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    spareSupplyMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    imeiNumber VARCHAR(50)
+);
+
+DELIMITER $$
+
+-- ServiceMaster; read by position: 0 id, 1 entry staff, 2 date, 3 customer, 4 address, 5 phone,
+-- 6 mobile, 7 brand, 8 model, 9 complaint, 10 working, 11 outside IMEI, 12 inside IMEI,
+-- 13 missing, 14 remark, 15 estimated amount
+CREATE PROCEDURE ServiceMasterAdd(IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN customerName VARCHAR(200), IN address VARCHAR(500), IN phoneNumber VARCHAR(50), IN mobileNumber VARCHAR(50), IN companyName VARCHAR(100), IN modelNumber VARCHAR(100), IN complaint VARCHAR(1000), IN `condition` BOOLEAN, IN imeiBody VARCHAR(50), IN imeiBrand VARCHAR(50), IN missing VARCHAR(1000), IN description VARCHAR(1000), IN estimatedAmount DECIMAL(18,2))
+BEGIN
+    INSERT INTO ServiceMaster (serviceMasterId, employeeId, date, customerName, address, phoneNumber, mobileNumber, companyName, modelNumber, complaint, workingCondition, imeiBody, imeiBrand, missing, description, estimatedAmount)
+    VALUES (serviceMasterId, employeeId, date, customerName, address, phoneNumber, mobileNumber, companyName, modelNumber, complaint, `condition`, imeiBody, imeiBrand, missing, description, IFNULL(estimatedAmount, 0));
+END$$
+
+CREATE PROCEDURE ServiceMasterEdit(IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN customerName VARCHAR(200), IN address VARCHAR(500), IN phoneNumber VARCHAR(50), IN mobileNumber VARCHAR(50), IN companyName VARCHAR(100), IN modelNumber VARCHAR(100), IN complaint VARCHAR(1000), IN `condition` BOOLEAN, IN imeiBody VARCHAR(50), IN imeiBrand VARCHAR(50), IN missing VARCHAR(1000), IN description VARCHAR(1000), IN estimatedAmount DECIMAL(18,2))
+BEGIN
+    UPDATE ServiceMaster sm
+    SET sm.employeeId = employeeId, sm.date = date, sm.customerName = customerName, sm.address = address,
+        sm.phoneNumber = phoneNumber, sm.mobileNumber = mobileNumber, sm.companyName = companyName,
+        sm.modelNumber = modelNumber, sm.complaint = complaint, sm.workingCondition = `condition`,
+        sm.imeiBody = imeiBody, sm.imeiBrand = imeiBrand, sm.missing = missing,
+        sm.description = description, sm.estimatedAmount = IFNULL(estimatedAmount, 0)
+    WHERE sm.serviceMasterId = serviceMasterId;
+END$$
+
+CREATE PROCEDURE ServiceMasterView(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sm.serviceMasterId, sm.employeeId, sm.date, sm.customerName, IFNULL(sm.address, '') AS address,
+           IFNULL(sm.phoneNumber, '') AS phoneNumber, IFNULL(sm.mobileNumber, '') AS mobileNumber,
+           IFNULL(sm.companyName, '') AS companyName, IFNULL(sm.modelNumber, '') AS modelNumber,
+           IFNULL(sm.complaint, '') AS complaint, sm.workingCondition, IFNULL(sm.imeiBody, '') AS imeiBody,
+           IFNULL(sm.imeiBrand, '') AS imeiBrand, IFNULL(sm.missing, '') AS missing,
+           IFNULL(sm.description, '') AS description, sm.estimatedAmount
+    FROM ServiceMaster sm
+    WHERE sm.serviceMasterId = serviceMasterId;
+END$$
+
+-- The job with its accessory and battery/charger rows; the voucher deletes the estimate and the
+-- bill itself.
+CREATE PROCEDURE ServiceMasterAllDelete(IN serviceMasterId VARCHAR(50))
+BEGIN
+    DELETE sd FROM ServiceDetails sd WHERE sd.serviceMasterId = serviceMasterId;
+    DELETE bc FROM BatteryChargerDetails bc WHERE bc.serviceMasterId = serviceMasterId;
+    DELETE sm FROM ServiceMaster sm WHERE sm.serviceMasterId = serviceMasterId;
+END$$
+
+CREATE PROCEDURE ServiceMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sm.serviceMasterId AS SIGNED)), 0) + 1 FROM ServiceMaster sm;
+END$$
+
+CREATE PROCEDURE ServiceMasterViewAllBrands()
+BEGIN
+    SELECT DISTINCT sm.companyName AS `companyName`
+    FROM ServiceMaster sm
+    WHERE IFNULL(sm.companyName, '') <> ''
+    ORDER BY sm.companyName;
+END$$
+
+CREATE PROCEDURE ServiceMasterViewAllmodelNumber()
+BEGIN
+    SELECT DISTINCT sm.modelNumber AS `modelNumber`
+    FROM ServiceMaster sm
+    WHERE IFNULL(sm.modelNumber, '') <> ''
+    ORDER BY sm.modelNumber;
+END$$
+
+-- The voucher's search list ("ServiceMaster Id") and the customer service book / report rows.
+CREATE PROCEDURE ServiceMasterViewForSearch()
+BEGIN
+    SELECT sm.serviceMasterId AS `ServiceMaster Id`, sm.date AS `Date`, sm.customerName AS `Customer`,
+           IFNULL(sm.mobileNumber, '') AS `Mobile`, IFNULL(sm.companyName, '') AS `Brand`,
+           IFNULL(sm.modelNumber, '') AS `Model`, IFNULL(sm.imeiBrand, '') AS `IMEI`,
+           IFNULL(sm.complaint, '') AS `Complaint`
+    FROM ServiceMaster sm
+    ORDER BY CAST(sm.serviceMasterId AS SIGNED);
+END$$
+
+-- ServiceDetails (accessories received); read by position: 0 id, 2 accessory id
+CREATE PROCEDURE ServiceDetailsAdd(IN serviceDetailsId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN accessoryId VARCHAR(50), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceDetails (serviceDetailsId, serviceMasterId, accessoryId, exDescription)
+    VALUES (serviceDetailsId, serviceMasterId, accessoryId, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sd.serviceDetailsId AS SIGNED)), 0) + 1 FROM ServiceDetails sd;
+END$$
+
+CREATE PROCEDURE ServiceDetailsDelete(IN serviceDetailsId VARCHAR(50))
+BEGIN
+    DELETE sd FROM ServiceDetails sd WHERE sd.serviceDetailsId = serviceDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceDetailsViewByMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sd.serviceDetailsId, sd.serviceMasterId, sd.accessoryId, IFNULL(sd.exDescription, '') AS exDescription
+    FROM ServiceDetails sd
+    WHERE sd.serviceMasterId = serviceMasterId
+    ORDER BY CAST(sd.serviceDetailsId AS SIGNED);
+END$$
+
+-- BatteryChargerDetails; read by position: 0 id, 1 job, 2 battery, 3 charger, 4 remark
+CREATE PROCEDURE BatteryChargerDetailsAdd(IN batteryChargerDetailsId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO BatteryChargerDetails (batteryChargerDetailsId, serviceMasterId, batteryNumber, chargerNumber, exDescription)
+    VALUES (batteryChargerDetailsId, serviceMasterId, batteryNumber, chargerNumber, exDescription);
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsEdit(IN batteryChargerDetailsId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE BatteryChargerDetails bc
+    SET bc.serviceMasterId = serviceMasterId, bc.batteryNumber = batteryNumber,
+        bc.chargerNumber = chargerNumber, bc.exDescription = exDescription
+    WHERE bc.batteryChargerDetailsId = batteryChargerDetailsId;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsViewAll()
+BEGIN
+    SELECT bc.batteryChargerDetailsId, bc.serviceMasterId, IFNULL(bc.batteryNumber, '') AS batteryNumber,
+           IFNULL(bc.chargerNumber, '') AS chargerNumber, IFNULL(bc.exDescription, '') AS exDescription
+    FROM BatteryChargerDetails bc
+    ORDER BY CAST(bc.batteryChargerDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsView(IN batteryChargerDetailsId VARCHAR(50))
+BEGIN
+    SELECT bc.batteryChargerDetailsId, bc.serviceMasterId, IFNULL(bc.batteryNumber, '') AS batteryNumber,
+           IFNULL(bc.chargerNumber, '') AS chargerNumber, IFNULL(bc.exDescription, '') AS exDescription
+    FROM BatteryChargerDetails bc
+    WHERE bc.batteryChargerDetailsId = batteryChargerDetailsId;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsDelete(IN batteryChargerDetailsId VARCHAR(50))
+BEGIN
+    DELETE bc FROM BatteryChargerDetails bc WHERE bc.batteryChargerDetailsId = batteryChargerDetailsId;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bc.batteryChargerDetailsId AS SIGNED)), 0) + 1 FROM BatteryChargerDetails bc;
+END$$
+
+CREATE PROCEDURE BatteryChargerDetailsViewByMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT bc.batteryChargerDetailsId, bc.serviceMasterId, IFNULL(bc.batteryNumber, '') AS batteryNumber,
+           IFNULL(bc.chargerNumber, '') AS chargerNumber, IFNULL(bc.exDescription, '') AS exDescription
+    FROM BatteryChargerDetails bc
+    WHERE bc.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bc.batteryChargerDetailsId AS SIGNED);
+END$$
+
+-- ServiceAccessory (the checklist of accessories received); read by position: 0 id, 1 name
+CREATE PROCEDURE ServiceAccessoryAdd(IN serviceAccessoryId VARCHAR(50), IN serviceAccessoryName VARCHAR(100))
+BEGIN
+    INSERT INTO ServiceAccessory (serviceAccessoryId, serviceAccessoryName)
+    VALUES (serviceAccessoryId, serviceAccessoryName);
+END$$
+
+CREATE PROCEDURE ServiceAccessoryEdit(IN serviceAccessoryId VARCHAR(50), IN serviceAccessoryName VARCHAR(100))
+BEGIN
+    UPDATE ServiceAccessory sa
+    SET sa.serviceAccessoryName = serviceAccessoryName
+    WHERE sa.serviceAccessoryId = serviceAccessoryId;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryView(IN serviceAccessoryId VARCHAR(50))
+BEGIN
+    SELECT sa.serviceAccessoryId, sa.serviceAccessoryName
+    FROM ServiceAccessory sa
+    WHERE sa.serviceAccessoryId = serviceAccessoryId;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryViewAll()
+BEGIN
+    SELECT sa.serviceAccessoryId AS `Accessory Id`, sa.serviceAccessoryName AS `Accessory`
+    FROM ServiceAccessory sa
+    ORDER BY CAST(sa.serviceAccessoryId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceAccessoryViewIdByName(IN serviceAccessoryName VARCHAR(100))
+BEGIN
+    SELECT sa.serviceAccessoryId FROM ServiceAccessory sa WHERE sa.serviceAccessoryName = serviceAccessoryName
+    ORDER BY CAST(sa.serviceAccessoryId AS SIGNED) LIMIT 1;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryDelete(IN serviceAccessoryId VARCHAR(50))
+BEGIN
+    DELETE sa FROM ServiceAccessory sa WHERE sa.serviceAccessoryId = serviceAccessoryId;
+END$$
+
+CREATE PROCEDURE ServiceAccessoryCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sa.serviceAccessoryId AS SIGNED)), 0) + 1 FROM ServiceAccessory sa;
+END$$
+
+-- 'True' when a service job has the accessory ticked
+CREATE PROCEDURE ServiceAccessoryCheckExist(IN serviceAccessoryId VARCHAR(50))
+BEGIN
+    SELECT IF(EXISTS (SELECT 1 FROM ServiceDetails sd WHERE sd.accessoryId = serviceAccessoryId), 'True', 'False');
+END$$
+
+-- ServiceType; read by position: 0 id, 1 name, 2 description
+CREATE PROCEDURE ServiceTypeAdd(IN serviceTypeId VARCHAR(50), IN servicetypeName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceType (serviceTypeId, serviceTypeName, description)
+    VALUES (serviceTypeId, servicetypeName, description);
+END$$
+
+CREATE PROCEDURE ServiceTypeEdit(IN serviceTypeId VARCHAR(50), IN servicetypeName VARCHAR(100), IN description VARCHAR(500))
+BEGIN
+    UPDATE ServiceType st
+    SET st.serviceTypeName = servicetypeName, st.description = description
+    WHERE st.serviceTypeId = serviceTypeId;
+END$$
+
+CREATE PROCEDURE ServiceTypeView(IN serviceTypeId VARCHAR(50))
+BEGIN
+    SELECT st.serviceTypeId, st.serviceTypeName, IFNULL(st.description, '') AS description
+    FROM ServiceType st
+    WHERE st.serviceTypeId = serviceTypeId;
+END$$
+
+CREATE PROCEDURE ServiceTypeViewAll()
+BEGIN
+    SELECT st.serviceTypeId AS `Service Type Id`, st.serviceTypeName AS `Service Type Name`,
+           IFNULL(st.description, '') AS `Description`
+    FROM ServiceType st
+    ORDER BY CAST(st.serviceTypeId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceTypeDelete(IN serviceTypeId VARCHAR(50))
+BEGIN
+    DELETE st FROM ServiceType st WHERE st.serviceTypeId = serviceTypeId;
+END$$
+
+CREATE PROCEDURE ServiceTypeCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(st.serviceTypeId AS SIGNED)), 0) + 1 FROM ServiceType st;
+END$$
+
+CREATE PROCEDURE ServiceTypeDuplicateName(IN servicetypeName VARCHAR(100))
+BEGIN
+    SELECT st.serviceTypeId FROM ServiceType st WHERE st.serviceTypeName = servicetypeName;
+END$$
+
+-- 'True' when an estimate or bill of a customer job, or an agency bill (once the agency area's
+-- AgencyBillOtherServices table exists), uses the service type
+CREATE PROCEDURE CheckServiceTypeExist(IN serviceTypeId VARCHAR(50))
+BEGIN
+    DECLARE inUse BOOLEAN DEFAULT FALSE;
+    SET inUse = EXISTS (SELECT 1 FROM ServiceEstimationDetailsTwo e WHERE e.serviceTypeId = serviceTypeId)
+             OR EXISTS (SELECT 1 FROM ServiceBillDetailsTwo b WHERE b.serviceTypeId = serviceTypeId);
+    IF NOT inUse AND EXISTS (SELECT 1 FROM information_schema.COLUMNS c WHERE c.TABLE_SCHEMA = DATABASE()
+            AND c.TABLE_NAME = 'AgencyBillOtherServices' AND c.COLUMN_NAME = 'serviceTypeId') THEN
+        SET @serviceTypeInUse = 0;
+        SET @serviceTypeToCheck = serviceTypeId;
+        PREPARE stCheck FROM 'SELECT COUNT(*) INTO @serviceTypeInUse FROM AgencyBillOtherServices a WHERE a.serviceTypeId = ?';
+        EXECUTE stCheck USING @serviceTypeToCheck;
+        DEALLOCATE PREPARE stCheck;
+        SET inUse = @serviceTypeInUse > 0;
+    END IF;
+    SELECT IF(inUse, 'True', 'False');
+END$$
+
+-- ServiceEstimationMaster; read by position: 0 id, 1 job, 2 checked by, 3 date, 4 due date,
+-- 5 over-due date, 6 service charge, 7 accepted, 8 remark (ViewAll adds 9 the estimate total)
+CREATE PROCEDURE ServiceEstimationMasterAdd(IN serviceEstimationMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN serviceCharge DECIMAL(18,2), IN status BOOLEAN, IN description VARCHAR(1000))
+BEGIN
+    INSERT INTO ServiceEstimationMaster (serviceEstimationMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, serviceCharge, status, description)
+    VALUES (serviceEstimationMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, IFNULL(serviceCharge, 0), IFNULL(status, FALSE), description);
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterEdit(IN serviceEstimationMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN serviceCharge DECIMAL(18,2), IN status BOOLEAN, IN description VARCHAR(1000))
+BEGIN
+    UPDATE ServiceEstimationMaster em
+    SET em.serviceMasterId = serviceMasterId, em.employeeId = employeeId, em.date = date, em.dueDate = dueDate,
+        em.overDueDate = overDueDate, em.serviceCharge = IFNULL(serviceCharge, 0),
+        em.status = IFNULL(status, FALSE), em.description = description
+    WHERE em.serviceEstimationMasterId = serviceEstimationMasterId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterViewAll()
+BEGIN
+    SELECT em.serviceEstimationMasterId, em.serviceMasterId, em.employeeId, em.date, em.dueDate, em.overDueDate,
+           em.serviceCharge, em.status, IFNULL(em.description, '') AS description,
+           em.serviceCharge
+             + IFNULL((SELECT SUM(ed.amount) FROM ServiceEstimationDetails ed WHERE ed.serviceEstimationMasterId = em.serviceEstimationMasterId), 0)
+             + IFNULL((SELECT SUM(et.amount) FROM ServiceEstimationDetailsTwo et WHERE et.serviceEstimationMasterId = em.serviceEstimationMasterId), 0) AS total
+    FROM ServiceEstimationMaster em
+    ORDER BY CAST(em.serviceEstimationMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterView(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT em.serviceEstimationMasterId, em.serviceMasterId, em.employeeId, em.date, em.dueDate, em.overDueDate,
+           em.serviceCharge, em.status, IFNULL(em.description, '') AS description
+    FROM ServiceEstimationMaster em
+    WHERE em.serviceEstimationMasterId = serviceEstimationMasterId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterDelete(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    DELETE em FROM ServiceEstimationMaster em WHERE em.serviceEstimationMasterId = serviceEstimationMasterId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(em.serviceEstimationMasterId AS SIGNED)), 0) + 1 FROM ServiceEstimationMaster em;
+END$$
+
+CREATE PROCEDURE ServiceEstimationMasterViewByServiceMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT em.serviceEstimationMasterId, em.serviceMasterId, em.employeeId, em.date, em.dueDate, em.overDueDate,
+           em.serviceCharge, em.status, IFNULL(em.description, '') AS description
+    FROM ServiceEstimationMaster em
+    WHERE em.serviceMasterId = serviceMasterId
+    ORDER BY CAST(em.serviceEstimationMasterId AS SIGNED);
+END$$
+
+-- ServiceEstimationDetails (parts); read by position: 0 id, 1 estimate, 2 product, 3 rate,
+-- 4 quantity, 5 amount, 6 remark
+CREATE PROCEDURE ServiceEstimationDetailsAdd(IN seviceEstimationDetailsId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceEstimationDetails (seviceEstimationDetailsId, serviceEstimationMasterId, productId, rate, quantity, amount, exDescription)
+    VALUES (seviceEstimationDetailsId, serviceEstimationMasterId, productId, rate, quantity, amount, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsEdit(IN seviceEstimationDetailsId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ServiceEstimationDetails ed
+    SET ed.serviceEstimationMasterId = serviceEstimationMasterId, ed.productId = productId, ed.rate = rate,
+        ed.quantity = quantity, ed.amount = amount, ed.exDescription = exDescription
+    WHERE ed.seviceEstimationDetailsId = seviceEstimationDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsViewAll()
+BEGIN
+    SELECT ed.seviceEstimationDetailsId, ed.serviceEstimationMasterId, ed.productId, ed.rate, ed.quantity,
+           ed.amount, IFNULL(ed.exDescription, '') AS exDescription
+    FROM ServiceEstimationDetails ed
+    ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsView(IN seviceEstimationDetailsId VARCHAR(50))
+BEGIN
+    SELECT ed.seviceEstimationDetailsId, ed.serviceEstimationMasterId, ed.productId, ed.rate, ed.quantity,
+           ed.amount, IFNULL(ed.exDescription, '') AS exDescription
+    FROM ServiceEstimationDetails ed
+    WHERE ed.seviceEstimationDetailsId = seviceEstimationDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsDelete(IN seviceEstimationDetailsId VARCHAR(50))
+BEGIN
+    DELETE ed FROM ServiceEstimationDetails ed WHERE ed.seviceEstimationDetailsId = seviceEstimationDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ed.seviceEstimationDetailsId AS SIGNED)), 0) + 1 FROM ServiceEstimationDetails ed;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsViewByEstimationId(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.seviceEstimationDetailsId, ed.serviceEstimationMasterId, ed.productId, ed.rate, ed.quantity,
+           ed.amount, IFNULL(ed.exDescription, '') AS exDescription
+    FROM ServiceEstimationDetails ed
+    WHERE ed.serviceEstimationMasterId = serviceEstimationMasterId
+    ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
+END$$
+
+-- ServiceEstimationDetailsTwo (other services); read by position: 0 id, 1 estimate,
+-- 2 service type, 3 amount
+CREATE PROCEDURE ServiceEstimationDetailsTwoAdd(IN serviceEstimationDetailsTwoId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    INSERT INTO ServiceEstimationDetailsTwo (serviceEstimationDetailsTwoId, serviceEstimationMasterId, serviceTypeId, amount)
+    VALUES (serviceEstimationDetailsTwoId, serviceEstimationMasterId, serviceTypeId, amount);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoEdit(IN serviceEstimationDetailsTwoId VARCHAR(50), IN serviceEstimationMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    UPDATE ServiceEstimationDetailsTwo et
+    SET et.serviceEstimationMasterId = serviceEstimationMasterId, et.serviceTypeId = serviceTypeId, et.amount = amount
+    WHERE et.serviceEstimationDetailsTwoId = serviceEstimationDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoView(IN serviceEstimationDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT et.serviceEstimationDetailsTwoId, et.serviceEstimationMasterId, et.serviceTypeId, et.amount
+    FROM ServiceEstimationDetailsTwo et
+    WHERE et.serviceEstimationDetailsTwoId = serviceEstimationDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoDelete(IN serviceEstimationDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE et FROM ServiceEstimationDetailsTwo et WHERE et.serviceEstimationDetailsTwoId = serviceEstimationDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(et.serviceEstimationDetailsTwoId AS SIGNED)), 0) + 1 FROM ServiceEstimationDetailsTwo et;
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoViewAll()
+BEGIN
+    SELECT et.serviceEstimationDetailsTwoId, et.serviceEstimationMasterId, et.serviceTypeId, et.amount
+    FROM ServiceEstimationDetailsTwo et
+    ORDER BY CAST(et.serviceEstimationDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceEstimationDetailsTwoViewByServiceEstimationMasterId(IN serviceEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT et.serviceEstimationDetailsTwoId, et.serviceEstimationMasterId, et.serviceTypeId, et.amount
+    FROM ServiceEstimationDetailsTwo et
+    WHERE et.serviceEstimationMasterId = serviceEstimationMasterId
+    ORDER BY CAST(et.serviceEstimationDetailsTwoId AS SIGNED);
+END$$
+
+-- ServiceBillMaster; read by position: 0 id, 1 job, 2 service man, 3 date, 4 due date,
+-- 5 over-due date, 6 remark, 7 service charge, 8 other charge, 9 discount, 10 paid,
+-- 11 delivered (ViewAll adds 12 the grand total)
+CREATE PROCEDURE ServiceBillMasterAdd(IN serviceBillMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN description VARCHAR(1000), IN serviceBillAmount DECIMAL(18,2), IN otherAmount DECIMAL(18,2), IN discount DECIMAL(18,2), IN paidamount DECIMAL(18,2), IN deliveredOrNot BOOLEAN)
+BEGIN
+    INSERT INTO ServiceBillMaster (serviceBillMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, description, serviceBillAmount, otherAmount, discount, paidamount, deliveredOrNot)
+    VALUES (serviceBillMasterId, serviceMasterId, employeeId, date, dueDate, overDueDate, description, IFNULL(serviceBillAmount, 0),
+            IFNULL(otherAmount, 0), IFNULL(discount, 0), IFNULL(paidamount, 0), IFNULL(deliveredOrNot, FALSE));
+END$$
+
+CREATE PROCEDURE ServiceBillMasterEdit(IN serviceBillMasterId VARCHAR(50), IN serviceMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN date DATETIME, IN dueDate DATETIME, IN overDueDate DATETIME, IN description VARCHAR(1000), IN serviceBillAmount DECIMAL(18,2), IN otherAmount DECIMAL(18,2), IN discount DECIMAL(18,2), IN paidamount DECIMAL(18,2), IN deliveredOrNot BOOLEAN)
+BEGIN
+    UPDATE ServiceBillMaster bm
+    SET bm.serviceMasterId = serviceMasterId, bm.employeeId = employeeId, bm.date = date, bm.dueDate = dueDate,
+        bm.overDueDate = overDueDate, bm.description = description, bm.serviceBillAmount = IFNULL(serviceBillAmount, 0),
+        bm.otherAmount = IFNULL(otherAmount, 0), bm.discount = IFNULL(discount, 0), bm.paidamount = IFNULL(paidamount, 0),
+        bm.deliveredOrNot = IFNULL(deliveredOrNot, FALSE)
+    WHERE bm.serviceBillMasterId = serviceBillMasterId;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterViewAll()
+BEGIN
+    SELECT bm.serviceBillMasterId, bm.serviceMasterId, bm.employeeId, bm.date, bm.dueDate, bm.overDueDate,
+           IFNULL(bm.description, '') AS description, bm.serviceBillAmount, bm.otherAmount, bm.discount,
+           bm.paidamount, bm.deliveredOrNot,
+           bm.serviceBillAmount + bm.otherAmount - bm.discount
+             + IFNULL((SELECT SUM(bd.rate * bd.quantity) FROM ServiceBillDetails bd WHERE bd.serviceBillMasterId = bm.serviceBillMasterId), 0)
+             + IFNULL((SELECT SUM(bt.amount) FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillMasterId = bm.serviceBillMasterId), 0) AS total
+    FROM ServiceBillMaster bm
+    ORDER BY CAST(bm.serviceBillMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceBillMasterView(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bm.serviceBillMasterId, bm.serviceMasterId, bm.employeeId, bm.date, bm.dueDate, bm.overDueDate,
+           IFNULL(bm.description, '') AS description, bm.serviceBillAmount, bm.otherAmount, bm.discount,
+           bm.paidamount, bm.deliveredOrNot
+    FROM ServiceBillMaster bm
+    WHERE bm.serviceBillMasterId = serviceBillMasterId;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterDelete(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    DELETE bm FROM ServiceBillMaster bm WHERE bm.serviceBillMasterId = serviceBillMasterId;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bm.serviceBillMasterId AS SIGNED)), 0) + 1 FROM ServiceBillMaster bm;
+END$$
+
+CREATE PROCEDURE ServiceBillMasterViewByServiceMasterId(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT bm.serviceBillMasterId, bm.serviceMasterId, bm.employeeId, bm.date, bm.dueDate, bm.overDueDate,
+           IFNULL(bm.description, '') AS description, bm.serviceBillAmount, bm.otherAmount, bm.discount,
+           bm.paidamount, bm.deliveredOrNot
+    FROM ServiceBillMaster bm
+    WHERE bm.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bm.serviceBillMasterId AS SIGNED);
+END$$
+
+-- A service man's bills dated in the month (1-12) and year: the bill amount (grand total), the
+-- service amount (service charge and other services, parts left out) and the number of jobs;
+-- one row each, 0 when there are none
+CREATE PROCEDURE ServiceBillAmountWiseTotalOfServiceMan(IN employeeId VARCHAR(50), IN month VARCHAR(10), IN year VARCHAR(10))
+BEGIN
+    SELECT IFNULL(SUM(bm.serviceBillAmount + bm.otherAmount - bm.discount
+             + IFNULL((SELECT SUM(bd.rate * bd.quantity) FROM ServiceBillDetails bd WHERE bd.serviceBillMasterId = bm.serviceBillMasterId), 0)
+             + IFNULL((SELECT SUM(bt.amount) FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillMasterId = bm.serviceBillMasterId), 0)), 0) AS `Bill Amount`
+    FROM ServiceBillMaster bm
+    WHERE bm.employeeId = employeeId AND MONTH(bm.date) = CAST(month AS UNSIGNED) AND YEAR(bm.date) = CAST(year AS UNSIGNED);
+END$$
+
+CREATE PROCEDURE ServiceAmountBasedTotalOfServiceMan(IN employeeId VARCHAR(50), IN month VARCHAR(10), IN year VARCHAR(10))
+BEGIN
+    SELECT IFNULL(SUM(bm.serviceBillAmount
+             + IFNULL((SELECT SUM(bt.amount) FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillMasterId = bm.serviceBillMasterId), 0)), 0) AS `Service Amount`
+    FROM ServiceBillMaster bm
+    WHERE bm.employeeId = employeeId AND MONTH(bm.date) = CAST(month AS UNSIGNED) AND YEAR(bm.date) = CAST(year AS UNSIGNED);
+END$$
+
+CREATE PROCEDURE ServiceQuantityBasedTotalOfServiceMan(IN employeeId VARCHAR(50), IN month VARCHAR(10), IN year VARCHAR(10))
+BEGIN
+    SELECT COUNT(*) AS `Quantity`
+    FROM ServiceBillMaster bm
+    WHERE bm.employeeId = employeeId AND MONTH(bm.date) = CAST(month AS UNSIGNED) AND YEAR(bm.date) = CAST(year AS UNSIGNED);
+END$$
+
+-- ServiceBillDetails (parts); ViewByBillMasterId is read by position: 0 id, 2 product, 4 rate,
+-- 5 quantity; View by: 0 id, 1 bill, 2 product, 3 rate, 4 quantity, 5 remark
+CREATE PROCEDURE ServiceBillDetailsAdd(IN serviceBillDetailsId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ServiceBillDetails (serviceBillDetailsId, serviceBillMasterId, productId, rate, quantity, exDescription)
+    VALUES (serviceBillDetailsId, serviceBillMasterId, productId, rate, quantity, exDescription);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsEdit(IN serviceBillDetailsId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ServiceBillDetails bd
+    SET bd.serviceBillMasterId = serviceBillMasterId, bd.productId = productId, bd.rate = rate,
+        bd.quantity = quantity, bd.exDescription = exDescription
+    WHERE bd.serviceBillDetailsId = serviceBillDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsViewAll()
+BEGIN
+    SELECT bd.serviceBillDetailsId, bd.serviceBillMasterId, bd.productId, bd.rate, bd.quantity,
+           IFNULL(bd.exDescription, '') AS exDescription
+    FROM ServiceBillDetails bd
+    ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsView(IN serviceBillDetailsId VARCHAR(50))
+BEGIN
+    SELECT bd.serviceBillDetailsId, bd.serviceBillMasterId, bd.productId, bd.rate, bd.quantity,
+           IFNULL(bd.exDescription, '') AS exDescription
+    FROM ServiceBillDetails bd
+    WHERE bd.serviceBillDetailsId = serviceBillDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsDelete(IN serviceBillDetailsId VARCHAR(50))
+BEGIN
+    DELETE bd FROM ServiceBillDetails bd WHERE bd.serviceBillDetailsId = serviceBillDetailsId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bd.serviceBillDetailsId AS SIGNED)), 0) + 1 FROM ServiceBillDetails bd;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsViewByBillMasterId(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bd.serviceBillDetailsId, bd.serviceBillMasterId, bd.productId, IFNULL(bd.exDescription, '') AS exDescription,
+           bd.rate, bd.quantity
+    FROM ServiceBillDetails bd
+    WHERE bd.serviceBillMasterId = serviceBillMasterId
+    ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
+END$$
+
+-- ServiceBillDetailsTwo (other services); read by position: 0 id, 1 bill, 2 service type,
+-- 3 amount
+CREATE PROCEDURE ServiceBillDetailsTwoAdd(IN serviceBillDetailsTwoId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    INSERT INTO ServiceBillDetailsTwo (serviceBillDetailsTwoId, serviceBillMasterId, serviceTypeId, amount)
+    VALUES (serviceBillDetailsTwoId, serviceBillMasterId, serviceTypeId, amount);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoWEdit(IN serviceBillDetailsTwoId VARCHAR(50), IN serviceBillMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2))
+BEGIN
+    UPDATE ServiceBillDetailsTwo bt
+    SET bt.serviceBillMasterId = serviceBillMasterId, bt.serviceTypeId = serviceTypeId, bt.amount = amount
+    WHERE bt.serviceBillDetailsTwoId = serviceBillDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoView(IN serviceBillDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT bt.serviceBillDetailsTwoId, bt.serviceBillMasterId, bt.serviceTypeId, bt.amount
+    FROM ServiceBillDetailsTwo bt
+    WHERE bt.serviceBillDetailsTwoId = serviceBillDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoDelete(IN serviceBillDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE bt FROM ServiceBillDetailsTwo bt WHERE bt.serviceBillDetailsTwoId = serviceBillDetailsTwoId;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bt.serviceBillDetailsTwoId AS SIGNED)), 0) + 1 FROM ServiceBillDetailsTwo bt;
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoViewAll()
+BEGIN
+    SELECT bt.serviceBillDetailsTwoId, bt.serviceBillMasterId, bt.serviceTypeId, bt.amount
+    FROM ServiceBillDetailsTwo bt
+    ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ServiceBillDetailsTwoViewByServiceBillMasterId(IN serviceBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bt.serviceBillDetailsTwoId, bt.serviceBillMasterId, bt.serviceTypeId, bt.amount
+    FROM ServiceBillDetailsTwo bt
+    WHERE bt.serviceBillMasterId = serviceBillMasterId
+    ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
+END$$
+
+-- Spares supplied against a customer or agency job; read by position: 0 id (hidden), 1 product,
+-- 2 rate, 3 quantity, 4 total, 5 IMEI (hidden, compared)
+CREATE PROCEDURE AgencyWiseSpareSuppyView(IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50))
+BEGIN
+    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, sd.productId AS `Product`, sd.rate AS `Rate`,
+           sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`
+    FROM SpareSupplyDetails sd
+    INNER JOIN SpareSupplyMaster ss ON ss.spareSupplyMasterId = sd.spareSupplyMasterId
+    WHERE ss.serviceMasterId = serviceMasterId AND ss.serviceType = serviceType
+    ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
+END$$
+
+-- The customer service voucher for printing: Table the job, Table1 the accessories received,
+-- Table2 the estimate, Table3 its parts, Table4 its other services
+CREATE PROCEDURE ZServiceEstimationPrinting(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sm.serviceMasterId AS `Serial No`, sm.date AS `Date`, sm.customerName AS `Customer`,
+           IFNULL(sm.address, '') AS `Address`, IFNULL(sm.phoneNumber, '') AS `Phone`,
+           IFNULL(sm.mobileNumber, '') AS `Mobile`, IFNULL(sm.companyName, '') AS `Brand`,
+           IFNULL(sm.modelNumber, '') AS `Model`, IF(sm.workingCondition, 'Working', 'Dead') AS `Condition`,
+           IFNULL(sm.imeiBrand, '') AS `Inside IMEI`, IFNULL(sm.imeiBody, '') AS `Outside IMEI`,
+           IFNULL((SELECT bc.batteryNumber FROM BatteryChargerDetails bc WHERE bc.serviceMasterId = sm.serviceMasterId LIMIT 1), '') AS `Battery No`,
+           IFNULL((SELECT bc.chargerNumber FROM BatteryChargerDetails bc WHERE bc.serviceMasterId = sm.serviceMasterId LIMIT 1), '') AS `Charger No`,
+           IFNULL(sm.complaint, '') AS `Complaint`, IFNULL(sm.missing, '') AS `Missing`,
+           IFNULL(sm.description, '') AS `Remark`, sm.estimatedAmount AS `Estimated Amount`
+    FROM ServiceMaster sm
+    WHERE sm.serviceMasterId = serviceMasterId;
+
+    SELECT sa.serviceAccessoryName AS `Accessory`
+    FROM ServiceDetails sd
+    INNER JOIN ServiceAccessory sa ON sa.serviceAccessoryId = sd.accessoryId
+    WHERE sd.serviceMasterId = serviceMasterId
+    ORDER BY CAST(sd.serviceDetailsId AS SIGNED);
+
+    SELECT em.date AS `Estimate Date`, em.dueDate AS `Due Date`, em.overDueDate AS `Over Due Date`,
+           em.serviceCharge AS `Service Charge`, IF(em.status, 'Accepted', 'Not accepted') AS `Status`,
+           IFNULL(em.description, '') AS `Remark`
+    FROM ServiceEstimationMaster em
+    WHERE em.serviceMasterId = serviceMasterId;
+
+    SELECT ed.productId AS `Product`, ed.rate AS `Rate`, ed.quantity AS `Quantity`, ed.amount AS `Amount`
+    FROM ServiceEstimationDetails ed
+    INNER JOIN ServiceEstimationMaster em ON em.serviceEstimationMasterId = ed.serviceEstimationMasterId
+    WHERE em.serviceMasterId = serviceMasterId
+    ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
+
+    SELECT IFNULL(st.serviceTypeName, et.serviceTypeId) AS `Service`, et.amount AS `Amount`
+    FROM ServiceEstimationDetailsTwo et
+    INNER JOIN ServiceEstimationMaster em ON em.serviceEstimationMasterId = et.serviceEstimationMasterId
+    LEFT JOIN ServiceType st ON st.serviceTypeId = et.serviceTypeId
+    WHERE em.serviceMasterId = serviceMasterId
+    ORDER BY CAST(et.serviceEstimationDetailsTwoId AS SIGNED);
+END$$
+
+-- The customer service bill for printing: Table the job, Table1 the bill, Table2 its parts,
+-- Table3 its other services
+CREATE PROCEDURE ZServiceBillPrinting(IN serviceMasterId VARCHAR(50))
+BEGIN
+    SELECT sm.serviceMasterId AS `Serial No`, sm.date AS `Date`, sm.customerName AS `Customer`,
+           IFNULL(sm.address, '') AS `Address`, IFNULL(sm.mobileNumber, '') AS `Mobile`,
+           IFNULL(sm.companyName, '') AS `Brand`, IFNULL(sm.modelNumber, '') AS `Model`,
+           IFNULL(sm.imeiBrand, '') AS `IMEI`, IFNULL(sm.complaint, '') AS `Complaint`
+    FROM ServiceMaster sm
+    WHERE sm.serviceMasterId = serviceMasterId;
+
+    SELECT bm.date AS `Bill Date`, bm.dueDate AS `Due Date`, bm.serviceBillAmount AS `Service Charge`,
+           bm.otherAmount AS `Other Charge`, bm.discount AS `Discount`, bm.paidamount AS `Paid Amount`,
+           IF(bm.deliveredOrNot, 'Delivered', 'Not delivered') AS `Delivery`, IFNULL(bm.description, '') AS `Remark`
+    FROM ServiceBillMaster bm
+    WHERE bm.serviceMasterId = serviceMasterId;
+
+    SELECT bd.productId AS `Product`, bd.rate AS `Rate`, bd.quantity AS `Quantity`, bd.rate * bd.quantity AS `Amount`
+    FROM ServiceBillDetails bd
+    INNER JOIN ServiceBillMaster bm ON bm.serviceBillMasterId = bd.serviceBillMasterId
+    WHERE bm.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
+
+    SELECT IFNULL(st.serviceTypeName, bt.serviceTypeId) AS `Service`, bt.amount AS `Amount`
+    FROM ServiceBillDetailsTwo bt
+    INNER JOIN ServiceBillMaster bm ON bm.serviceBillMasterId = bt.serviceBillMasterId
+    LEFT JOIN ServiceType st ON st.serviceTypeId = bt.serviceTypeId
+    WHERE bm.serviceMasterId = serviceMasterId
+    ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 21: salary
+-- The monthly salary voucher: one SalaryMaster per month (salaryMonth = the 1st of the month),
+-- one SalaryDetailsOne line per employee (bonus = attendance bonus, deduction = the deduction pay
+-- heads with the month's advances, LOP = basic pay lost to absent days, totalSalary = net pay)
+-- and its pay head lines in SalaryDetailsTwo (amount earned or deducted per pay head). Ledger
+-- postings: voucher type 'Salary Voucher', voucher no = salaryMasterId.
+-- ---------------------------------------------------------------------------------------------
+CREATE TABLE SalaryMaster (
+    salaryMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salaryDate DATETIME NOT NULL,
+    salaryMonth DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+CREATE TABLE SalaryDetailsOne (
+    salaryDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salaryMasterId VARCHAR(50) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL,
+    bonusAmount DECIMAL(18,2) NOT NULL,
+    deductionAmount DECIMAL(18,2) NOT NULL,
+    totalSalary DECIMAL(18,2) NOT NULL,
+    paid BOOLEAN NOT NULL,
+    LOP DECIMAL(18,2) NOT NULL
+);
+CREATE TABLE SalaryDetailsTwo (
+    salaryDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salaryDetailsOneId VARCHAR(50) NOT NULL,
+    payheadId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+DELIMITER $$
+-- SalaryMaster: 0 id, 1 date, 2 month, 3 description.
+CREATE PROCEDURE SalaryMasterAdd(IN salaryMasterId VARCHAR(50), IN salaryDate DATETIME, IN salaryMonth DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalaryMaster (salaryMasterId, salaryDate, salaryMonth, exDescription)
+    VALUES (salaryMasterId, salaryDate, salaryMonth, exDescription);
+END$$
+CREATE PROCEDURE SalaryMasterEdit(IN salaryMasterId VARCHAR(50), IN salaryDate DATETIME, IN salaryMonth DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalaryMaster m
+    SET m.salaryDate = salaryDate, m.salaryMonth = salaryMonth, m.exDescription = exDescription
+    WHERE m.salaryMasterId = salaryMasterId;
+END$$
+CREATE PROCEDURE SalaryMasterViewAll()
+BEGIN
+    SELECT m.salaryMasterId AS `Salary Id`, m.salaryDate AS `Date`, DATE_FORMAT(m.salaryMonth, '%b %Y') AS `Month`,
+           IFNULL(m.exDescription, '') AS `Description`
+    FROM SalaryMaster m
+    ORDER BY m.salaryMonth;
+END$$
+CREATE PROCEDURE SalaryMasterView(IN salaryMasterId VARCHAR(50))
+BEGIN
+    SELECT m.salaryMasterId, m.salaryDate, m.salaryMonth, IFNULL(m.exDescription, '')
+    FROM SalaryMaster m
+    WHERE m.salaryMasterId = salaryMasterId;
+END$$
+-- Removes the voucher with its lines (postings: the screen, through LedgerPostingSP).
+CREATE PROCEDURE SalaryMasterDelete(IN salaryMasterId VARCHAR(50))
+BEGIN
+    DELETE t FROM SalaryDetailsTwo t
+    INNER JOIN SalaryDetailsOne d ON d.salaryDetailsOneId = t.salaryDetailsOneId
+    WHERE d.salaryMasterId = salaryMasterId;
+    DELETE d FROM SalaryDetailsOne d WHERE d.salaryMasterId = salaryMasterId;
+    DELETE m FROM SalaryMaster m WHERE m.salaryMasterId = salaryMasterId;
+END$$
+CREATE PROCEDURE SalaryMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.salaryMasterId AS SIGNED)), 0) + 1 FROM SalaryMaster m;
+END$$
+-- The voucher of the month of the date given.
+CREATE PROCEDURE SalaryMasterViewALLByMonth(IN salaryMonth DATETIME)
+BEGIN
+    SELECT m.salaryMasterId, m.salaryDate, m.salaryMonth, IFNULL(m.exDescription, '')
+    FROM SalaryMaster m
+    WHERE YEAR(m.salaryMonth) = YEAR(salaryMonth) AND MONTH(m.salaryMonth) = MONTH(salaryMonth);
+END$$
+-- Salary slip of one employee for a month (the month comes as text of a date): Table the
+-- employee's line (Employee, Designation, Month, Working Days, Present, LOP, Bonus, Deduction,
+-- Total Salary), Table1 the pay head lines (Pay Head, Type, Amount).
+CREATE PROCEDURE ZSalarySlipPrinting(IN employeeId VARCHAR(50), IN salaryMonth VARCHAR(50))
+BEGIN
+    DECLARE dtMonth DATETIME;
+    DECLARE strMonthText VARCHAR(50);
+    SET dtMonth = CASE WHEN salaryMonth LIKE '%/%M' THEN STR_TO_DATE(salaryMonth, '%m/%d/%Y %h:%i:%s %p')
+                       WHEN salaryMonth LIKE '%/%' THEN STR_TO_DATE(salaryMonth, '%m/%d/%Y %H:%i:%s')
+                       ELSE CAST(salaryMonth AS DATETIME) END;
+    SET strMonthText = DATE_FORMAT(dtMonth, '%b %Y');
+    SELECT e.employeeName AS `Employee`, IFNULL(g.designationName, '') AS `Designation`, strMonthText AS `Month`,
+           IFNULL(a.totalWorkingDays, 0) AS `Working Days`, IFNULL(ad.present, 0) AS `Present`,
+           d.LOP AS `LOP`, d.bonusAmount AS `Bonus`, d.deductionAmount AS `Deduction`, d.totalSalary AS `Total Salary`
+    FROM SalaryMaster m
+    INNER JOIN SalaryDetailsOne d ON d.salaryMasterId = m.salaryMasterId
+    INNER JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster g ON g.designationMasterId = e.designationId
+    LEFT JOIN AttendanceBonusMaster a ON a.monthAndYear = strMonthText
+    LEFT JOIN AttendanceDetails ad ON ad.attendanceMasterId = a.attendanceMasterId AND ad.employeeId = d.employeeId
+    WHERE d.employeeId = employeeId AND YEAR(m.salaryMonth) = YEAR(dtMonth) AND MONTH(m.salaryMonth) = MONTH(dtMonth);
+    SELECT p.payheadName AS `Pay Head`, p.payheadType AS `Type`, t.amount AS `Amount`
+    FROM SalaryMaster m
+    INNER JOIN SalaryDetailsOne d ON d.salaryMasterId = m.salaryMasterId
+    INNER JOIN SalaryDetailsTwo t ON t.salaryDetailsOneId = d.salaryDetailsOneId
+    INNER JOIN Payhead p ON p.payheadId = t.payheadId
+    WHERE d.employeeId = employeeId AND YEAR(m.salaryMonth) = YEAR(dtMonth) AND MONTH(m.salaryMonth) = MONTH(dtMonth)
+    ORDER BY CAST(t.salaryDetailsTwoId AS SIGNED);
+END$$
+-- SalaryDetailsOne: 0 id, 1 master id, 2 employee id, 3 bonus, 4 deduction, 5 total salary,
+-- 6 paid, 7 LOP; by master also 8 employee name, 9 designation.
+CREATE PROCEDURE SalaryDetailsOneAdd(IN salaryDetailsOneId VARCHAR(50), IN salaryMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN bonusAmount DECIMAL(18,2), IN deductionAmount DECIMAL(18,2), IN totalSalary DECIMAL(18,2), IN paid BOOLEAN, IN LOP DECIMAL(18,2))
+BEGIN
+    INSERT INTO SalaryDetailsOne (salaryDetailsOneId, salaryMasterId, employeeId, bonusAmount, deductionAmount, totalSalary, paid, LOP)
+    VALUES (salaryDetailsOneId, salaryMasterId, employeeId, IFNULL(bonusAmount, 0), IFNULL(deductionAmount, 0), IFNULL(totalSalary, 0), IFNULL(paid, FALSE), IFNULL(LOP, 0));
+END$$
+CREATE PROCEDURE SalaryDetailsOneEdit(IN salaryDetailsOneId VARCHAR(50), IN salaryMasterId VARCHAR(50), IN employeeId VARCHAR(50), IN bonusAmount DECIMAL(18,2), IN deductionAmount DECIMAL(18,2), IN totalSalary DECIMAL(18,2), IN paid BOOLEAN, IN LOP DECIMAL(18,2))
+BEGIN
+    UPDATE SalaryDetailsOne d
+    SET d.salaryMasterId = salaryMasterId, d.employeeId = employeeId, d.bonusAmount = IFNULL(bonusAmount, 0),
+        d.deductionAmount = IFNULL(deductionAmount, 0), d.totalSalary = IFNULL(totalSalary, 0), d.paid = IFNULL(paid, FALSE), d.LOP = IFNULL(LOP, 0)
+    WHERE d.salaryDetailsOneId = salaryDetailsOneId;
+END$$
+CREATE PROCEDURE SalaryDetailsOneViewAll()
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP
+    FROM SalaryDetailsOne d
+    ORDER BY CAST(d.salaryDetailsOneId AS SIGNED);
+END$$
+-- The caller sends the details id under the name salaryMasterId.
+CREATE PROCEDURE SalaryDetailsOneView(IN salaryMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP
+    FROM SalaryDetailsOne d
+    WHERE d.salaryDetailsOneId = salaryMasterId;
+END$$
+CREATE PROCEDURE SalaryDetailsOneDelete(IN salaryDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE t FROM SalaryDetailsTwo t WHERE t.salaryDetailsOneId = salaryDetailsOneId;
+    DELETE d FROM SalaryDetailsOne d WHERE d.salaryDetailsOneId = salaryDetailsOneId;
+END$$
+CREATE PROCEDURE SalaryDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.salaryDetailsOneId AS SIGNED)), 0) + 1 FROM SalaryDetailsOne d;
+END$$
+CREATE PROCEDURE SalaryDetailsOneViewByMasterId(IN salaryMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP,
+           IFNULL(e.employeeName, '') AS employeeName, IFNULL(g.designationName, '') AS designationName
+    FROM SalaryDetailsOne d
+    LEFT JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster g ON g.designationMasterId = e.designationId
+    WHERE d.salaryMasterId = salaryMasterId
+    ORDER BY CAST(d.salaryDetailsOneId AS SIGNED);
+END$$
+CREATE PROCEDURE SalaryDetailsOneViewByMasterIdAndDesignationId(IN salaryMasterId VARCHAR(50), IN designationId VARCHAR(50))
+BEGIN
+    SELECT d.salaryDetailsOneId, d.salaryMasterId, d.employeeId, d.bonusAmount, d.deductionAmount, d.totalSalary, d.paid, d.LOP,
+           IFNULL(e.employeeName, '') AS employeeName, IFNULL(g.designationName, '') AS designationName
+    FROM SalaryDetailsOne d
+    INNER JOIN Employee e ON e.employeeId = d.employeeId
+    LEFT JOIN DesignationMaster g ON g.designationMasterId = e.designationId
+    WHERE d.salaryMasterId = salaryMasterId AND e.designationId = designationId
+    ORDER BY CAST(d.salaryDetailsOneId AS SIGNED);
+END$$
+-- The month's totals: 0 bonus, 1 deduction, 2 LOP, 3 total salary (one row, 0 without a voucher).
+CREATE PROCEDURE SalaryMasterTotal(IN salaryMonth DATETIME)
+BEGIN
+    SELECT IFNULL(SUM(d.bonusAmount), 0) AS `Bonus`, IFNULL(SUM(d.deductionAmount), 0) AS `Deduction`,
+           IFNULL(SUM(d.LOP), 0) AS `LOP`, IFNULL(SUM(d.totalSalary), 0) AS `Total Salary`
+    FROM SalaryMaster m
+    INNER JOIN SalaryDetailsOne d ON d.salaryMasterId = m.salaryMasterId
+    WHERE YEAR(m.salaryMonth) = YEAR(salaryMonth) AND MONTH(m.salaryMonth) = MONTH(salaryMonth);
+END$$
+-- SalaryDetailsTwo (pay head lines): by details one 0 id, 1 details one id, 2 pay head id,
+-- 3 amount, 4 pay head name, 5 pay head type.
+CREATE PROCEDURE SalaryDetailsTwoAdd(IN salaryDetailsTwoId VARCHAR(50), IN salaryDetailsOneId VARCHAR(50), IN payheadId VARCHAR(50), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalaryDetailsTwo (salaryDetailsTwoId, salaryDetailsOneId, payheadId, amount, exDescription)
+    VALUES (salaryDetailsTwoId, salaryDetailsOneId, payheadId, IFNULL(amount, 0), exDescription);
+END$$
+CREATE PROCEDURE SalaryDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(t.salaryDetailsTwoId AS SIGNED)), 0) + 1 FROM SalaryDetailsTwo t;
+END$$
+CREATE PROCEDURE SalaryDetailsTwoViewBySalaryDetailsOneId(IN salaryDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT t.salaryDetailsTwoId, t.salaryDetailsOneId, t.payheadId, t.amount, IFNULL(p.payheadName, ''), IFNULL(p.payheadType, '')
+    FROM SalaryDetailsTwo t
+    LEFT JOIN Payhead p ON p.payheadId = t.payheadId
+    WHERE t.salaryDetailsOneId = salaryDetailsOneId
+    ORDER BY CAST(t.salaryDetailsTwoId AS SIGNED);
+END$$
+-- An employee's attendance in a month ("Dec 2026"): 0 working days, 1 present.
+CREATE PROCEDURE EmployeeWiseAttendance(IN employeeId VARCHAR(50), IN month VARCHAR(50))
+BEGIN
+    SELECT a.totalWorkingDays, d.present
+    FROM AttendanceBonusMaster a
+    INNER JOIN AttendanceDetails d ON d.attendanceMasterId = a.attendanceMasterId
+    WHERE d.employeeId = employeeId AND a.monthAndYear = month;
+END$$
+-- An employee's advances: 0 salary id, 1 month, 2 amount, 3 deducted (paid) or pending.
+CREATE PROCEDURE EmployeeSalary(IN employeeId VARCHAR(50))
+BEGIN
+    SELECT s.salaryId, s.month, s.salary, s.paidOrPending
+    FROM Salary s
+    WHERE s.employeeId = employeeId
+    ORDER BY s.salaryDate, CAST(s.salaryId AS SIGNED);
+END$$
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 13: returns and damage. Purchase returns (PurchaseReturnMaster, PurchaseReturnDetails,
+-- PurchaseReturnDetailsTwo), sales returns (SalesReturnMaster, SalesReturnDetails,
+-- SalesReturnDetailsTwo) and damage stock (DamageStockMaster, DamageStockDetailsOne,
+-- DamageStockMobileDetailsTwo). The *DetailsTwo rows keep the ImeiCheck serial of each handset.
+-- Party names come from AccountLedger, product names and groups from ProductCreation, IMEI
+-- numbers from ImeiCheck. Counts give the next id (MAX + 1).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE PurchaseReturnMaster (
+    purchaseReturnMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500),
+    purchaseSerialNo VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE PurchaseReturnDetails (
+    purchaseReturnDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseReturnMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixPurchaseReturnDetailsMaster (purchaseReturnMasterId)
+);
+
+CREATE TABLE PurchaseReturnDetailsTwo (
+    purchaseReturnDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseReturnDetailsId VARCHAR(50) NOT NULL,
+    imeiSerialNo VARCHAR(50) NOT NULL,
+    KEY ixPurchaseReturnDetailsTwoDetails (purchaseReturnDetailsId)
+);
+
+CREATE TABLE SalesReturnMaster (
+    salesReturnMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    SalesInvoiceNo VARCHAR(50) NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE SalesReturnDetails (
+    salesReturnDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salesReturnMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixSalesReturnDetailsMaster (salesReturnMasterId)
+);
+
+CREATE TABLE SalesReturnDetailsTwo (
+    salesReturnDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salesReturnDetailsId VARCHAR(50) NOT NULL,
+    imeiSerialNo VARCHAR(50) NOT NULL,
+    KEY ixSalesReturnDetailsTwoDetails (salesReturnDetailsId)
+);
+
+CREATE TABLE DamageStockMaster (
+    damageStockMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    date DATETIME NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE DamageStockDetailsOne (
+    DamageStockDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    DamageStockMasteId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixDamageStockDetailsOneMaster (DamageStockMasteId)
+);
+
+CREATE TABLE DamageStockMobileDetailsTwo (
+    damageStockMobileDetailstwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    damageStockDetailsOneId VARCHAR(50) NOT NULL,
+    imeiNumber VARCHAR(100) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixDamageStockMobileDetailsTwoOne (damageStockDetailsOneId)
+);
+
+DELIMITER $$
+
+-- PurchaseReturnMasterSP: View reads 0 id, 1 vendor ledger, 2 date, 3 description, 4 invoice no.
+CREATE PROCEDURE PurchaseReturnMasterAdd(IN purchaseReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN description VARCHAR(500), IN purchaseSerialNo VARCHAR(50))
+BEGIN
+    INSERT INTO PurchaseReturnMaster (purchaseReturnMasterId, accountLedgerId, `date`, description, purchaseSerialNo)
+    VALUES (purchaseReturnMasterId, accountLedgerId, `date`, description, IFNULL(purchaseSerialNo, ''));
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterEdit(IN purchaseReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN description VARCHAR(500), IN purchaseSerialNo VARCHAR(50))
+BEGIN
+    UPDATE PurchaseReturnMaster m
+    SET m.accountLedgerId = accountLedgerId, m.`date` = `date`, m.description = description,
+        m.purchaseSerialNo = IFNULL(purchaseSerialNo, '')
+    WHERE m.purchaseReturnMasterId = purchaseReturnMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterViewAll()
+BEGIN
+    SELECT m.purchaseReturnMasterId, m.accountLedgerId, m.`date`, IFNULL(m.description, '') AS description, m.purchaseSerialNo
+    FROM PurchaseReturnMaster m
+    ORDER BY CAST(m.purchaseReturnMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterView(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT m.purchaseReturnMasterId, m.accountLedgerId, m.`date`, IFNULL(m.description, '') AS description, m.purchaseSerialNo
+    FROM PurchaseReturnMaster m
+    WHERE m.purchaseReturnMasterId = purchaseReturnMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterDelete(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    DELETE m FROM PurchaseReturnMaster m WHERE m.purchaseReturnMasterId = purchaseReturnMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.purchaseReturnMasterId AS SIGNED)), 0) + 1 FROM PurchaseReturnMaster m;
+END$$
+
+-- The products a vendor has returned: ProductName, ProductId (the report's product filter).
+CREATE PROCEDURE PurchaseReturnViewAllProductsByparty(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT IFNULL(p.productName, d.productId) AS ProductName, d.productId AS ProductId
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE m.accountLedgerId = accountLedgerId
+    ORDER BY ProductName;
+END$$
+
+-- The lines of one return: 0 line id, 1 product id, 2 product, 3 category, 4 quantity, 5 rate,
+-- 6 amount.
+CREATE PROCEDURE PurchaseReturnDetailsViewPrdtByMasterIdForEdit(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.productId, IFNULL(p.productName, '') AS productName, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount
+    FROM PurchaseReturnDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.purchaseReturnMasterId = purchaseReturnMasterId
+    ORDER BY CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+-- Register: the returns between two days with vendor, invoice and total.
+CREATE PROCEDURE PurchaseReturnViewAllForRegister(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.purchaseReturnMasterId AS `Return No`, m.`date` AS `Date`, IFNULL(l.accountLedgerName, '') AS `Vendor`,
+           m.purchaseSerialNo AS `Invoice No`,
+           (SELECT IFNULL(SUM(d.amount), 0) FROM PurchaseReturnDetails d WHERE d.purchaseReturnMasterId = m.purchaseReturnMasterId) AS `Total`
+    FROM PurchaseReturnMaster m
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.purchaseReturnMasterId AS SIGNED);
+END$$
+
+-- Report rows: 0 vendor, 1 product, 2 quantity, 3 amount.
+CREATE PROCEDURE PurchaseReturnVIewBetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Party, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnVIewBetweenDatesByParty(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Party, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+    ORDER BY m.`date`, CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnVIewBetweenDatesByPartyAndProduct(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN Product VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Party, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM PurchaseReturnDetails d
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = Product
+    ORDER BY m.`date`, CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+-- One row per handset returned: 0 quantity (1), 1 amount (the line's rate), 2 IMEI.
+CREATE PROCEDURE PurchaseReturnVIewBetweenDatesByPartyAndProductMobile(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN Product VARCHAR(50))
+BEGIN
+    SELECT 1 AS Quantity, d.rate AS Total, IFNULL(i.imeiNumber, d2.imeiSerialNo) AS IMEI
+    FROM PurchaseReturnDetailsTwo d2
+    JOIN PurchaseReturnDetails d ON d.purchaseReturnDetailsId = d2.purchaseReturnDetailsId
+    JOIN PurchaseReturnMaster m ON m.purchaseReturnMasterId = d.purchaseReturnMasterId
+    LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = Product
+    ORDER BY m.`date`, CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+-- PurchaseReturnDetailsSP: View reads 0 id, 1 master, 2 product, 3 category, 4 quantity,
+-- 5 rate, 6 amount, 7 description.
+CREATE PROCEDURE PurchaseReturnDetailsAdd(IN purchaseReturnDetailsId VARCHAR(50), IN purchaseReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseReturnDetails (purchaseReturnDetailsId, purchaseReturnMasterId, productId, category, quantity, rate, amount, exDescription)
+    VALUES (purchaseReturnDetailsId, purchaseReturnMasterId, productId, category, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsEdit(IN purchaseReturnDetailsId VARCHAR(50), IN purchaseReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseReturnDetails d
+    SET d.purchaseReturnMasterId = purchaseReturnMasterId, d.productId = productId, d.category = category,
+        d.quantity = IFNULL(quantity, 0), d.rate = IFNULL(rate, 0), d.amount = IFNULL(amount, 0), d.exDescription = exDescription
+    WHERE d.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsViewAll()
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.purchaseReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM PurchaseReturnDetails d
+    ORDER BY CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsViewByMasterId(IN purchaseReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.purchaseReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM PurchaseReturnDetails d
+    WHERE d.purchaseReturnMasterId = purchaseReturnMasterId
+    ORDER BY CAST(d.purchaseReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsView(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.purchaseReturnDetailsId, d.purchaseReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM PurchaseReturnDetails d
+    WHERE d.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsDelete(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM PurchaseReturnDetails d WHERE d.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE PurchaseReturnDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.purchaseReturnDetailsId AS SIGNED)), 0) + 1 FROM PurchaseReturnDetails d;
+END$$
+
+-- purchaseReturnDetailsTwoSp: the handsets of a return line; views give 0 id, 1 line id,
+-- 2 ImeiCheck serial, 3 IMEI.
+CREATE PROCEDURE purchaseReturnDetailsTwoAdd(IN PurchaseReturnDetailsTwoId VARCHAR(50), IN purchaseReturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    INSERT INTO PurchaseReturnDetailsTwo (purchaseReturnDetailsTwoId, purchaseReturnDetailsId, imeiSerialNo)
+    VALUES (PurchaseReturnDetailsTwoId, purchaseReturnDetailsId, imeiSerialNo);
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoEdit(IN PurchaseReturnDetailsTwoId VARCHAR(50), IN purchaseReturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    UPDATE PurchaseReturnDetailsTwo d2
+    SET d2.purchaseReturnDetailsId = purchaseReturnDetailsId, d2.imeiSerialNo = imeiSerialNo
+    WHERE d2.purchaseReturnDetailsTwoId = PurchaseReturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoviewAlll()
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM PurchaseReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    ORDER BY CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoviewbydetails1Id(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM PurchaseReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.purchaseReturnDetailsId = purchaseReturnDetailsId
+    ORDER BY CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+-- The handsets of a return line that are marked sold (returned handsets leave stock as sold).
+CREATE PROCEDURE PurchaseReturnDetailsTwoViewByProductSold(IN purchaseReturnDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo, i.imeiNumber
+    FROM PurchaseReturnDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.purchaseReturnDetailsId = purchaseReturnDetailsOneId AND i.sold = TRUE
+    ORDER BY CAST(d2.purchaseReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoview(IN PurchaseReturnDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT d2.purchaseReturnDetailsTwoId, d2.purchaseReturnDetailsId, d2.imeiSerialNo
+    FROM PurchaseReturnDetailsTwo d2
+    WHERE d2.purchaseReturnDetailsTwoId = PurchaseReturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoDeletebyDetailsId(IN purchaseReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM PurchaseReturnDetailsTwo d2 WHERE d2.purchaseReturnDetailsId = purchaseReturnDetailsId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoDelete(IN PurchaseReturnDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM PurchaseReturnDetailsTwo d2 WHERE d2.purchaseReturnDetailsTwoId = PurchaseReturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE purchaseReturnDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.purchaseReturnDetailsTwoId AS SIGNED)), 0) + 1 FROM PurchaseReturnDetailsTwo d2;
+END$$
+
+-- SalesReturnMasterSP: View reads 0 id, 1 customer ledger, 2 invoice no, 3 date, 4 description.
+CREATE PROCEDURE SalesReturnMasterAdd(IN salesReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN SalesInvoiceNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO SalesReturnMaster (salesReturnMasterId, accountLedgerId, `date`, SalesInvoiceNo, description)
+    VALUES (salesReturnMasterId, accountLedgerId, `date`, IFNULL(SalesInvoiceNo, ''), description);
+END$$
+
+CREATE PROCEDURE SalesReturnMasterEdit(IN salesReturnMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN SalesInvoiceNo VARCHAR(50), IN description VARCHAR(500))
+BEGIN
+    UPDATE SalesReturnMaster m
+    SET m.accountLedgerId = accountLedgerId, m.`date` = `date`, m.SalesInvoiceNo = IFNULL(SalesInvoiceNo, ''),
+        m.description = description
+    WHERE m.salesReturnMasterId = salesReturnMasterId;
+END$$
+
+CREATE PROCEDURE SalesReturnMasterViewAll()
+BEGIN
+    SELECT m.salesReturnMasterId, m.accountLedgerId, m.SalesInvoiceNo, m.`date`, IFNULL(m.description, '') AS description
+    FROM SalesReturnMaster m
+    ORDER BY CAST(m.salesReturnMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnMasterView(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT m.salesReturnMasterId, m.accountLedgerId, m.SalesInvoiceNo, m.`date`, IFNULL(m.description, '') AS description
+    FROM SalesReturnMaster m
+    WHERE m.salesReturnMasterId = salesReturnMasterId;
+END$$
+
+CREATE PROCEDURE SalesReturnMasterDelete(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    DELETE m FROM SalesReturnMaster m WHERE m.salesReturnMasterId = salesReturnMasterId;
+END$$
+
+CREATE PROCEDURE SalesReturnMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.salesReturnMasterId AS SIGNED)), 0) + 1 FROM SalesReturnMaster m;
+END$$
+
+-- The lines of one return: 0 line id, 1 product id, 2 product, 3 category, 4 quantity, 5 rate,
+-- 6 amount.
+CREATE PROCEDURE SalesReturnDetailsViewPrdtByMasterIdForEdit(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salesReturnDetailsId, d.productId, IFNULL(p.productName, '') AS productName, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount
+    FROM SalesReturnDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.salesReturnMasterId = salesReturnMasterId
+    ORDER BY CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllForRegister(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.salesReturnMasterId AS `Return No`, m.`date` AS `Date`, IFNULL(l.accountLedgerName, '') AS `Customer`,
+           m.SalesInvoiceNo AS `Invoice No`,
+           (SELECT IFNULL(SUM(d.amount), 0) FROM SalesReturnDetails d WHERE d.salesReturnMasterId = m.salesReturnMasterId) AS `Total`
+    FROM SalesReturnMaster m
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.salesReturnMasterId AS SIGNED);
+END$$
+
+-- rptSalesReturn rows: 0 customer, 1 product, 2 quantity, 3 total.
+CREATE PROCEDURE SalesReturnViewAllBetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Customer, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllBetweenDatesAndParty(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Customer, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+    ORDER BY m.`date`, CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllBetweenDatesAndPartyProduct(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN product VARCHAR(50))
+BEGIN
+    SELECT IFNULL(l.accountLedgerName, '') AS Customer, IFNULL(p.productName, '') AS Product, d.quantity AS Quantity, d.amount AS Total
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = product
+    ORDER BY m.`date`, CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+-- One row per handset taken back: 0 quantity (1), 1 total (the line's rate), 2 IMEI.
+CREATE PROCEDURE SalesReturnVIewBetweenDatesByPartyAndProductMobile(IN fromdate DATETIME, IN todate DATETIME, IN accountLedgerId VARCHAR(50), IN product VARCHAR(50))
+BEGIN
+    SELECT 1 AS Quantity, d.rate AS Total, IFNULL(i.imeiNumber, d2.imeiSerialNo) AS IMEI
+    FROM SalesReturnDetailsTwo d2
+    JOIN SalesReturnDetails d ON d.salesReturnDetailsId = d2.salesReturnDetailsId
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND m.accountLedgerId = accountLedgerId
+      AND d.productId = product
+    ORDER BY m.`date`, CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnViewAllProductsByparty(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT IFNULL(p.productName, d.productId) AS ProductName, d.productId AS ProductId
+    FROM SalesReturnDetails d
+    JOIN SalesReturnMaster m ON m.salesReturnMasterId = d.salesReturnMasterId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE m.accountLedgerId = accountLedgerId
+    ORDER BY ProductName;
+END$$
+
+-- SalesReturnDetailsSP: View reads 0 id, 1 master, 2 product, 3 category, 4 quantity, 5 rate,
+-- 6 amount, 7 description.
+CREATE PROCEDURE SalesReturnDetailsAdd(IN salesReturnDetailsId VARCHAR(50), IN salesReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalesReturnDetails (salesReturnDetailsId, salesReturnMasterId, productId, category, quantity, rate, amount, exDescription)
+    VALUES (salesReturnDetailsId, salesReturnMasterId, productId, category, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsEdit(IN salesReturnDetailsId VARCHAR(50), IN salesReturnMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalesReturnDetails d
+    SET d.salesReturnMasterId = salesReturnMasterId, d.productId = productId, d.category = category,
+        d.quantity = IFNULL(quantity, 0), d.rate = IFNULL(rate, 0), d.amount = IFNULL(amount, 0), d.exDescription = exDescription
+    WHERE d.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsViewAll()
+BEGIN
+    SELECT d.salesReturnDetailsId, d.salesReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM SalesReturnDetails d
+    ORDER BY CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsViewByMasterId(IN salesReturnMasterId VARCHAR(50))
+BEGIN
+    SELECT d.salesReturnDetailsId, d.salesReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM SalesReturnDetails d
+    WHERE d.salesReturnMasterId = salesReturnMasterId
+    ORDER BY CAST(d.salesReturnDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsView(IN salesReturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.salesReturnDetailsId, d.salesReturnMasterId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM SalesReturnDetails d
+    WHERE d.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsDelete(IN salesReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM SalesReturnDetails d WHERE d.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.salesReturnDetailsId AS SIGNED)), 0) + 1 FROM SalesReturnDetails d;
+END$$
+
+-- SalesReturnDetailsTwoSp: the handsets of a return line; views give 0 id, 1 line id,
+-- 2 ImeiCheck serial, 3 IMEI.
+CREATE PROCEDURE SalesReturnDetailsTwoAdd(IN SalesreturnDetailsTwoId VARCHAR(50), IN SalesreturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    INSERT INTO SalesReturnDetailsTwo (salesReturnDetailsTwoId, salesReturnDetailsId, imeiSerialNo)
+    VALUES (SalesreturnDetailsTwoId, SalesreturnDetailsId, imeiSerialNo);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoEdit(IN SalesreturnDetailsTwoId VARCHAR(50), IN SalesreturnDetailsId VARCHAR(50), IN imeiSerialNo VARCHAR(50))
+BEGIN
+    UPDATE SalesReturnDetailsTwo d2
+    SET d2.salesReturnDetailsId = SalesreturnDetailsId, d2.imeiSerialNo = imeiSerialNo
+    WHERE d2.salesReturnDetailsTwoId = SalesreturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoViewall()
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM SalesReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    ORDER BY CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+-- The handsets of a return line that are in stock (unsold) again.
+CREATE PROCEDURE SalesReturnDetailsTwoViewByProductUnsold(IN salesReturnDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo, i.imeiNumber
+    FROM SalesReturnDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.salesReturnDetailsId = salesReturnDetailsOneId AND i.sold = FALSE
+    ORDER BY CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoViewbyDetails1Id(IN SalesreturnDetailsId VARCHAR(50))
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo, IFNULL(i.imeiNumber, '') AS imeiNumber
+    FROM SalesReturnDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiSerialNo
+    WHERE d2.salesReturnDetailsId = SalesreturnDetailsId
+    ORDER BY CAST(d2.salesReturnDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoView(IN SalesreturnDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT d2.salesReturnDetailsTwoId, d2.salesReturnDetailsId, d2.imeiSerialNo
+    FROM SalesReturnDetailsTwo d2
+    WHERE d2.salesReturnDetailsTwoId = SalesreturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoDelete(IN SalesreturnDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM SalesReturnDetailsTwo d2 WHERE d2.salesReturnDetailsTwoId = SalesreturnDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoDeleteByDetailsID(IN salesReturnDetailsId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM SalesReturnDetailsTwo d2 WHERE d2.salesReturnDetailsId = salesReturnDetailsId;
+END$$
+
+CREATE PROCEDURE SalesReturnDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.salesReturnDetailsTwoId AS SIGNED)), 0) + 1 FROM SalesReturnDetailsTwo d2;
+END$$
+
+-- SalesDetailsTwoSP.SalesDetailsOneIdSold: the handsets of a sales line that are still sold,
+-- 0 ImeiCheck serial (what sales lines store as their IMEI), 1 IMEI.
+CREATE PROCEDURE SalesDetailsOneIdSold(IN salesDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT i.serialNo, i.imeiNumber
+    FROM SalesDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+    WHERE d2.salesDetailsOneId = salesDetailsOneId AND i.sold = TRUE
+    ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
+END$$
+
+-- DamageStockMasterSP: View reads 0 id, 1 date, 2 description.
+CREATE PROCEDURE DamageStockMasterAdd(IN damageStockMasterId VARCHAR(50), IN `date` DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DamageStockMaster (damageStockMasterId, `date`, exDescription)
+    VALUES (damageStockMasterId, `date`, exDescription);
+END$$
+
+CREATE PROCEDURE DamageStockMasterEdit(IN damageStockMasterId VARCHAR(50), IN `date` DATETIME, IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DamageStockMaster m SET m.`date` = `date`, m.exDescription = exDescription
+    WHERE m.damageStockMasterId = damageStockMasterId;
+END$$
+
+CREATE PROCEDURE DamageStockMasterViewAll()
+BEGIN
+    SELECT m.damageStockMasterId, m.`date`, IFNULL(m.exDescription, '') AS exDescription
+    FROM DamageStockMaster m
+    ORDER BY CAST(m.damageStockMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockMasterView(IN damageStockMasterId VARCHAR(50))
+BEGIN
+    SELECT m.damageStockMasterId, m.`date`, IFNULL(m.exDescription, '') AS exDescription
+    FROM DamageStockMaster m
+    WHERE m.damageStockMasterId = damageStockMasterId;
+END$$
+
+-- The whole entry: its handsets, lines, header and its "Damage Stock" stock postings.
+CREATE PROCEDURE DamageStockMasterDeleteandstock(IN damageStockMasterId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM DamageStockMobileDetailsTwo d2
+    JOIN DamageStockDetailsOne d1 ON d1.DamageStockDetailsOneId = d2.damageStockDetailsOneId
+    WHERE d1.DamageStockMasteId = damageStockMasterId;
+    DELETE d1 FROM DamageStockDetailsOne d1 WHERE d1.DamageStockMasteId = damageStockMasterId;
+    DELETE m FROM DamageStockMaster m WHERE m.damageStockMasterId = damageStockMasterId;
+    DELETE sp FROM StockPosting sp WHERE sp.voucherNo = damageStockMasterId AND sp.voucherType = 'Damage Stock';
+END$$
+
+CREATE PROCEDURE DamageStockMasterDelete(IN damageStockMasterId VARCHAR(50))
+BEGIN
+    DELETE m FROM DamageStockMaster m WHERE m.damageStockMasterId = damageStockMasterId;
+END$$
+
+CREATE PROCEDURE DamageStockMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.damageStockMasterId AS SIGNED)), 0) + 1 FROM DamageStockMaster m;
+END$$
+
+CREATE PROCEDURE DamageStockMasterViewbybetweendate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.damageStockMasterId, m.`date`, IFNULL(m.exDescription, '') AS exDescription
+    FROM DamageStockMaster m
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.damageStockMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockViewAllBetweenDatesForRegister(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT m.damageStockMasterId AS `Damage No`, m.`date` AS `Date`,
+           (SELECT IFNULL(SUM(d.quantity), 0) FROM DamageStockDetailsOne d WHERE d.DamageStockMasteId = m.damageStockMasterId) AS `Quantity`,
+           (SELECT IFNULL(SUM(d.amount), 0) FROM DamageStockDetailsOne d WHERE d.DamageStockMasteId = m.damageStockMasterId) AS `Amount`,
+           IFNULL(m.exDescription, '') AS `Description`
+    FROM DamageStockMaster m
+    WHERE DATE(m.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY m.`date`, CAST(m.damageStockMasterId AS SIGNED);
+END$$
+
+-- Report rows: 0 date, 1 damage no, 2 product, 3 quantity, 4 rate, 5 amount; filtered by
+-- product, by group, or by group and brand / service provider.
+CREATE PROCEDURE DamageReportAll(IN `from` DATETIME, IN `to` DATETIME)
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, IFNULL(p.productName, '') AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`)
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageReportByProductId(IN `from` DATETIME, IN `to` DATETIME, IN productId VARCHAR(50))
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, IFNULL(p.productName, '') AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`) AND d.productId = productId
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageReportByGroupId(IN `from` DATETIME, IN `to` DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, p.productName AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`) AND p.productGroupId = productGroupId
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageReportByGroupIdAndBrandOrSP(IN `from` DATETIME, IN `to` DATETIME, IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    SELECT m.`date` AS `Date`, m.damageStockMasterId AS `Damage No`, p.productName AS `Product`,
+           d.quantity AS `Quantity`, d.rate AS `Rate`, d.amount AS `Amount`
+    FROM DamageStockDetailsOne d
+    JOIN DamageStockMaster m ON m.damageStockMasterId = d.DamageStockMasteId
+    JOIN ProductCreation p ON p.productId = d.productId
+    WHERE DATE(m.`date`) BETWEEN DATE(`from`) AND DATE(`to`) AND p.productGroupId = productGroupId
+      AND EXISTS (SELECT 1 FROM ProductBrandOrSp b WHERE b.productId = p.productId AND b.brandOrSpId = brandOrSpId)
+    ORDER BY m.`date`, CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+-- DamageStockDetailsOneSP: View reads 0 id, 1 master, 2 product, 3 category, 4 quantity,
+-- 5 rate, 6 amount, 7 description; the master's lines add 8 the product name.
+CREATE PROCEDURE DamageStockDetailsOneAdd(IN DamageStockDetailsOneId VARCHAR(50), IN DamageStockMasteId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DamageStockDetailsOne (DamageStockDetailsOneId, DamageStockMasteId, productId, category, quantity, rate, amount, exDescription)
+    VALUES (DamageStockDetailsOneId, DamageStockMasteId, productId, category, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), exDescription);
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneEdit(IN DamageStockDetailsOneId VARCHAR(50), IN DamageStockMasteId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DamageStockDetailsOne d
+    SET d.DamageStockMasteId = DamageStockMasteId, d.productId = productId, d.category = category,
+        d.quantity = IFNULL(quantity, 0), d.rate = IFNULL(rate, 0), d.amount = IFNULL(amount, 0), d.exDescription = exDescription
+    WHERE d.DamageStockDetailsOneId = DamageStockDetailsOneId;
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneViewAll()
+BEGIN
+    SELECT d.DamageStockDetailsOneId, d.DamageStockMasteId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM DamageStockDetailsOne d
+    ORDER BY CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneViewbyMsaterId(IN DamageStockMasteId VARCHAR(50))
+BEGIN
+    SELECT d.DamageStockDetailsOneId, d.DamageStockMasteId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription, IFNULL(p.productName, '') AS productName
+    FROM DamageStockDetailsOne d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.DamageStockMasteId = DamageStockMasteId
+    ORDER BY CAST(d.DamageStockDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneView(IN DamageStockDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d.DamageStockDetailsOneId, d.DamageStockMasteId, d.productId, IFNULL(d.category, '') AS category,
+           d.quantity, d.rate, d.amount, IFNULL(d.exDescription, '') AS exDescription
+    FROM DamageStockDetailsOne d
+    WHERE d.DamageStockDetailsOneId = DamageStockDetailsOneId;
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneDelete(IN DamageStockDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE d FROM DamageStockDetailsOne d WHERE d.DamageStockDetailsOneId = DamageStockDetailsOneId;
+END$$
+
+CREATE PROCEDURE DamageStockDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.DamageStockDetailsOneId AS SIGNED)), 0) + 1 FROM DamageStockDetailsOne d;
+END$$
+
+-- DamageStockMobileDetailsTwoSP: imeiNumber keeps the ImeiCheck serial; views give 0 id,
+-- 1 line id, 2 ImeiCheck serial, 3 description, then 4 the IMEI.
+CREATE PROCEDURE DamageStockMobileDetailsTwoAdd(IN damageStockMobileDetailstwoId VARCHAR(50), IN damageStockDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO DamageStockMobileDetailsTwo (damageStockMobileDetailstwoId, damageStockDetailsOneId, imeiNumber, exDescription)
+    VALUES (damageStockMobileDetailstwoId, damageStockDetailsOneId, imeiNumber, exDescription);
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoEdit(IN damageStockMobileDetailstwoId VARCHAR(50), IN damageStockDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE DamageStockMobileDetailsTwo d2
+    SET d2.damageStockDetailsOneId = damageStockDetailsOneId, d2.imeiNumber = imeiNumber, d2.exDescription = exDescription
+    WHERE d2.damageStockMobileDetailstwoId = damageStockMobileDetailstwoId;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoViewAll()
+BEGIN
+    SELECT d2.damageStockMobileDetailstwoId, d2.damageStockDetailsOneId, d2.imeiNumber, IFNULL(d2.exDescription, '') AS exDescription,
+           IFNULL(i.imeiNumber, '') AS imei
+    FROM DamageStockMobileDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+    ORDER BY CAST(d2.damageStockMobileDetailstwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoView(IN damageStockMobileDetailstwoId VARCHAR(50))
+BEGIN
+    SELECT d2.damageStockMobileDetailstwoId, d2.damageStockDetailsOneId, d2.imeiNumber, IFNULL(d2.exDescription, '') AS exDescription
+    FROM DamageStockMobileDetailsTwo d2
+    WHERE d2.damageStockMobileDetailstwoId = damageStockMobileDetailstwoId;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoDelete(IN damageStockMobileDetailstwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM DamageStockMobileDetailsTwo d2 WHERE d2.damageStockMobileDetailstwoId = damageStockMobileDetailstwoId;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.damageStockMobileDetailstwoId AS SIGNED)), 0) + 1 FROM DamageStockMobileDetailsTwo d2;
+END$$
+
+CREATE PROCEDURE DamageStockMobileDetailsTwoViewbydetailsId(IN damageStockDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d2.damageStockMobileDetailstwoId, d2.damageStockDetailsOneId, d2.imeiNumber, IFNULL(d2.exDescription, '') AS exDescription,
+           IFNULL(i.imeiNumber, '') AS imei
+    FROM DamageStockMobileDetailsTwo d2 LEFT JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+    WHERE d2.damageStockDetailsOneId = damageStockDetailsOneId
+    ORDER BY CAST(d2.damageStockMobileDetailstwoId AS SIGNED);
+END$$
+
+DELIMITER ;
