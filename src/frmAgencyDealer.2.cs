@@ -163,12 +163,26 @@ namespace RenriTec
          
         private void dgvUsedParts_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
-
+            try
+            {
+                CalculateBillTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void dgvOtherServices_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
-
+            try
+            {
+                CalculateBillTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -1115,12 +1129,12 @@ namespace RenriTec
             try
             {
                 // Column 7 is the delivered check box. Ticking it sets today's date in column 8
-                // and makes that date editable. Unticking it clears the date and locks it. Every
-                // row is reset, not only the row that changed.
+                // and makes that date editable. Unticking it clears the date and locks it. Only
+                // the row that changed is reset.
                 if (e.ColumnIndex == 7)
                 {
                     Boolean boolCheck = false;
-                    foreach (DataGridViewRow dr in dgvMasterBill.Rows)
+                    DataGridViewRow dr = dgvMasterBill.Rows[e.RowIndex];
                     {
                         boolCheck =Convert.ToBoolean(dgvMasterBill[dr.Cells[7].ColumnIndex, dr.Cells[7].RowIndex].Value);
                         if (boolCheck == true)

@@ -653,7 +653,7 @@ namespace RenriTec
 
         /// <summary>
         /// Loads the voucher chosen in cmbSearch into the header fields and voucher grid. A voucher
-        /// with no detail rows leaves the form unchanged, including lblSericalNo.
+        /// with no detail rows leaves the form unchanged, except lblSericalNo.
         /// </summary>
         public void FillVoucher()
         {
@@ -674,13 +674,13 @@ namespace RenriTec
                     infoAgencyServiceMaster = spAgencyServiceMaster.AgencyServiceMasterView(strid);
                     if (infoAgencyServiceMaster.AgencyServiceMasterId != null)
                     {
+                        // This label is the voucher number the estimation and bill code reads.
+                        lblSericalNo.Text = infoAgencyServiceMaster.AgencyServiceMasterId;
                         dtblagencyServiceDetails = spAgencyServiceDetails.AgencyServiceDetailsViewByServiceMasterID(infoAgencyServiceMaster.AgencyServiceMasterId);
                     }
 
                     if (dtblagencyServiceDetails.Rows.Count > 0)
                     {
-                        // This label is the voucher number the estimation and bill code reads.
-                        lblSericalNo.Text = infoAgencyServiceMaster.AgencyServiceMasterId;
                         // The date goes through text, so the picker parses it with the current
                         // culture.
                         dtpDate.Text = infoAgencyServiceMaster.Date.ToString();

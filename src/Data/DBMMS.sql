@@ -3547,3 +3547,437 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 19: agency service
+-- An agency's voucher of handsets (AgencyServiceMaster/Details), the estimate per handset
+-- (AgencyEstimationMaster/Details), and the bill (AgencyBillMaster, its handset rows
+-- AgencyBillDetailsOne, parts AgencyBillParts and other services AgencyBillOtherServices).
+-- Agency names come from Contacts, staff names from Employee.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE AgencyServiceMaster (
+    agencyServiceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    date DATETIME NOT NULL,
+    contactId VARCHAR(50) NOT NULL,
+    remark VARCHAR(500),
+    total DECIMAL(18,2) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE AgencyServiceDetails (
+    agencyServiceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyServiceMasterId VARCHAR(50) NOT NULL,
+    brand VARCHAR(200) NOT NULL,
+    model VARCHAR(200) NOT NULL,
+    imei VARCHAR(100) NOT NULL,
+    missing VARCHAR(500),
+    complaint VARCHAR(500),
+    estimationAmount DECIMAL(18,2) NOT NULL,
+    KEY ixAgencyServiceDetailsMaster (agencyServiceMasterId)
+);
+
+CREATE TABLE AgencyEstimationMaster (
+    agencyEstimationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyServiceMasterId VARCHAR(50) NOT NULL,
+    remark VARCHAR(500)
+);
+
+CREATE TABLE AgencyEstimationDetails (
+    agencyEstimationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyEstimationMasterId VARCHAR(50) NOT NULL,
+    brand VARCHAR(200) NOT NULL,
+    model VARCHAR(200) NOT NULL,
+    imeiNumber VARCHAR(100) NOT NULL,
+    remarks VARCHAR(500),
+    amount DECIMAL(18,2) NOT NULL,
+    employeeId VARCHAR(50),
+    status BOOLEAN NOT NULL,
+    KEY ixAgencyEstimationDetailsMaster (agencyEstimationMasterId)
+);
+
+CREATE TABLE AgencyBillMaster (
+    agencyBillMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyMasterId VARCHAR(50) NOT NULL,
+    remark VARCHAR(500),
+    serviceCharge DECIMAL(18,2) NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    otherCharges DECIMAL(18,2) NOT NULL,
+    paidAmount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE AgencyBillDetailsOne (
+    agencyBillDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyBillMasterId VARCHAR(50) NOT NULL,
+    brand VARCHAR(200) NOT NULL,
+    model VARCHAR(200) NOT NULL,
+    imei VARCHAR(100) NOT NULL,
+    remark VARCHAR(500),
+    amount DECIMAL(18,2) NOT NULL,
+    employeeId VARCHAR(50),
+    delivered BOOLEAN NOT NULL,
+    date DATETIME NOT NULL,
+    KEY ixAgencyBillDetailsOneMaster (agencyBillMasterId)
+);
+
+CREATE TABLE AgencyBillOtherServices (
+    agencyBillOtherServiceId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyBillMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    imei VARCHAR(100)
+);
+
+CREATE TABLE AgencyBillParts (
+    agencyBillPartsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyBillMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    imei VARCHAR(100)
+);
+
+DELIMITER $$
+
+-- AgencyServiceMasterSP -----------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyServiceMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(am.agencyServiceMasterId AS SIGNED)), 0) + 1 FROM AgencyServiceMaster am;
+END$$
+
+CREATE PROCEDURE AgencyServiceMasterAdd(IN agencyServiceMasterId VARCHAR(50), IN date DATETIME, IN contactId VARCHAR(50), IN remark VARCHAR(500), IN total DECIMAL(18,2), IN employeeId VARCHAR(50))
+BEGIN
+    INSERT INTO AgencyServiceMaster (agencyServiceMasterId, date, contactId, remark, total, employeeId)
+    VALUES (agencyServiceMasterId, date, contactId, remark, IFNULL(total, 0), employeeId);
+END$$
+
+CREATE PROCEDURE AgencyServiceMasterEdit(IN agencyServiceMasterId VARCHAR(50), IN date DATETIME, IN contactId VARCHAR(50), IN remark VARCHAR(500), IN total DECIMAL(18,2), IN employeeId VARCHAR(50))
+BEGIN
+    UPDATE AgencyServiceMaster am
+    SET am.date = date, am.contactId = contactId, am.remark = remark, am.total = IFNULL(total, 0),
+        am.employeeId = employeeId
+    WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+-- read by position: 0 id, 1 date, 2 contact id, 3 remark, 4 total, 5 employee id
+CREATE PROCEDURE AgencyServiceMasterView(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT am.agencyServiceMasterId, am.date, am.contactId, IFNULL(am.remark, '') AS remark, am.total, am.employeeId
+    FROM AgencyServiceMaster am
+    WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+-- the voucher search list (column "agencyServiceMasterId") and the agency service book
+CREATE PROCEDURE AgencyServiceMasterViewAll()
+BEGIN
+    SELECT am.agencyServiceMasterId, am.date, IFNULL(c.name, '') AS agencyName,
+           IFNULL(e.employeeName, '') AS employeeName, am.total, IFNULL(am.remark, '') AS remark
+    FROM AgencyServiceMaster am
+    LEFT JOIN Contacts c ON c.contactId = am.contactId
+    LEFT JOIN Employee e ON e.employeeId = am.employeeId
+    ORDER BY CAST(am.agencyServiceMasterId AS SIGNED);
+END$$
+
+-- column 1 = IMEI of a handset whose estimate row is accepted
+CREATE PROCEDURE AgencyServiceAcceptedIMEI(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.agencyEstimationDetailsId, ed.imeiNumber
+    FROM AgencyEstimationDetails ed
+    INNER JOIN AgencyEstimationMaster em ON em.agencyEstimationMasterId = ed.agencyEstimationMasterId
+    WHERE em.agencyServiceMasterId = agencyServiceMasterId AND ed.status = TRUE;
+END$$
+
+-- one row per voucher; column 2 = number of delivered handsets on its bill (0 = may be deleted)
+CREATE PROCEDURE AgencyServiceMasterCheckDelivered(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT am.agencyServiceMasterId, am.contactId,
+           (SELECT COUNT(*) FROM AgencyBillDetailsOne bd
+            INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bd.agencyBillMasterId
+            WHERE bm.agencyMasterId = am.agencyServiceMasterId AND bd.delivered = TRUE) AS delivered
+    FROM AgencyServiceMaster am
+    WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+-- the voucher, its estimate, its bill with parts and services, and the bill's ledger postings
+CREATE PROCEDURE AgencyServiceMasterDeleteAll(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    DELETE bd FROM AgencyBillDetailsOne bd
+    INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bd.agencyBillMasterId
+    WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE bp FROM AgencyBillParts bp
+    INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bp.agencyBillMasterId
+    WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE bo FROM AgencyBillOtherServices bo
+    INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bo.agencyBillMasterId
+    WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE bm FROM AgencyBillMaster bm WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE ed FROM AgencyEstimationDetails ed
+    INNER JOIN AgencyEstimationMaster em ON em.agencyEstimationMasterId = ed.agencyEstimationMasterId
+    WHERE em.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE em FROM AgencyEstimationMaster em WHERE em.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE ad FROM AgencyServiceDetails ad WHERE ad.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE am FROM AgencyServiceMaster am WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE lp FROM LedgerPosting lp
+    WHERE lp.voucherNo = agencyServiceMasterId AND lp.voucherType = 'Agency Service Voucher';
+END$$
+
+-- AgencyServiceDetailsSP ----------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyServiceDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ad.agencyServiceDetailsId AS SIGNED)), 0) + 1 FROM AgencyServiceDetails ad;
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsAdd(IN agencyServiceDetailsId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imei VARCHAR(100), IN missing VARCHAR(500), IN complaint VARCHAR(500), IN estiamtionAmount DECIMAL(18,2))
+BEGIN
+    INSERT INTO AgencyServiceDetails (agencyServiceDetailsId, agencyServiceMasterId, brand, model, imei, missing, complaint, estimationAmount)
+    VALUES (agencyServiceDetailsId, agencyServiceMasterId, brand, model, imei, missing, complaint, IFNULL(estiamtionAmount, 0));
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsEdit(IN agencyServiceDetailsId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imei VARCHAR(100), IN missing VARCHAR(500), IN complaint VARCHAR(500), IN estiamtionAmount DECIMAL(18,2))
+BEGIN
+    UPDATE AgencyServiceDetails ad
+    SET ad.agencyServiceMasterId = agencyServiceMasterId, ad.brand = brand, ad.model = model, ad.imei = imei,
+        ad.missing = missing, ad.complaint = complaint, ad.estimationAmount = IFNULL(estiamtionAmount, 0)
+    WHERE ad.agencyServiceDetailsId = agencyServiceDetailsId;
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsDelete(IN agencyServiceDetailsId VARCHAR(50))
+BEGIN
+    DELETE ad FROM AgencyServiceDetails ad WHERE ad.agencyServiceDetailsId = agencyServiceDetailsId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 brand, 3 model, 4 IMEI, 5 missing, 6 complaint, 7 estimated amount
+CREATE PROCEDURE AgencyServiceDetailsView(IN agencyServiceDetailsId VARCHAR(50))
+BEGIN
+    SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, ad.brand, ad.model, ad.imei,
+           IFNULL(ad.missing, '') AS missing, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount
+    FROM AgencyServiceDetails ad
+    WHERE ad.agencyServiceDetailsId = agencyServiceDetailsId;
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsViewByServiceMasterID(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, ad.brand, ad.model, ad.imei,
+           IFNULL(ad.missing, '') AS missing, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount
+    FROM AgencyServiceDetails ad
+    WHERE ad.agencyServiceMasterId = agencyServiceMasterId
+    ORDER BY CAST(ad.agencyServiceDetailsId AS SIGNED);
+END$$
+
+-- every handset with its voucher's date and agency and its bill row (the report): 0 id,
+-- 1 voucher, 2 date, 3 contact id, 4 agency, 5 brand, 6 model, 7 IMEI, 8 complaint,
+-- 9 estimated amount, 10 billed amount, 11 delivered (bool)
+CREATE PROCEDURE AgencyServiceDetailsViewAll()
+BEGIN
+    SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, am.date, am.contactId, IFNULL(c.name, '') AS agencyName,
+           ad.brand, ad.model, ad.imei, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount,
+           IFNULL(bd.amount, 0) AS billAmount, IFNULL(bd.delivered, FALSE) AS delivered
+    FROM AgencyServiceDetails ad
+    INNER JOIN AgencyServiceMaster am ON am.agencyServiceMasterId = ad.agencyServiceMasterId
+    LEFT JOIN Contacts c ON c.contactId = am.contactId
+    LEFT JOIN AgencyBillMaster bm ON bm.agencyMasterId = ad.agencyServiceMasterId
+    LEFT JOIN AgencyBillDetailsOne bd ON bd.agencyBillMasterId = bm.agencyBillMasterId AND bd.imei = ad.imei
+    ORDER BY CAST(ad.agencyServiceMasterId AS SIGNED), CAST(ad.agencyServiceDetailsId AS SIGNED);
+END$$
+
+-- AgencyEstimationMasteSp ---------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyEstimationMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(em.agencyEstimationMasterId AS SIGNED)), 0) + 1 FROM AgencyEstimationMaster em;
+END$$
+
+-- the code sends "@remark " with a trailing space
+CREATE PROCEDURE AgencyEstimationMasterAdd(IN agencyEstimationMasterId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN `remark ` VARCHAR(500))
+BEGIN
+    INSERT INTO AgencyEstimationMaster (agencyEstimationMasterId, agencyServiceMasterId, remark)
+    VALUES (agencyEstimationMasterId, agencyServiceMasterId, `remark `);
+END$$
+
+CREATE PROCEDURE AgencyEstimationMasterEdit(IN agencyEstimationMasterId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN remark VARCHAR(500))
+BEGIN
+    UPDATE AgencyEstimationMaster em
+    SET em.agencyServiceMasterId = agencyServiceMasterId, em.remark = remark
+    WHERE em.agencyEstimationMasterId = agencyEstimationMasterId;
+END$$
+
+-- read by position: 0 estimate id, 1 voucher id, 2 remark
+CREATE PROCEDURE AgencyEstimationMasterViewByServiceMasterID(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT em.agencyEstimationMasterId, em.agencyServiceMasterId, IFNULL(em.remark, '') AS remark
+    FROM AgencyEstimationMaster em
+    WHERE em.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+CREATE PROCEDURE AgencyEstimationMasterView(IN agencyEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT em.agencyEstimationMasterId, em.agencyServiceMasterId, IFNULL(em.remark, '') AS remark
+    FROM AgencyEstimationMaster em
+    WHERE em.agencyEstimationMasterId = agencyEstimationMasterId;
+END$$
+
+-- every estimate with its voucher and its estimated and accepted totals
+CREATE PROCEDURE AgencyEstimationMasterViewAll()
+BEGIN
+    SELECT em.agencyEstimationMasterId, em.agencyServiceMasterId, IFNULL(em.remark, '') AS remark,
+           IFNULL(SUM(ed.amount), 0) AS estimated,
+           IFNULL(SUM(CASE WHEN ed.status = TRUE THEN ed.amount ELSE 0 END), 0) AS accepted
+    FROM AgencyEstimationMaster em
+    LEFT JOIN AgencyEstimationDetails ed ON ed.agencyEstimationMasterId = em.agencyEstimationMasterId
+    GROUP BY em.agencyEstimationMasterId, em.agencyServiceMasterId, em.remark
+    ORDER BY CAST(em.agencyEstimationMasterId AS SIGNED);
+END$$
+
+-- AgencyEstimationDetailsSp -------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyEstimationDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ed.agencyEstimationDetailsId AS SIGNED)), 0) + 1 FROM AgencyEstimationDetails ed;
+END$$
+
+CREATE PROCEDURE AgencyEstimationDetailsAdd(IN agencyEstimationDetailsId VARCHAR(50), IN agencyEstimationMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imeiNumber VARCHAR(100), IN remarks VARCHAR(500), IN amount DECIMAL(18,2), IN employeeId VARCHAR(50), IN status BOOLEAN)
+BEGIN
+    INSERT INTO AgencyEstimationDetails (agencyEstimationDetailsId, agencyEstimationMasterId, brand, model, imeiNumber, remarks, amount, employeeId, status)
+    VALUES (agencyEstimationDetailsId, agencyEstimationMasterId, brand, model, imeiNumber, remarks, IFNULL(amount, 0), employeeId, IFNULL(status, FALSE));
+END$$
+
+CREATE PROCEDURE AgencyEstimationDetailsDelete(IN agencyEstimationDetailsId VARCHAR(50))
+BEGIN
+    DELETE ed FROM AgencyEstimationDetails ed WHERE ed.agencyEstimationDetailsId = agencyEstimationDetailsId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 brand, 3 model, 4 IMEI, 5 remarks, 6 amount, 7 employee, 8 status (bool)
+CREATE PROCEDURE AgencyEstimationDetailsViewByEstimationMasterID(IN agencyEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.agencyEstimationDetailsId, ed.agencyEstimationMasterId, ed.brand, ed.model, ed.imeiNumber,
+           IFNULL(ed.remarks, '') AS remarks, ed.amount, IFNULL(ed.employeeId, '') AS employeeId, ed.status
+    FROM AgencyEstimationDetails ed
+    WHERE ed.agencyEstimationMasterId = agencyEstimationMasterId
+    ORDER BY CAST(ed.agencyEstimationDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AgencyEstimationDetailsViewByEstimationMasterIDAndAccepted(IN agencyEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.agencyEstimationDetailsId, ed.agencyEstimationMasterId, ed.brand, ed.model, ed.imeiNumber,
+           IFNULL(ed.remarks, '') AS remarks, ed.amount, IFNULL(ed.employeeId, '') AS employeeId, ed.status
+    FROM AgencyEstimationDetails ed
+    WHERE ed.agencyEstimationMasterId = agencyEstimationMasterId AND ed.status = TRUE
+    ORDER BY CAST(ed.agencyEstimationDetailsId AS SIGNED);
+END$$
+
+-- AgencyBillMasterSP --------------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bm.agencyBillMasterId AS SIGNED)), 0) + 1 FROM AgencyBillMaster bm;
+END$$
+
+CREATE PROCEDURE AgencyBillMasterAdd(IN agencyBillMasterId VARCHAR(50), IN agencyMasterId VARCHAR(50), IN remark VARCHAR(500), IN serviceCharge DECIMAL(18,2), IN discount DECIMAL(18,2), IN otherCharges DECIMAL(18,2), IN paidAmount DECIMAL(18,2))
+BEGIN
+    INSERT INTO AgencyBillMaster (agencyBillMasterId, agencyMasterId, remark, serviceCharge, discount, otherCharges, paidAmount)
+    VALUES (agencyBillMasterId, agencyMasterId, remark, IFNULL(serviceCharge, 0), IFNULL(discount, 0), IFNULL(otherCharges, 0), IFNULL(paidAmount, 0));
+END$$
+
+CREATE PROCEDURE AgencyBillMasterDelete(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    DELETE bm FROM AgencyBillMaster bm WHERE bm.agencyBillMasterId = agencyBillMasterId;
+END$$
+
+-- read by position: 0 bill id, 1 voucher id, 2 remark, 3 service charge, 4 discount, 5 other charges, 6 paid
+CREATE PROCEDURE AgencyBillMasterViewByServiceMasterID(IN agencyMasterId VARCHAR(50))
+BEGIN
+    SELECT bm.agencyBillMasterId, bm.agencyMasterId, IFNULL(bm.remark, '') AS remark, bm.serviceCharge,
+           bm.discount, bm.otherCharges, bm.paidAmount
+    FROM AgencyBillMaster bm
+    WHERE bm.agencyMasterId = agencyMasterId;
+END$$
+
+-- AgencyBillDetailsOneSP ----------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bd.agencyBillDetailsOneId AS SIGNED)), 0) + 1 FROM AgencyBillDetailsOne bd;
+END$$
+
+CREATE PROCEDURE AgencyBillDetailsOneAdd(IN agencyBillDetailsOne VARCHAR(50), IN agencyBillMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imei VARCHAR(100), IN remark VARCHAR(500), IN amount DECIMAL(18,2), IN employeeId VARCHAR(50), IN delivered BOOLEAN, IN date DATETIME)
+BEGIN
+    INSERT INTO AgencyBillDetailsOne (agencyBillDetailsOneId, agencyBillMasterId, brand, model, imei, remark, amount, employeeId, delivered, date)
+    VALUES (agencyBillDetailsOne, agencyBillMasterId, brand, model, imei, remark, IFNULL(amount, 0), employeeId, IFNULL(delivered, FALSE), date);
+END$$
+
+CREATE PROCEDURE AgencyBillDetailsOneDelete(IN agencyBillDetailsOne VARCHAR(50))
+BEGIN
+    DELETE bd FROM AgencyBillDetailsOne bd WHERE bd.agencyBillDetailsOneId = agencyBillDetailsOne;
+END$$
+
+-- read by position: 0 id, 1 bill, 2 brand, 3 model, 4 IMEI, 5 remark, 6 amount, 7 employee,
+-- 8 delivered (bool), 9 date
+CREATE PROCEDURE AgencyBillDetailsOneViewByAgencyServiceBillMasterId(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bd.agencyBillDetailsOneId, bd.agencyBillMasterId, bd.brand, bd.model, bd.imei,
+           IFNULL(bd.remark, '') AS remark, bd.amount, IFNULL(bd.employeeId, '') AS employeeId, bd.delivered, bd.date
+    FROM AgencyBillDetailsOne bd
+    WHERE bd.agencyBillMasterId = agencyBillMasterId
+    ORDER BY CAST(bd.agencyBillDetailsOneId AS SIGNED);
+END$$
+
+-- AgencyBillOtherServicesSP -------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillOtherServicesCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bo.agencyBillOtherServiceId AS SIGNED)), 0) + 1 FROM AgencyBillOtherServices bo;
+END$$
+
+CREATE PROCEDURE AgencyBillOtherServicesAdd(IN agencyBillOtherServiceId VARCHAR(50), IN agencyBillMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2), IN imei VARCHAR(100))
+BEGIN
+    INSERT INTO AgencyBillOtherServices (agencyBillOtherServiceId, agencyBillMasterId, serviceTypeId, amount, imei)
+    VALUES (agencyBillOtherServiceId, agencyBillMasterId, serviceTypeId, IFNULL(amount, 0), imei);
+END$$
+
+CREATE PROCEDURE AgencyBillOtherServicesDelete(IN agencyBillOtherServiceId VARCHAR(50))
+BEGIN
+    DELETE bo FROM AgencyBillOtherServices bo WHERE bo.agencyBillOtherServiceId = agencyBillOtherServiceId;
+END$$
+
+-- read by position: 0 id, 1 bill, 2 service type id, 3 amount, 4 IMEI
+CREATE PROCEDURE AgencyBillOtherServicesViewByAgencyBillMasterId(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bo.agencyBillOtherServiceId, bo.agencyBillMasterId, bo.serviceTypeId, bo.amount, IFNULL(bo.imei, '') AS imei
+    FROM AgencyBillOtherServices bo
+    WHERE bo.agencyBillMasterId = agencyBillMasterId
+    ORDER BY CAST(bo.agencyBillOtherServiceId AS SIGNED);
+END$$
+
+-- AgencyBillPartsSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillPartsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bp.agencyBillPartsId AS SIGNED)), 0) + 1 FROM AgencyBillParts bp;
+END$$
+
+CREATE PROCEDURE AgencyBillPartsAdd(IN agencyBillPartsId VARCHAR(50), IN agencyBillMasterId VARCHAR(50), IN productId VARCHAR(50), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN imei VARCHAR(100))
+BEGIN
+    INSERT INTO AgencyBillParts (agencyBillPartsId, agencyBillMasterId, productId, quantity, rate, amount, imei)
+    VALUES (agencyBillPartsId, agencyBillMasterId, productId, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), imei);
+END$$
+
+CREATE PROCEDURE AgencyBillPartsDelete(IN agencyBillPartsId VARCHAR(50))
+BEGIN
+    DELETE bp FROM AgencyBillParts bp WHERE bp.agencyBillPartsId = agencyBillPartsId;
+END$$
+
+-- read by position: 0 id, 1 bill, 2 product id, 3 quantity, 4 rate, 5 amount, 6 IMEI
+CREATE PROCEDURE AgencyBillPartsViewByBillPartsMasterId(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bp.agencyBillPartsId, bp.agencyBillMasterId, bp.productId, bp.quantity, bp.rate, bp.amount, IFNULL(bp.imei, '') AS imei
+    FROM AgencyBillParts bp
+    WHERE bp.agencyBillMasterId = agencyBillMasterId
+    ORDER BY CAST(bp.agencyBillPartsId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- End of issue 19: agency service
