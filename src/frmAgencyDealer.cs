@@ -681,9 +681,8 @@ namespace RenriTec
 
                     if (dtblagencyServiceDetails.Rows.Count > 0)
                     {
-                        // The date goes through text, so the picker parses it with the current
-                        // culture.
-                        dtpDate.Text = infoAgencyServiceMaster.Date.ToString();
+                        // The date is set through Value: Mono's picker rejects the date's text.
+                        dtpDate.Value = infoAgencyServiceMaster.Date;
                         // Setting SelectedValue requires the agency and staff lists to be bound
                         // already. An id not in the list leaves nothing selected.
                         cmbAgency.SelectedValue = infoAgencyServiceMaster.ContactId;
