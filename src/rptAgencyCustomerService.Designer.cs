@@ -27,6 +27,8 @@ namespace RenriTec
             this.dtpTo = new System.Windows.Forms.DateTimePicker();
             this.lblAgency = new System.Windows.Forms.Label();
             this.cmbAgency = new System.Windows.Forms.ComboBox();
+            this.lblType = new System.Windows.Forms.Label();
+            this.cmbType = new System.Windows.Forms.ComboBox();
             this.dgvReport = new System.Windows.Forms.DataGridView();
             this.btnClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).BeginInit();
@@ -111,6 +113,26 @@ namespace RenriTec
             this.cmbAgency.TabIndex = 2;
             this.cmbAgency.SelectedIndexChanged += new System.EventHandler(this.cmbAgency_SelectedIndexChanged);
             // 
+            // lblType
+            // 
+            this.lblType.AutoSize = true;
+            this.lblType.Location = new System.Drawing.Point(625, 92);
+            this.lblType.Name = "lblType";
+            this.lblType.Text = "Service";
+            // 
+            // cmbType
+            // 
+            this.cmbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbType.Items.AddRange(new object[] {
+            "All",
+            "Agency",
+            "Customer"});
+            this.cmbType.Location = new System.Drawing.Point(675, 88);
+            this.cmbType.Name = "cmbType";
+            this.cmbType.Size = new System.Drawing.Size(100, 21);
+            this.cmbType.TabIndex = 3;
+            this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
+            // 
             // dgvReport
             // 
             this.dgvReport.AllowUserToAddRows = false;
@@ -121,14 +143,14 @@ namespace RenriTec
             this.dgvReport.Name = "dgvReport";
             this.dgvReport.ReadOnly = true;
             this.dgvReport.Size = new System.Drawing.Size(876, 380);
-            this.dgvReport.TabIndex = 3;
+            this.dgvReport.TabIndex = 4;
             // 
             // btnClose
             // 
             this.btnClose.Location = new System.Drawing.Point(813, 510);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 25);
-            this.btnClose.TabIndex = 4;
+            this.btnClose.TabIndex = 5;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -148,6 +170,8 @@ namespace RenriTec
             this.Controls.Add(this.dtpTo);
             this.Controls.Add(this.lblAgency);
             this.Controls.Add(this.cmbAgency);
+            this.Controls.Add(this.lblType);
+            this.Controls.Add(this.cmbType);
             this.Controls.Add(this.dgvReport);
             this.Controls.Add(this.btnClose);
             this.KeyPreview = true;
@@ -173,6 +197,8 @@ namespace RenriTec
         private System.Windows.Forms.DateTimePicker dtpTo;
         private System.Windows.Forms.Label lblAgency;
         private System.Windows.Forms.ComboBox cmbAgency;
+        private System.Windows.Forms.Label lblType;
+        private System.Windows.Forms.ComboBox cmbType;
         private System.Windows.Forms.DataGridView dgvReport;
         private System.Windows.Forms.Button btnClose;
     }

@@ -56,18 +56,18 @@ namespace RenriTec
 
         #region FillReport
         /// <summary>
-        /// One row per handset taken in from an agency between the two dates (days inclusive),
-        /// of the chosen agency or of all, with its estimated and billed amounts and whether it
-        /// was delivered; the last row holds the totals.
+        /// One row per handset taken in between the two dates (days inclusive): the agency
+        /// handsets (of the chosen agency or of all) and the customer service jobs, as cmbType
+        /// says, with the estimated and billed amounts and whether each was delivered; the last
+        /// row holds the totals.
         /// </summary>
         public void FillReport()
         {
-            AgencyServiceDetailsSP spAgencyServiceDetails = new AgencyServiceDetailsSP();
-            DataTable dtbl = spAgencyServiceDetails.AgencyServiceDetailsViewAll();
             DataTable dtblReport = new DataTable();
+            dtblReport.Columns.Add("Service");
             dtblReport.Columns.Add("Voucher No");
             dtblReport.Columns.Add("Date");
-            dtblReport.Columns.Add("Agency");
+            dtblReport.Columns.Add("Agency / Customer");
             dtblReport.Columns.Add("Brand");
             dtblReport.Columns.Add("Model");
             dtblReport.Columns.Add("IMEI");
@@ -77,29 +77,76 @@ namespace RenriTec
             dtblReport.Columns.Add("Delivered");
             decimal decEstimated = 0;
             decimal decBilled = 0;
-            foreach (DataRow dr in dtbl.Rows)
+            if (cmbType.Text != "Customer")
             {
-                DateTime dtDate = DateTime.Parse(dr.ItemArray[2].ToString());
-                if (dtDate.Date < dtpFrom.Value.Date || dtDate.Date > dtpTo.Value.Date)
+                AgencyServiceDetailsSP spAgencyServiceDetails = new AgencyServiceDetailsSP();
+                DataTable dtbl = spAgencyServiceDetails.AgencyServiceDetailsViewAll();
+                foreach (DataRow dr in dtbl.Rows)
                 {
-                    continue;
+                    DateTime dtDate = DateTime.Parse(dr.ItemArray[2].ToString());
+                    if (dtDate.Date < dtpFrom.Value.Date || dtDate.Date > dtpTo.Value.Date)
+                    {
+                        continue;
+                    }
+                    if (cmbAgency.SelectedIndex > 0 && dr.ItemArray[3].ToString() != cmbAgency.SelectedValue.ToString())
+                    {
+                        continue;
+                    }
+                    decEstimated += decimal.Parse(dr.ItemArray[9].ToString());
+                    decBilled += decimal.Parse(dr.ItemArray[10].ToString());
+                    dtblReport.Rows.Add("Agency", dr.ItemArray[1].ToString(), dtDate.ToString("dd-MMM-yyyy"), dr.ItemArray[4].ToString(),
+                        dr.ItemArray[5].ToString(), dr.ItemArray[6].ToString(), dr.ItemArray[7].ToString(), dr.ItemArray[8].ToString(),
+                        dr.ItemArray[9].ToString(), dr.ItemArray[10].ToString(), dr.ItemArray[11].ToString() == "True" ? "Yes" : "No");
                 }
-                if (cmbAgency.SelectedIndex > 0 && dr.ItemArray[3].ToString() != cmbAgency.SelectedValue.ToString())
+            }
+            // Customer jobs have no agency, so they are left out when one agency is chosen.
+            if (cmbType.Text != "Agency" && cmbAgency.SelectedIndex <= 0)
+            {
+                ServiceMasterSP spServiceMaster = new ServiceMasterSP();
+                ServiceEstimationMasterSP spServiceEstimationMaster = new ServiceEstimationMasterSP();
+                ServiceBillMasterSP spServiceBillMaster = new ServiceBillMasterSP();
+                DataTable dtblService = spServiceMaster.ServiceMasterViewForSearch();
+                DataTable dtblEstimation = spServiceEstimationMaster.ServiceEstimationMasterViewAll();
+                DataTable dtblBill = spServiceBillMaster.ServiceBillMasterViewAll();
+                foreach (DataRow dr in dtblService.Rows)
                 {
-                    continue;
+                    DateTime dtDate = DateTime.Parse(dr.ItemArray[1].ToString());
+                    if (dtDate.Date < dtpFrom.Value.Date || dtDate.Date > dtpTo.Value.Date)
+                    {
+                        continue;
+                    }
+                    string strId = dr.ItemArray[0].ToString();
+                    decimal decEstimate = 0;
+                    foreach (DataRow drEstimation in dtblEstimation.Rows)
+                    {
+                        if (drEstimation.ItemArray[1].ToString() == strId)
+                        {
+                            decEstimate = decimal.Parse(drEstimation.ItemArray[9].ToString());
+                        }
+                    }
+                    decimal decBill = 0;
+                    string strDelivered = "No";
+                    foreach (DataRow drBill in dtblBill.Rows)
+                    {
+                        if (drBill.ItemArray[1].ToString() == strId)
+                        {
+                            decBill = decimal.Parse(drBill.ItemArray[12].ToString());
+                            strDelivered = drBill.ItemArray[11].ToString() == "True" ? "Yes" : "No";
+                        }
+                    }
+                    decEstimated += decEstimate;
+                    decBilled += decBill;
+                    dtblReport.Rows.Add("Customer", strId, dtDate.ToString("dd-MMM-yyyy"), dr.ItemArray[2].ToString(),
+                        dr.ItemArray[4].ToString(), dr.ItemArray[5].ToString(), dr.ItemArray[6].ToString(), dr.ItemArray[7].ToString(),
+                        decEstimate.ToString(), decBill.ToString(), strDelivered);
                 }
-                decEstimated += decimal.Parse(dr.ItemArray[9].ToString());
-                decBilled += decimal.Parse(dr.ItemArray[10].ToString());
-                dtblReport.Rows.Add(dr.ItemArray[1].ToString(), dtDate.ToString("dd-MMM-yyyy"), dr.ItemArray[4].ToString(),
-                    dr.ItemArray[5].ToString(), dr.ItemArray[6].ToString(), dr.ItemArray[7].ToString(), dr.ItemArray[8].ToString(),
-                    dr.ItemArray[9].ToString(), dr.ItemArray[10].ToString(), dr.ItemArray[11].ToString() == "True" ? "Yes" : "No");
             }
             if (dtblReport.Rows.Count > 0)
             {
                 DataRow drTotal = dtblReport.NewRow();
-                drTotal[6] = "Total";
-                drTotal[7] = decEstimated.ToString();
-                drTotal[8] = decBilled.ToString();
+                drTotal[7] = "Total";
+                drTotal[8] = decEstimated.ToString();
+                drTotal[9] = decBilled.ToString();
                 dtblReport.Rows.Add(drTotal);
             }
             dgvReport.DataSource = dtblReport;
@@ -119,6 +166,7 @@ namespace RenriTec
                 dtpTo.Value = FinancialYearInfo._financialYearEndingDate;
                 FillCompanyDetails();
                 FillAgencyCombo();
+                cmbType.SelectedIndex = 0;
                 isCombo = true;
                 FillReport();
             }
@@ -129,6 +177,21 @@ namespace RenriTec
         }
 
         private void cmbAgency_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (isCombo)
+                {
+                    FillReport();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {

@@ -240,8 +240,9 @@ namespace RenriTec.Tests
             rptAgencyCustomerService report = Open<rptAgencyCustomerService>("agencyAndCustomerServiceReportToolStripMenuItem");
             DataGridView rows = Field<DataGridView>(report, "dgvReport");
             Assert.Equal(3, rows.Rows.Count);
-            Assert.Equal("356938035643809", rows[5, 0].Value.ToString());
-            Assert.Equal(500m, decimal.Parse(rows[7, 2].Value.ToString()));
+            Assert.Equal("Agency", rows[0, 0].Value.ToString());
+            Assert.Equal("356938035643809", rows[6, 0].Value.ToString());
+            Assert.Equal(500m, decimal.Parse(rows[8, 2].Value.ToString()));
         }
     }
 }
