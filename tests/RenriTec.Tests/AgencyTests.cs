@@ -145,6 +145,25 @@ namespace RenriTec.Tests
             Assert.Equal(500m, ledger.Rows.Cast<DataRow>().Sum(r => decimal.Parse(r["debit"].ToString())));
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r["accountledgerId"].ToString() == "21" && decimal.Parse(r["credit"].ToString()) == 500m);
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r["accountledgerId"].ToString() == "4" && decimal.Parse(r["debit"].ToString()) == 100m);
+
+            // The Print button keeps its demo notice.
+            Run(form, "btnPrint_Click", null, EventArgs.Empty);
+            Assert.Contains(" Thank you for using Mobile Shop demo.\n To gain access please buy full version.", boxes.Texts);
+        }
+
+        [Fact]
+        public void ServiceTypeMadeFromTheAgencyScreenShowsInItsBillCombo()
+        {
+            frmAgencyDealer form = OpenAgency();
+            Run(form, "btnServiceType_Click", null, EventArgs.Empty);
+            Assert.False(form.Enabled);
+            frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
+            Field<TextBox>(type, "txtServiceTypeName").Text = "Software";
+            type.SaveFunction();
+            type.Close();
+            Assert.True(form.Enabled);
+            DataTable types = (DataTable)Field<DataGridViewComboBoxColumn>(form, "cmbServiceType").DataSource;
+            Assert.Equal(new[] { "Software" }, types.Rows.Cast<DataRow>().Select(r => r["Service Type Name"].ToString()));
         }
 
         [Fact]
