@@ -22,10 +22,22 @@ bash stubs/SqlServer/up.sh "$port" src/Data/DBMMS.sql "$prefix"
 for db in $(mariadb -N -e "SHOW DATABASES LIKE '${prefix//_/\\_}%'"); do mariadb -e "DROP DATABASE \`$db\`"; done
 out=tests/RenriTec.Tests/bin/Debug/net48
 sed -i "s/127.0.0.1,[0-9]*;/127.0.0.1,$port;/" "$out/RenriTec.Tests.dll.config"
-rm -f "$out/results.xml"
-PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow -xml "$out/results.xml" "$@" || true
-passed=$(grep -o 'passed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
-failed=$(grep -o 'failed="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
-errors=$(grep -o 'errors="[0-9]*"' "$out/results.xml" | head -1 | tr -dc 0-9)
-echo "${passed:-0} passed, $(( ${failed:-0} + ${errors:-0} )) failed"
-[ "${passed:-0}" -gt 0 ] && [ "${failed:-0}" -eq 0 ] && [ "${errors:-0}" -eq 0 ]
+rm -f "$out"/results*.xml
+export PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all
+runner() { timeout 600 mono "$out/xunit.console.exe" "$out/RenriTec.Tests.dll" -noshadow "$@" || true; }
+if [ $# -gt 0 ]; then
+    runner -xml "$out/results.xml" "$@"
+else
+    # One Mono process a test class: Mono's libgdiplus can abort the process when it frees a
+    # font on the finalizer thread, which then costs one class, run again once.
+    for class in $(grep -ho '^    public class [A-Za-z]*Tests\b' tests/RenriTec.Tests/*.cs | awk '{print $3}'); do
+        for try in 1 2; do
+            runner -class "RenriTec.Tests.$class" -xml "$out/results-$class.xml"
+            grep -q '<assembly ' "$out/results-$class.xml" 2>/dev/null && break
+        done
+    done
+fi
+sum() { cat "$out"/results*.xml 2>/dev/null | grep -o "<assembly [^>]*" | grep -o " $1=\"[0-9]*\"" | tr -dc '0-9\n' | awk '{s+=$1} END {print s+0}'; }
+passed=$(sum passed); failed=$(sum failed); errors=$(sum errors)
+echo "$passed passed, $(( failed + errors )) failed"
+[ "$passed" -gt 0 ] && [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ]
