@@ -1594,6 +1594,7 @@ namespace RenriTec
                         // strProductId follows the row entered. dtblRowDelete, dgvDetails_Leave
                         // and dgvMaster_RowsRemoved all act on this product.
                         strProductId = dgvMaster.Rows[e.RowIndex].Cells[1].Value.ToString();
+                        inCurrentIndex = e.RowIndex;
                         if (dtblDetailsTwo.Rows.Count > 0)
                         {
                             // The details grid is rebuilt from the cache for this row's product
@@ -1696,8 +1697,7 @@ namespace RenriTec
                         }
                         drow["ImeiId"] = grow.Cells[0].Value.ToString();
                     }
-                    // The row where the product was chosen gets the number of serials as its
-                    // quantity.
+                    // The row entered gets the number of serials as its quantity.
                     dgvMaster.Rows[inCurrentIndex].Cells[6].Value = dgvDetails.RowCount;//quantity
                 }
             }
@@ -1762,7 +1762,7 @@ namespace RenriTec
                                                 if (MessageBox.Show("Do you want to print ?", "Mobile Shop", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                 {
                                                     Printreports objreports = new Printreports();
-                                                    objreports.SalesReport(txtInvoiceNo.Text.ToString());
+                                                    objreports.SalesReport(strInvoiceNo);
                                                 }
                                                 FunctionClear();
                                                 cmbName.Focus();
@@ -1785,7 +1785,7 @@ namespace RenriTec
                                             if (MessageBox.Show("Do you want to print ?", "Mobile Shop", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                             {
                                                 Printreports objreports = new Printreports();
-                                                objreports.SalesReport(txtInvoiceNo.Text.ToString());
+                                                objreports.SalesReport(strInvoiceNo);
                                             }
                                             FunctionClear();
                                             // After an update the form closes. Through
@@ -2912,13 +2912,10 @@ namespace RenriTec
                                     }
                                 }
                             }
-                            else
-                            {
-                                AddFunctionSalesDetails();
-                            }
                         }
                     }
                 }
+                AddFunctionSalesDetails();
             }
             catch (Exception ex)
             {
@@ -3106,7 +3103,7 @@ namespace RenriTec
                                                             break;
                                                         }
                                                     }
-                                                    salesdetailsTwoSp.SalesDetailsTwoDelete(drow2.ItemArray[1].ToString());
+                                                    salesdetailsTwoSp.SalesDetailsTwoDelete(drow2.ItemArray[0].ToString());
                                                 }
                                             }
                                         }
