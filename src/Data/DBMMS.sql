@@ -872,6 +872,94 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
+-- Issue 14: vouchers. Payment vouchers (PaymentSP); each payment also has two ledger postings
+-- of voucher type "Payment Voucher" (receipts are ledger postings of type "Receipt Voucher").
+-- Lists give 0 payment id, 1 date, 2 ledger id, 3 ledger name, 4 amount, 5 description.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE Payment (
+    paymentId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    date DATETIME NOT NULL,
+    description VARCHAR(500)
+);
+
+DELIMITER $$
+
+CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
+    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
+END$$
+
+CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE Payment p
+    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
+    WHERE p.paymentId = paymentId;
+END$$
+
+-- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
+CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAll()
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
+           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
+           IFNULL(p.description, '') AS `Description`
+    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
+    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
+BEGIN
+    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
+    FROM Payment p
+    WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
+BEGIN
+    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
+END$$
+
+CREATE PROCEDURE PaymentCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Issue 12: sales (SalesMaster, SalesDetailsOne, SalesDetailsTwo). A sales invoice is one
 -- SalesMaster row, one SalesDetailsOne row per line and one SalesDetailsTwo row per handset
 -- serial (imeiNumber holds the ImeiCheck serialNo). The grand total and the tax of an invoice
@@ -916,17 +1004,6 @@ CREATE TABLE SalesDetailsTwo (
     exDescription VARCHAR(500),
     KEY ixSalesDetailsTwoOne (salesDetailsOneId),
     KEY ixSalesDetailsTwoImei (imeiNumber)
--- Issue 14: vouchers. Payment vouchers (PaymentSP); each payment also has two ledger postings
--- of voucher type "Payment Voucher" (receipts are ledger postings of type "Receipt Voucher").
--- Lists give 0 payment id, 1 date, 2 ledger id, 3 ledger name, 4 amount, 5 description.
--- ---------------------------------------------------------------------------------------------
-
-CREATE TABLE Payment (
-    paymentId VARCHAR(50) NOT NULL PRIMARY KEY,
-    accountLedgerId VARCHAR(50) NOT NULL,
-    amount DECIMAL(18,2) NOT NULL,
-    date DATETIME NOT NULL,
-    description VARCHAR(500)
 );
 
 DELIMITER $$
@@ -1239,74 +1316,6 @@ BEGIN
     FROM SalesDetailsTwo d2
     WHERE d2.salesDetailsOneId = salesdetailsoneid
     ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
-CREATE PROCEDURE PaymentAdd(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    INSERT INTO Payment (paymentId, accountLedgerId, amount, `date`, description)
-    VALUES (paymentId, accountLedgerId, IFNULL(amount, 0), `date`, description);
-END$$
-
-CREATE PROCEDURE PaymentEdit(IN paymentId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN amount DECIMAL(18,2), IN `date` DATETIME, IN description VARCHAR(500))
-BEGIN
-    UPDATE Payment p
-    SET p.accountLedgerId = accountLedgerId, p.amount = IFNULL(amount, 0), p.`date` = `date`, p.description = description
-    WHERE p.paymentId = paymentId;
-END$$
-
--- The day comes as text (yyyy-MM-dd); an empty day lists every payment.
-CREATE PROCEDURE PaymentviewAllAndLedgername(IN `date` VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE IFNULL(`date`, '') = '' OR DATE(p.`date`) = DATE(`date`)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAll()
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDatesAndLedger(IN fromdate DATETIME, IN todate DATETIME, IN ledger VARCHAR(50))
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate) AND p.accountLedgerId = ledger
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentViewAllbetweenDates(IN fromdate DATETIME, IN todate DATETIME)
-BEGIN
-    SELECT p.paymentId AS `Payment Id`, p.`date` AS `Date`, p.accountLedgerId AS `Account Ledger Id`,
-           IFNULL(l.accountLedgerName, '') AS `Account Ledger Name`, p.amount AS `Amount`,
-           IFNULL(p.description, '') AS `Description`
-    FROM Payment p LEFT JOIN AccountLedger l ON l.accountLedgerId = p.accountLedgerId
-    WHERE DATE(p.`date`) BETWEEN DATE(fromdate) AND DATE(todate)
-    ORDER BY p.`date`, CAST(p.paymentId AS SIGNED);
-END$$
-
-CREATE PROCEDURE PaymentView(IN paymentId VARCHAR(50))
-BEGIN
-    SELECT p.paymentId, p.accountLedgerId, p.amount, p.`date`, IFNULL(p.description, '') AS description
-    FROM Payment p
-    WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentDelete(IN paymentId VARCHAR(50))
-BEGIN
-    DELETE p FROM Payment p WHERE p.paymentId = paymentId;
-END$$
-
-CREATE PROCEDURE PaymentCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(p.paymentId AS SIGNED)), 0) + 1 FROM Payment p;
 END$$
 
 DELIMITER ;
