@@ -2441,7 +2441,7 @@ namespace RenriTec
                         decimal dectax = decimal.Parse(drow.ItemArray[11].ToString());
                         txtInvoiceNo.Text = drow.ItemArray[0].ToString();
                         strRtnInvoice = drow.ItemArray[0].ToString();
-                        dtpInvoiceDate.Text = drow.ItemArray[1].ToString();
+                        dtpInvoiceDate.Value = DateTime.Parse(drow.ItemArray[1].ToString());
                         txtPaidAmount.Text = drow.ItemArray[2].ToString();
                         lblBalance.Text = drow.ItemArray[3].ToString();
                         txtDescription.Text = drow.ItemArray[4].ToString();
