@@ -109,6 +109,16 @@ namespace RenriTec
         public decimal FillPurchaseTax()
         {
             decimal decInputTax = 0;
+            foreach (DataRow drow in new PurchaseMasterSP().PurchaseMasterAll_Rpt(dtpFrom.Value.Date, dtpTo.Value.Date).Rows)
+            {
+                decimal decTax = decimal.Parse(drow["Tax"].ToString());
+                decimal decTotal = decimal.Parse(drow["Total"].ToString());
+                if (decTax != 0)
+                {
+                    dgvReport.Rows.Add(drow["Date"].ToString(), drow["Invoice No"].ToString(), drow["Vendor"].ToString(), "Purchase Invoice", (decTotal - decTax).ToString("0.00"), decTax.ToString("0.00"), decTotal.ToString("0.00"));
+                    decInputTax += decTax;
+                }
+            }
             return decInputTax;
         }
 
