@@ -2895,3 +2895,1016 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 10: products and stock
+-- ProductGroup (seed: "1" is the IMEI-tracked handset group; BrandOrSp "Brand", "Sp" or ''),
+-- ProductCreation, ProductBrandOrSp, ProductRate (dated rates, the latest on or before a date
+-- applies), ProductGuarantyWarranty, ProductSimValidity, MobileSpecification, and the stock
+-- and sales report procedures of StockPostingSP.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE ProductGroup (
+    productGroupId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productGroupName VARCHAR(100) NOT NULL,
+    brandOrSp VARCHAR(20) NOT NULL DEFAULT ''
+);
+
+INSERT INTO ProductGroup (productGroupId, productGroupName, brandOrSp) VALUES
+    ('1', 'Mobile Phone', 'Brand'),
+    ('2', 'Accessories', 'Brand'),
+    ('3', 'Spare Parts', ''),
+    ('4', 'Sim Card', 'Sp'),
+    ('5', 'Coupon', 'Sp');
+
+CREATE TABLE ProductCreation (
+    productId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productGroupId VARCHAR(50) NOT NULL,
+    productName VARCHAR(200) NOT NULL,
+    taxId VARCHAR(50) NOT NULL DEFAULT '',
+    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE
+);
+
+CREATE TABLE ProductBrandOrSp (
+    productBrandOrSpId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    brandOrSpId VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE ProductRate (
+    productRateId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    purchaseRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    wholeSaleRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    retailRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    consumerRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    mrp DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE ProductGuarantyWarranty (
+    productGuarantyWarrantyId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    guarrantyPeriod VARCHAR(100) NOT NULL DEFAULT '',
+    warrantyPeriod VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE ProductSimValidity (
+    productSimValidityId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    paidOrFreeSim BOOLEAN NOT NULL DEFAULT FALSE,
+    validityPeriod VARCHAR(100) NOT NULL DEFAULT '',
+    exDescription VARCHAR(500) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE MobileSpecification (
+    mobileSpecificationId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    modelNo VARCHAR(100) NOT NULL DEFAULT '',
+    display VARCHAR(100) NOT NULL DEFAULT '',
+    memory VARCHAR(100) NOT NULL DEFAULT '',
+    musicPlayer VARCHAR(20) NOT NULL DEFAULT '',
+    fmRadio VARCHAR(20) NOT NULL DEFAULT '',
+    bluetooth VARCHAR(20) NOT NULL DEFAULT '',
+    infraRed VARCHAR(20) NOT NULL DEFAULT '',
+    gprs VARCHAR(20) NOT NULL DEFAULT '',
+    edge VARCHAR(20) NOT NULL DEFAULT '',
+    threeG VARCHAR(20) NOT NULL DEFAULT '',
+    exDescription VARCHAR(500) NOT NULL DEFAULT ''
+);
+
+DELIMITER $$
+
+-- ProductGroupSP ------------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductGroupAdd(IN productGroupId VARCHAR(50), IN productGroupName VARCHAR(100), IN brandOrSp VARCHAR(20))
+BEGIN
+    INSERT INTO ProductGroup (productGroupId, productGroupName, brandOrSp)
+    VALUES (productGroupId, productGroupName, IFNULL(brandOrSp, ''));
+END$$
+
+CREATE PROCEDURE ProductGroupEdit(IN productGroupId VARCHAR(50), IN productGroupName VARCHAR(100), IN brandOrSp VARCHAR(20))
+BEGIN
+    UPDATE ProductGroup g
+    SET g.productGroupName = productGroupName, g.brandOrSp = IFNULL(brandOrSp, '')
+    WHERE g.productGroupId = productGroupId;
+END$$
+
+CREATE PROCEDURE ProductGroupViewAll()
+BEGIN
+    SELECT g.productGroupId AS `Product Group Id`, g.productGroupName AS `Product Group Name`, g.brandOrSp AS `Brand Or Sp`
+    FROM ProductGroup g
+    ORDER BY CAST(g.productGroupId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGroupViewAllBrandsOnly()
+BEGIN
+    SELECT g.productGroupId AS `Product Group Id`, g.productGroupName AS `Product Group Name`
+    FROM ProductGroup g
+    WHERE g.brandOrSp = 'Brand'
+    ORDER BY CAST(g.productGroupId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGroupView(IN productGroupId VARCHAR(50))
+BEGIN
+    SELECT g.productGroupId, g.productGroupName, g.brandOrSp
+    FROM ProductGroup g
+    WHERE g.productGroupId = productGroupId;
+END$$
+
+CREATE PROCEDURE ProductGroupDelete(IN productGroupId VARCHAR(50))
+BEGIN
+    DELETE g FROM ProductGroup g WHERE g.productGroupId = productGroupId;
+END$$
+
+CREATE PROCEDURE ProductGroupCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(g.productGroupId AS SIGNED)), 0) + 1 FROM ProductGroup g;
+END$$
+
+-- Products of a brand group (Brands Report): product, group and latest MRP; a group id or brand
+-- id of '0' (the "All" rows) or '' takes all.
+CREATE PROCEDURE ProductGroupViewPrdByBrands_rpt(IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    SELECT p.productName AS `Product`, g.productGroupName AS `Group`,
+           IFNULL((SELECT r.mrp FROM ProductRate r WHERE r.productId = p.productId
+                   ORDER BY r.date DESC, CAST(r.productRateId AS SIGNED) DESC LIMIT 1), '') AS `MRP`
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    INNER JOIN ProductBrandOrSp pb ON pb.productId = p.productId
+    WHERE g.brandOrSp = 'Brand'
+      AND (IFNULL(productGroupId, '') IN ('', '0') OR p.productGroupId = productGroupId)
+      AND (IFNULL(brandOrSpId, '') IN ('', '0') OR pb.brandOrSpId = brandOrSpId)
+    ORDER BY g.productGroupName, p.productName;
+END$$
+
+-- ProductCreationSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductCreationAdd(IN productId VARCHAR(50), IN productGroupId VARCHAR(50), IN productName VARCHAR(200), IN taxId VARCHAR(50), IN activeOrNot BOOLEAN)
+BEGIN
+    INSERT INTO ProductCreation (productId, productGroupId, productName, taxId, activeOrNot)
+    VALUES (productId, productGroupId, productName, IFNULL(taxId, ''), IFNULL(activeOrNot, TRUE));
+END$$
+
+CREATE PROCEDURE ProductCreationEdit(IN productId VARCHAR(50), IN productGroupId VARCHAR(50), IN productName VARCHAR(200), IN taxId VARCHAR(50), IN activeOrNot BOOLEAN)
+BEGIN
+    UPDATE ProductCreation p
+    SET p.productGroupId = productGroupId, p.productName = productName, p.taxId = IFNULL(taxId, ''),
+        p.activeOrNot = IFNULL(activeOrNot, TRUE)
+    WHERE p.productId = productId;
+END$$
+
+-- Removes the product together with its rates, brand or provider link, guarantee, SIM validity
+-- and specification rows.
+CREATE PROCEDURE ProductCreationDelete(IN productId VARCHAR(50))
+BEGIN
+    DELETE r FROM ProductRate r WHERE r.productId = productId;
+    DELETE pb FROM ProductBrandOrSp pb WHERE pb.productId = productId;
+    DELETE gw FROM ProductGuarantyWarranty gw WHERE gw.productId = productId;
+    DELETE sv FROM ProductSimValidity sv WHERE sv.productId = productId;
+    DELETE ms FROM MobileSpecification ms WHERE ms.productId = productId;
+    DELETE p FROM ProductCreation p WHERE p.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductCreationCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p.productId AS SIGNED)), 0) + 1 FROM ProductCreation p;
+END$$
+
+-- 0 id, 1 group id, 2 name, 3 tax id, 4 active
+CREATE PROCEDURE ProductCreationView(IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productId, p.productGroupId, p.productName, p.taxId, p.activeOrNot
+    FROM ProductCreation p
+    WHERE p.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductCreationViewAll()
+BEGIN
+    SELECT p.productId AS `Product Id`, p.productName AS `Product Name`, g.productGroupName AS `Group`,
+           p.activeOrNot AS `Active`
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    ORDER BY p.productName;
+END$$
+
+-- A row when another product already has the name.
+CREATE PROCEDURE ProductCreationCheckDuplicateName(IN productName VARCHAR(200), IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productId FROM ProductCreation p
+    WHERE p.productName = productName AND p.productId <> IFNULL(productId, '');
+END$$
+
+-- A row when stock postings refer to the product.
+CREATE PROCEDURE ProductCreationCheckForDelete(IN productId VARCHAR(50))
+BEGIN
+    SELECT s.productId FROM StockPosting s WHERE s.productId = productId LIMIT 1;
+END$$
+
+-- Item combos: 0 id (text), 1 group id, 2 group name, 3 product name (shown)
+CREATE PROCEDURE ProductCreationViewAllBrand()
+BEGIN
+    SELECT p.productId AS `Product Id`, p.productGroupId AS `Product Group Id`, g.productGroupName AS `Group`,
+           p.productName AS `Product Name`
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    ORDER BY p.productName;
+END$$
+
+CREATE PROCEDURE ProductCreationViewByPartsAndAccessory()
+BEGIN
+    SELECT p.productId AS `Product Id`, p.productName AS `Product Name`
+    FROM ProductCreation p
+    WHERE p.productGroupId IN ('2', '3') AND p.activeOrNot = TRUE
+    ORDER BY p.productName;
+END$$
+
+-- ProductRateSP -------------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductRateAdd(IN productRateId VARCHAR(50), IN productId VARCHAR(50), IN date DATETIME, IN purchaseRate DECIMAL(18,2), IN wholeSaleRate DECIMAL(18,2), IN retailRate DECIMAL(18,2), IN consumerRate DECIMAL(18,2), IN mrp DECIMAL(18,2))
+BEGIN
+    INSERT INTO ProductRate (productRateId, productId, date, purchaseRate, wholeSaleRate, retailRate, consumerRate, mrp)
+    VALUES (productRateId, productId, date, purchaseRate, wholeSaleRate, retailRate, consumerRate, mrp);
+END$$
+
+CREATE PROCEDURE ProductRateEdit(IN productRateId VARCHAR(50), IN productId VARCHAR(50), IN date DATETIME, IN purchaseRate DECIMAL(18,2), IN wholeSaleRate DECIMAL(18,2), IN retailRate DECIMAL(18,2), IN consumerRate DECIMAL(18,2), IN mrp DECIMAL(18,2))
+BEGIN
+    UPDATE ProductRate r
+    SET r.productId = productId, r.date = date, r.purchaseRate = purchaseRate, r.wholeSaleRate = wholeSaleRate,
+        r.retailRate = retailRate, r.consumerRate = consumerRate, r.mrp = mrp
+    WHERE r.productRateId = productRateId;
+END$$
+
+CREATE PROCEDURE ProductRateCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(r.productRateId AS SIGNED)), 0) + 1 FROM ProductRate r;
+END$$
+
+-- The product's latest rate: 0 id, 1 product, 2 date, 3 purchase, 4 wholesale, 5 retail,
+-- 6 consumer, 7 MRP
+CREATE PROCEDURE ProductRateViewByProductID(IN productId VARCHAR(50))
+BEGIN
+    SELECT r.productRateId, r.productId, r.date, r.purchaseRate, r.wholeSaleRate, r.retailRate, r.consumerRate, r.mrp
+    FROM ProductRate r
+    WHERE r.productId = productId
+    ORDER BY r.date DESC, CAST(r.productRateId AS SIGNED) DESC
+    LIMIT 1;
+END$$
+
+-- ProductBrandOrSpSP --------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductBrandOrSpAdd(IN productBrandOrSpId VARCHAR(50), IN productId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    INSERT INTO ProductBrandOrSp (productBrandOrSpId, productId, brandOrSpId)
+    VALUES (productBrandOrSpId, productId, brandOrSpId);
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpEdit(IN productBrandOrSpId VARCHAR(50), IN productId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    UPDATE ProductBrandOrSp pb
+    SET pb.productId = productId, pb.brandOrSpId = brandOrSpId
+    WHERE pb.productBrandOrSpId = productBrandOrSpId;
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpViewAll()
+BEGIN
+    SELECT pb.productBrandOrSpId, pb.productId, pb.brandOrSpId
+    FROM ProductBrandOrSp pb
+    ORDER BY CAST(pb.productBrandOrSpId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpView(IN productBrandOrSpId VARCHAR(50))
+BEGIN
+    SELECT pb.productBrandOrSpId, pb.productId, pb.brandOrSpId
+    FROM ProductBrandOrSp pb
+    WHERE pb.productBrandOrSpId = productBrandOrSpId;
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT pb.productBrandOrSpId, pb.productId, pb.brandOrSpId
+    FROM ProductBrandOrSp pb
+    WHERE pb.productId = productId
+    ORDER BY CAST(pb.productBrandOrSpId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpDelete(IN productBrandOrSpId VARCHAR(50))
+BEGIN
+    DELETE pb FROM ProductBrandOrSp pb WHERE pb.productBrandOrSpId = productBrandOrSpId;
+END$$
+
+CREATE PROCEDURE ProductBrandOrSpCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pb.productBrandOrSpId AS SIGNED)), 0) + 1 FROM ProductBrandOrSp pb;
+END$$
+
+-- ProductGuarantyWarrantySP -------------------------------------------------------------------
+
+CREATE PROCEDURE ProductGuarantyWarrantyAdd(IN productGuarantyWarrantyId VARCHAR(50), IN productId VARCHAR(50), IN guarrantyPeriod VARCHAR(100), IN warrantyPeriod VARCHAR(100))
+BEGIN
+    INSERT INTO ProductGuarantyWarranty (productGuarantyWarrantyId, productId, guarrantyPeriod, warrantyPeriod)
+    VALUES (productGuarantyWarrantyId, productId, IFNULL(guarrantyPeriod, ''), IFNULL(warrantyPeriod, ''));
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyEdit(IN productGuarantyWarrantyId VARCHAR(50), IN productId VARCHAR(50), IN guarrantyPeriod VARCHAR(100), IN warrantyPeriod VARCHAR(100))
+BEGIN
+    UPDATE ProductGuarantyWarranty gw
+    SET gw.productId = productId, gw.guarrantyPeriod = IFNULL(guarrantyPeriod, ''), gw.warrantyPeriod = IFNULL(warrantyPeriod, '')
+    WHERE gw.productGuarantyWarrantyId = productGuarantyWarrantyId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyViewAll()
+BEGIN
+    SELECT gw.productGuarantyWarrantyId, gw.productId, gw.guarrantyPeriod, gw.warrantyPeriod
+    FROM ProductGuarantyWarranty gw
+    ORDER BY CAST(gw.productGuarantyWarrantyId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyView(IN productGuarantyWarrantyId VARCHAR(50))
+BEGIN
+    SELECT gw.productGuarantyWarrantyId, gw.productId, gw.guarrantyPeriod, gw.warrantyPeriod
+    FROM ProductGuarantyWarranty gw
+    WHERE gw.productGuarantyWarrantyId = productGuarantyWarrantyId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT gw.productGuarantyWarrantyId, gw.productId, gw.guarrantyPeriod, gw.warrantyPeriod
+    FROM ProductGuarantyWarranty gw
+    WHERE gw.productId = productId
+    ORDER BY CAST(gw.productGuarantyWarrantyId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyDelete(IN productGuarantyWarrantyId VARCHAR(50))
+BEGIN
+    DELETE gw FROM ProductGuarantyWarranty gw WHERE gw.productGuarantyWarrantyId = productGuarantyWarrantyId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyDeleteByProductId(IN productId VARCHAR(50))
+BEGIN
+    DELETE gw FROM ProductGuarantyWarranty gw WHERE gw.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductGuarantyWarrantyCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(gw.productGuarantyWarrantyId AS SIGNED)), 0) + 1 FROM ProductGuarantyWarranty gw;
+END$$
+
+-- ProductSimValiditySP ------------------------------------------------------------------------
+
+CREATE PROCEDURE ProductSimValidityAdd(IN productSimValidityId VARCHAR(50), IN productId VARCHAR(50), IN paidOrFreeSim BOOLEAN, IN validityPeriod VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO ProductSimValidity (productSimValidityId, productId, paidOrFreeSim, validityPeriod, exDescription)
+    VALUES (productSimValidityId, productId, IFNULL(paidOrFreeSim, FALSE), IFNULL(validityPeriod, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE ProductSimValidityEdit(IN productSimValidityId VARCHAR(50), IN productId VARCHAR(50), IN paidOrFreeSim BOOLEAN, IN validityPeriod VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE ProductSimValidity sv
+    SET sv.productId = productId, sv.paidOrFreeSim = IFNULL(paidOrFreeSim, FALSE),
+        sv.validityPeriod = IFNULL(validityPeriod, ''), sv.exDescription = IFNULL(exDescription, '')
+    WHERE sv.productSimValidityId = productSimValidityId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityViewAll()
+BEGIN
+    SELECT sv.productSimValidityId, sv.productId, sv.paidOrFreeSim, sv.validityPeriod, sv.exDescription
+    FROM ProductSimValidity sv
+    ORDER BY CAST(sv.productSimValidityId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductSimValidityView(IN productSimValidityId VARCHAR(50))
+BEGIN
+    SELECT sv.productSimValidityId, sv.productId, sv.paidOrFreeSim, sv.validityPeriod, sv.exDescription
+    FROM ProductSimValidity sv
+    WHERE sv.productSimValidityId = productSimValidityId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT sv.productSimValidityId, sv.productId, sv.paidOrFreeSim, sv.validityPeriod, sv.exDescription
+    FROM ProductSimValidity sv
+    WHERE sv.productId = productId
+    ORDER BY CAST(sv.productSimValidityId AS SIGNED);
+END$$
+
+CREATE PROCEDURE ProductSimValidityDelete(IN productSimValidityId VARCHAR(50))
+BEGIN
+    DELETE sv FROM ProductSimValidity sv WHERE sv.productSimValidityId = productSimValidityId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityDeleteByProductId(IN productId VARCHAR(50))
+BEGIN
+    DELETE sv FROM ProductSimValidity sv WHERE sv.productId = productId;
+END$$
+
+CREATE PROCEDURE ProductSimValidityCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sv.productSimValidityId AS SIGNED)), 0) + 1 FROM ProductSimValidity sv;
+END$$
+
+-- MobileSpecificationSP -----------------------------------------------------------------------
+
+CREATE PROCEDURE MobileSpecificationAdd(IN mobileSpecificationId VARCHAR(50), IN productId VARCHAR(50), IN modelNo VARCHAR(100), IN display VARCHAR(100), IN memory VARCHAR(100), IN musicPlayer VARCHAR(20), IN fmRadio VARCHAR(20), IN bluetooth VARCHAR(20), IN infraRed VARCHAR(20), IN gprs VARCHAR(20), IN edge VARCHAR(20), IN threeG VARCHAR(20), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO MobileSpecification (mobileSpecificationId, productId, modelNo, display, memory, musicPlayer, fmRadio,
+                                     bluetooth, infraRed, gprs, edge, threeG, exDescription)
+    VALUES (mobileSpecificationId, productId, IFNULL(modelNo, ''), IFNULL(display, ''), IFNULL(memory, ''),
+            IFNULL(musicPlayer, ''), IFNULL(fmRadio, ''), IFNULL(bluetooth, ''), IFNULL(infraRed, ''), IFNULL(gprs, ''),
+            IFNULL(edge, ''), IFNULL(threeG, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE MobileSpecificationCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ms.mobileSpecificationId AS SIGNED)), 0) + 1 FROM MobileSpecification ms;
+END$$
+
+-- 0 id, 1 product, 2 model, 3 display, 4 memory, 5 music player, 6 FM radio, 7 Bluetooth,
+-- 8 infrared, 9 GPRS, 10 EDGE, 11 3G, 12 description
+CREATE PROCEDURE MobileSpecificationViewByProductId(IN productId VARCHAR(50))
+BEGIN
+    SELECT ms.mobileSpecificationId, ms.productId, ms.modelNo, ms.display, ms.memory, ms.musicPlayer, ms.fmRadio,
+           ms.bluetooth, ms.infraRed, ms.gprs, ms.edge, ms.threeG, ms.exDescription
+    FROM MobileSpecification ms
+    WHERE ms.productId = productId;
+END$$
+
+CREATE PROCEDURE MobileSpecificationDeleteByProductId(IN productId VARCHAR(50))
+BEGIN
+    DELETE ms FROM MobileSpecification ms WHERE ms.productId = productId;
+END$$
+
+-- Mobile Features report: one row per handset; a product id of '0' or '' takes all.
+CREATE PROCEDURE MobileSpecificationViewAll(IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productName AS `Product`, ms.modelNo AS `Model No`, ms.display AS `Display`, ms.memory AS `Memory`,
+           ms.musicPlayer AS `Music Player`, ms.fmRadio AS `FM Radio`, ms.bluetooth AS `Bluetooth`,
+           ms.infraRed AS `Infra Red`, ms.gprs AS `GPRS`, ms.edge AS `EDGE`, ms.threeG AS `3G`,
+           ms.exDescription AS `Description`
+    FROM MobileSpecification ms
+    INNER JOIN ProductCreation p ON p.productId = ms.productId
+    WHERE IFNULL(productId, '') IN ('', '0') OR ms.productId = productId
+    ORDER BY p.productName;
+END$$
+
+-- StockPostingSP: stock and sales report ------------------------------------------------------
+-- One row per product: 0 id, 1 product, 2 group, 3 opening (before the start date), 4 inward
+-- and 5 outward between the dates, 6 closing (up to the end date); with value also 7 rate (the
+-- average inward rate up to the end date) and 8 value (closing x rate). Empty filters take all.
+
+CREATE PROCEDURE StockAndSalesReportRows(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50), IN productId VARCHAR(50), IN withValue BOOLEAN)
+BEGIN
+    DROP TEMPORARY TABLE IF EXISTS StockAndSalesReportTemp;
+    CREATE TEMPORARY TABLE StockAndSalesReportTemp AS
+    SELECT p.productId AS pid, p.productName AS pname, g.productGroupName AS gname,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) < DATE(SartDate) THEN s.inwardQuantity - s.outwardQuantity ELSE 0 END), 0) AS SIGNED) AS opening,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) BETWEEN DATE(SartDate) AND DATE(EndDate) THEN s.inwardQuantity ELSE 0 END), 0) AS SIGNED) AS inward,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) BETWEEN DATE(SartDate) AND DATE(EndDate) THEN s.outwardQuantity ELSE 0 END), 0) AS SIGNED) AS outward,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) <= DATE(EndDate) THEN s.inwardQuantity - s.outwardQuantity ELSE 0 END), 0) AS SIGNED) AS closing,
+           CAST(IFNULL(SUM(CASE WHEN DATE(s.date) <= DATE(EndDate) THEN s.inwardQuantity * s.rate ELSE 0 END)
+                / NULLIF(SUM(CASE WHEN DATE(s.date) <= DATE(EndDate) THEN s.inwardQuantity ELSE 0 END), 0), 0) AS DECIMAL(18,2)) AS rate
+    FROM ProductCreation p
+    INNER JOIN ProductGroup g ON g.productGroupId = p.productGroupId
+    LEFT JOIN StockPosting s ON s.productId = p.productId
+    WHERE (IFNULL(productGroupId, '') = '' OR p.productGroupId = productGroupId)
+      AND (IFNULL(productId, '') = '' OR p.productId = productId)
+      AND (IFNULL(brandOrSpId, '') = ''
+           OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = p.productId AND pb.brandOrSpId = brandOrSpId))
+    GROUP BY p.productId, p.productName, g.productGroupName;
+    IF withValue THEN
+        SELECT t.pid AS `Product Id`, t.pname AS `Product`, t.gname AS `Group`, t.opening AS `Opening`,
+               t.inward AS `Inward`, t.outward AS `Outward`, t.closing AS `Closing`, t.rate AS `Rate`,
+               CAST(t.closing * t.rate AS DECIMAL(18,2)) AS `Value`
+        FROM StockAndSalesReportTemp t ORDER BY t.pname;
+    ELSE
+        SELECT t.pid AS `Product Id`, t.pname AS `Product`, t.gname AS `Group`, t.opening AS `Opening`,
+               t.inward AS `Inward`, t.outward AS `Outward`, t.closing AS `Closing`
+        FROM StockAndSalesReportTemp t ORDER BY t.pname;
+    END IF;
+    DROP TEMPORARY TABLE IF EXISTS StockAndSalesReportTemp;
+END$$
+
+CREATE PROCEDURE StockAndSalesReportAll(IN SartDate DATETIME, IN EndDate DATETIME)
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, '', '', '', FALSE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportAllWithValue(IN SartDate DATETIME, IN EndDate DATETIME)
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, '', '', '', TRUE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByGroupId(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, productGroupId, '', '', FALSE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByGroupIdWithValue(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, productGroupId, '', '', TRUE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByGroupIdAndBrandOrSpWithValue(IN SartDate DATETIME, IN EndDate DATETIME, IN productGroupId VARCHAR(50), IN brandOrSpId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, productGroupId, brandOrSpId, '', TRUE);
+END$$
+
+CREATE PROCEDURE StockAndSalesReportByProductIdWithValue(IN SartDate DATETIME, IN EndDate DATETIME, IN productId VARCHAR(50))
+BEGIN
+    CALL StockAndSalesReportRows(SartDate, EndDate, '', '', productId, TRUE);
+END$$
+
+-- ProductCreationSP: rates and tax ------------------------------------------------------------
+
+-- 0 id, 1 tax rate ('' without tax; Tax of issue 8), 2 purchase rate (latest)
+CREATE PROCEDURE ProductCreationViewJoinDtbl(IN productId VARCHAR(50))
+BEGIN
+    SELECT p.productId, IFNULL(t.rate, '') AS taxRate, IFNULL(r.purchaseRate, '') AS purchaseRate
+    FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
+    LEFT JOIN ProductRate r ON r.productRateId =
+        (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId
+         ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
+    WHERE p.productId = productId;
+END$$
+
+-- 0 id, 1 tax rate ('' without tax), 2 sales rate for the customer's pricing level (latest)
+CREATE PROCEDURE ProductCreationJoinFormTaxAndSalesRateByProductId(IN productId VARCHAR(50), IN contactId VARCHAR(50))
+BEGIN
+    DECLARE vLevel VARCHAR(50) DEFAULT '';
+    BEGIN
+        -- Without a pricing level the MRP applies.
+        DECLARE CONTINUE HANDLER FOR SQLEXCEPTION SET vLevel = '';
+        SELECT IFNULL(MAX(pl.pricingLevels), '') INTO vLevel FROM PricingLevel pl WHERE pl.contactId = contactId;
+    END;
+    CALL ProductCreationProductDetailsForNewCustomer(productId, vLevel);
+END$$
+
+CREATE PROCEDURE ProductCreationProductDetailsForNewCustomer(IN productId VARCHAR(50), IN pricingLevel VARCHAR(50))
+BEGIN
+    SELECT p.productId, IFNULL(t.rate, '') AS taxRate,
+           IFNULL(CASE IFNULL(pricingLevel, '')
+                      WHEN 'Wholesale' THEN r.wholeSaleRate
+                      WHEN 'Retail' THEN r.retailRate
+                      WHEN 'Consumer' THEN r.consumerRate
+                      ELSE r.mrp END, '') AS salesRate
+    FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
+    LEFT JOIN ProductRate r ON r.productRateId =
+        (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId
+         ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
+    WHERE p.productId = productId;
+END$$
+
+-- Price list: 0 id, 1 product, 2 purchase, 3 wholesale, 4 retail, 5 consumer, 6 MRP, 7 tax, at
+-- the rates in force on the date (blank when none yet); active or inactive products.
+CREATE PROCEDURE ProductCreationViewByGroupIDAndSpOrBrandID_Rpt(IN brandOrSpId VARCHAR(50), IN productGroupId VARCHAR(50), IN activeOrNot BOOLEAN, IN date DATETIME)
+BEGIN
+    SELECT p.productId, p.productName, r.purchaseRate, r.wholeSaleRate, r.retailRate, r.consumerRate, r.mrp,
+           IFNULL(t.rate, '') AS taxRate
+    FROM ProductCreation p
+    LEFT JOIN Tax t ON t.taxId = p.taxId
+    LEFT JOIN ProductRate r ON r.productRateId =
+        (SELECT r2.productRateId FROM ProductRate r2 WHERE r2.productId = p.productId AND DATE(r2.date) <= DATE(date)
+         ORDER BY r2.date DESC, CAST(r2.productRateId AS SIGNED) DESC LIMIT 1)
+    WHERE p.activeOrNot = activeOrNot
+      AND (IFNULL(productGroupId, '') IN ('', '0') OR p.productGroupId = productGroupId)
+      AND (IFNULL(brandOrSpId, '') IN ('', '0')
+           OR EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = p.productId AND pb.brandOrSpId = brandOrSpId))
+    ORDER BY p.productName;
+END$$
+
+CREATE PROCEDURE ProductCreationViewByGroupID_Rpt(IN productGroupId VARCHAR(50), IN activeOrNot BOOLEAN, IN date DATETIME)
+BEGIN
+    CALL ProductCreationViewByGroupIDAndSpOrBrandID_Rpt('', productGroupId, activeOrNot, date);
+END$$
+
+CREATE PROCEDURE ProductCreationViewAll_Rpt(IN activeOrNot BOOLEAN, IN date DATETIME)
+BEGIN
+    CALL ProductCreationViewByGroupIDAndSpOrBrandID_Rpt('', '', activeOrNot, date);
+END$$
+
+DELIMITER ;
+
+-- End of issue 10: products and stock
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 11: purchase
+-- Purchase invoice master, its lines (PurchaseDetailsOne) and their serials (PurchaseDetailsTwo);
+-- register, report and printing procedures. Vendor names come from AccountLedger, product
+-- names, groups and brands from ProductCreation; sold serials from ImeiCheck. The purchase-return
+-- look-ups read PurchaseReturnMaster/PurchaseReturnDetails only when those tables are present.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE PurchaseMaster (
+    purchaseMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    purchaseDate DATETIME NOT NULL,
+    invoiceNo VARCHAR(50) NOT NULL,
+    invoiceDate DATETIME NOT NULL,
+    paidOrNot BOOLEAN NOT NULL,
+    description VARCHAR(500)
+);
+
+CREATE TABLE PurchaseDetailsOne (
+    purchaseDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(100),
+    unitPrice DECIMAL(18,2) NOT NULL,
+    rateOfTax DECIMAL(18,2) NOT NULL,
+    includedOrExcluded VARCHAR(20),
+    quantity INT NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    taxAmount DECIMAL(18,2) NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500)
+);
+
+CREATE TABLE PurchaseDetailsTwo (
+    purchaseDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    purchaseDetailsOneId VARCHAR(50) NOT NULL,
+    modelNumber VARCHAR(100),
+    imeiNumber VARCHAR(100) NOT NULL,
+    mobileSerialNumber VARCHAR(100),
+    exDescription VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- PurchaseMasterSP ----------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseMasterAdd(IN purchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN purchaseDate DATETIME, IN invoiceNo VARCHAR(50), IN invoiceDate DATETIME, IN paidOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseMaster (purchaseMasterId, accountLedgerId, purchaseDate, invoiceNo, invoiceDate, paidOrNot, description)
+    VALUES (purchaseMasterId, accountLedgerId, purchaseDate, invoiceNo, invoiceDate, paidOrNot, description);
+END$$
+
+CREATE PROCEDURE PurchaseMasterEdit(IN purchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN purchaseDate DATETIME, IN invoiceNo VARCHAR(50), IN invoiceDate DATETIME, IN paidOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE PurchaseMaster pm
+    SET pm.accountLedgerId = accountLedgerId, pm.purchaseDate = purchaseDate, pm.invoiceNo = invoiceNo,
+        pm.invoiceDate = invoiceDate, pm.paidOrNot = paidOrNot, pm.description = description
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterViewAll()
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    ORDER BY CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterViewByAccountLedger(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    WHERE pm.accountLedgerId = accountLedgerId
+    ORDER BY CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+-- read by position: 0 id, 1 vendor ledger, 2 purchase date, 3 invoice no, 4 invoice date,
+-- 5 paid (bool), 6 description
+CREATE PROCEDURE PurchaseMasterView(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId, pm.accountLedgerId, pm.purchaseDate, pm.invoiceNo, pm.invoiceDate,
+           pm.paidOrNot, IFNULL(pm.description, '') AS description
+    FROM PurchaseMaster pm
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterDelete(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE pm FROM PurchaseMaster pm WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseDeleteMasterAndDetalsOneByMasterId(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PurchaseDetailsOne pd WHERE pd.purchaseMasterId = purchaseMasterId;
+    DELETE pm FROM PurchaseMaster pm WHERE pm.purchaseMasterId = purchaseMasterId;
+END$$
+
+CREATE PROCEDURE PurchaseMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pm.purchaseMasterId AS SIGNED)), 0) + 1 FROM PurchaseMaster pm;
+END$$
+
+-- no row when the vendor has no invoice of this number
+CREATE PROCEDURE PurchaseMasterCheckDuplicateInvoiceNo(IN invoiceNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT pm.purchaseMasterId
+    FROM PurchaseMaster pm
+    WHERE pm.invoiceNo = invoiceNo AND pm.accountLedgerId = accountLedgerId;
+END$$
+
+-- the register: 0 id (hidden), 1 invoice no, 2 invoice date, 3 purchase date, 4 vendor,
+-- 5 paid, 6 total
+CREATE PROCEDURE PurchaseMasterViewByDate(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT pm.purchaseMasterId AS `Purchase Master Id`, pm.invoiceNo AS `Invoice No`,
+           DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
+           DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
+           CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
+           IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Total`
+    FROM PurchaseMaster pm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    WHERE DATE(pm.invoiceDate) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED);
+END$$
+
+-- the purchase report (rptPurchaseInvoices): 0 invoice date, 1 invoice no, 2 vendor, 3 product,
+-- 4 quantity, 5 unit price, 6 tax amount, 7 total
+CREATE PROCEDURE PurchaseMasterAll_Rpt(IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByGroup_Rpt(IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    INNER JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pc.productGroupId = productGroupId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByBrandAndGroup_Rpt(IN brandId VARCHAR(50), IN productGroupId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    INNER JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pc.brandId = brandId AND pc.productGroupId = productGroupId
+      AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseMasterByProduct_Rpt(IN productId VARCHAR(50), IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Date`, pm.invoiceNo AS `Invoice No`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`, IFNULL(pc.productName, '') AS `Product`,
+           pd.quantity AS `Quantity`, pd.unitPrice AS `Rate`, pd.taxAmount AS `Tax`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseMaster pm ON pm.purchaseMasterId = pd.purchaseMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.productId = productId AND DATE(pm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY pm.invoiceDate, CAST(pm.purchaseMasterId AS SIGNED), CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+-- printing (Printreports.PurchaseReport): Table = the invoice, Table1 = its lines,
+-- Table2 = the serials of its handset lines
+CREATE PROCEDURE ZPurchaseInvoicePrinting(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT IFNULL((SELECT c.companyName FROM Company c LIMIT 1), '') AS `Company`,
+           pm.invoiceNo AS `Invoice No`, DATE_FORMAT(pm.invoiceDate, '%d-%b-%Y') AS `Invoice Date`,
+           DATE_FORMAT(pm.purchaseDate, '%d-%b-%Y') AS `Purchase Date`,
+           IFNULL(al.accountLedgerName, '') AS `Vendor`,
+           CASE WHEN pm.paidOrNot THEN 'Paid' ELSE 'Unpaid' END AS `Paid`,
+           IFNULL(pm.description, '') AS `Description`,
+           IFNULL((SELECT SUM(pd.taxAmount) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Tax`,
+           IFNULL((SELECT SUM(pd.total) FROM PurchaseDetailsOne pd
+                   WHERE pd.purchaseMasterId = pm.purchaseMasterId), 0) AS `Grand Total`
+    FROM PurchaseMaster pm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = pm.accountLedgerId
+    WHERE pm.purchaseMasterId = purchaseMasterId;
+
+    SELECT IFNULL(pc.productName, '') AS `Item`, pd.unitPrice AS `Unit Price`, pd.quantity AS `Quantity`,
+           pd.unitPrice * pd.quantity AS `Gross Value`, pd.discount AS `Discount`,
+           pd.rateOfTax AS `Rate of Tax`, IFNULL(pd.includedOrExcluded, '') AS `Tax Type`,
+           pd.taxAmount AS `Tax Amount`, pd.total AS `Total`
+    FROM PurchaseDetailsOne pd
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+
+    SELECT IFNULL(pc.productName, '') AS `Item`, p2.imeiNumber AS `IMEI No`,
+           IFNULL(p2.mobileSerialNumber, '') AS `Serial No`
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    LEFT JOIN ProductCreation pc ON pc.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED), CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+-- purchase returns made against this invoice number and vendor (they block its delete)
+CREATE PROCEDURE PurchaseMasterViewIDBySlnoAndVender(IN purchaseSerialNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.TABLES t
+               WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_NAME = 'PurchaseReturnMaster') THEN
+        SELECT pr.purchaseReturnMasterId
+        FROM PurchaseReturnMaster pr
+        WHERE pr.purchaseSerialNo = purchaseSerialNo AND pr.accountLedgerId = accountLedgerId;
+    ELSE
+        SELECT purchaseSerialNo AS purchaseReturnMasterId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- PurchaseDetailsOneSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseDetailsOneAdd(IN purchaseDetailsOneId VARCHAR(50), IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN unitPrice DECIMAL(18,2), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(20), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseDetailsOne (purchaseDetailsOneId, purchaseMasterId, productId, category, unitPrice, rateOfTax,
+                                    includedOrExcluded, quantity, discount, taxAmount, total, exDescription)
+    VALUES (purchaseDetailsOneId, purchaseMasterId, productId, category, IFNULL(unitPrice, 0), IFNULL(rateOfTax, 0),
+            includedOrExcluded, IFNULL(quantity, 0), IFNULL(discount, 0), IFNULL(taxAmount, 0), IFNULL(total, 0), exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneEdit(IN purchaseDetailsOneId VARCHAR(50), IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(100), IN unitPrice DECIMAL(18,2), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(20), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseDetailsOne pd
+    SET pd.purchaseMasterId = purchaseMasterId, pd.productId = productId, pd.category = category,
+        pd.unitPrice = IFNULL(unitPrice, 0), pd.rateOfTax = IFNULL(rateOfTax, 0),
+        pd.includedOrExcluded = includedOrExcluded, pd.quantity = IFNULL(quantity, 0),
+        pd.discount = IFNULL(discount, 0), pd.taxAmount = IFNULL(taxAmount, 0), pd.total = IFNULL(total, 0),
+        pd.exDescription = exDescription
+    WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 product, 3 category, 4 unit price, 5 rate of tax,
+-- 6 included/excluded, 7 quantity (int), 8 discount, 9 tax amount, 10 total, 11 ex description
+CREATE PROCEDURE PurchaseDetailsOneViewByPurchaseMaster(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+-- products of this invoice with a serial that has been sold
+CREATE PROCEDURE PurchaseDetailsSoldProduct(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT DISTINCT pd.productId
+    FROM PurchaseDetailsOne pd
+    INNER JOIN PurchaseDetailsTwo p2 ON p2.purchaseDetailsOneId = pd.purchaseDetailsOneId
+    INNER JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId AND ic.Sold = TRUE;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneViewAll()
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    ORDER BY CAST(pd.purchaseDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneView(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneViewByMasterIdAndPrdt(IN purchaseMasterId VARCHAR(50), IN productId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseDetailsOneId, pd.purchaseMasterId, pd.productId, IFNULL(pd.category, '') AS category,
+           pd.unitPrice, pd.rateOfTax, IFNULL(pd.includedOrExcluded, '') AS includedOrExcluded, pd.quantity,
+           pd.discount, pd.taxAmount, pd.total, IFNULL(pd.exDescription, '') AS exDescription
+    FROM PurchaseDetailsOne pd
+    WHERE pd.purchaseMasterId = purchaseMasterId AND pd.productId = productId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneDelete(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE pd FROM PurchaseDetailsOne pd WHERE pd.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(pd.purchaseDetailsOneId AS SIGNED)), 0) + 1 FROM PurchaseDetailsOne pd;
+END$$
+
+-- products returned against this invoice number and vendor
+CREATE PROCEDURE PurchaseReturnViewProdctByVenderAndInvice(IN purchaseSerialNo VARCHAR(50), IN accountLedgerId VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.TABLES t
+               WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_NAME = 'PurchaseReturnDetails') THEN
+        SELECT DISTINCT rd.productId
+        FROM PurchaseReturnDetails rd
+        INNER JOIN PurchaseReturnMaster pr ON pr.purchaseReturnMasterId = rd.purchaseReturnMasterId
+        WHERE pr.purchaseSerialNo = purchaseSerialNo AND pr.accountLedgerId = accountLedgerId;
+    ELSE
+        SELECT purchaseSerialNo AS productId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- PurchaseDetailsTwoSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE PurchaseDetailsTwoAdd(IN purchaseDetailsTwoId VARCHAR(50), IN purchaseDetailsOneId VARCHAR(50), IN modelNumber VARCHAR(100), IN imeiNumber VARCHAR(100), IN mobileSerialNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO PurchaseDetailsTwo (purchaseDetailsTwoId, purchaseDetailsOneId, modelNumber, imeiNumber, mobileSerialNumber, exDescription)
+    VALUES (purchaseDetailsTwoId, purchaseDetailsOneId, modelNumber, imeiNumber, mobileSerialNumber, exDescription);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoEdit(IN purchaseDetailsTwoId VARCHAR(50), IN purchaseDetailsOneId VARCHAR(50), IN modelNumber VARCHAR(100), IN imeiNumber VARCHAR(100), IN mobileSerialNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE PurchaseDetailsTwo p2
+    SET p2.purchaseDetailsOneId = purchaseDetailsOneId, p2.modelNumber = modelNumber, p2.imeiNumber = imeiNumber,
+        p2.mobileSerialNumber = mobileSerialNumber, p2.exDescription = exDescription
+    WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewAll()
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewbyDetailsOne(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewByProductUnsold(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+      AND NOT EXISTS (SELECT 1 FROM ImeiCheck ic
+                      WHERE ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId AND ic.Sold = TRUE)
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoViewByProductSold(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId
+      AND EXISTS (SELECT 1 FROM ImeiCheck ic
+                  WHERE ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId AND ic.Sold = TRUE)
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoView(IN purchaseDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT p2.purchaseDetailsTwoId, p2.purchaseDetailsOneId, IFNULL(p2.modelNumber, '') AS modelNumber, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, IFNULL(p2.exDescription, '') AS exDescription
+    FROM PurchaseDetailsTwo p2
+    WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoDelete(IN purchaseDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE p2 FROM PurchaseDetailsTwo p2 WHERE p2.purchaseDetailsTwoId = purchaseDetailsTwoId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoDeleteByOneId(IN purchaseDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE p2 FROM PurchaseDetailsTwo p2 WHERE p2.purchaseDetailsOneId = purchaseDetailsOneId;
+END$$
+
+CREATE PROCEDURE PurchaseDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(p2.purchaseDetailsTwoId AS SIGNED)), 0) + 1 FROM PurchaseDetailsTwo p2;
+END$$
+
+-- read by position: 0 master, 1 details-one id, 2 details-two id, 3 IMEI, 4 serial no,
+-- 5 product, 6 sold (bool), 7 ImeiCheck serial no
+CREATE PROCEDURE PurchaseDetailsTwoViewIMEIByMasterId(IN purchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT pd.purchaseMasterId, p2.purchaseDetailsOneId, p2.purchaseDetailsTwoId, p2.imeiNumber,
+           IFNULL(p2.mobileSerialNumber, '') AS mobileSerialNumber, pd.productId, ic.Sold, ic.SerialNo
+    FROM PurchaseDetailsTwo p2
+    INNER JOIN PurchaseDetailsOne pd ON pd.purchaseDetailsOneId = p2.purchaseDetailsOneId
+    LEFT JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
+    WHERE pd.purchaseMasterId = purchaseMasterId
+    ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+DELIMITER ;
