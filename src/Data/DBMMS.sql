@@ -2536,367 +2536,6 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 12: sales (SalesMaster, SalesDetailsOne, SalesDetailsTwo). A sales invoice is one
--- SalesMaster row, one SalesDetailsOne row per line and one SalesDetailsTwo row per handset
--- serial (imeiNumber holds the ImeiCheck serialNo). The grand total and the tax of an invoice
--- are the sums of its lines. Customers are Contacts rows with their AccountLedger; a sales
--- return (SalesReturnMaster.SalesInvoiceNo) is looked for only once that table exists.
--- ---------------------------------------------------------------------------------------------
-
-CREATE TABLE SalesMaster (
-    salesInvoiceId VARCHAR(50) NOT NULL PRIMARY KEY,
-    accountLedgerId VARCHAR(50) NOT NULL,
-    invoiceDate DATETIME NOT NULL,
-    paidAmount DECIMAL(18,2) NOT NULL,
-    balance DECIMAL(18,2) NOT NULL,
-    description VARCHAR(500),
-    KEY ixSalesMasterLedger (accountLedgerId),
-    KEY ixSalesMasterDate (invoiceDate)
-);
-
-CREATE TABLE SalesDetailsOne (
-    salesDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
-    salesInvoiceId VARCHAR(50) NOT NULL,
-    productId VARCHAR(50) NOT NULL,
-    category VARCHAR(50),
-    rateOfTax DECIMAL(18,2) NOT NULL,
-    includedOrExcluded VARCHAR(50),
-    unitPrice DECIMAL(18,2) NOT NULL,
-    quantity INT NOT NULL,
-    discount DECIMAL(18,2) NOT NULL,
-    taxAmount DECIMAL(18,2) NOT NULL,
-    total DECIMAL(18,2) NOT NULL,
-    exDescription VARCHAR(500),
-    KEY ixSalesDetailsOneInvoice (salesInvoiceId),
-    KEY ixSalesDetailsOneProduct (productId)
-);
-
-CREATE TABLE SalesDetailsTwo (
-    salesDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
-    salesDetailsOneId VARCHAR(50) NOT NULL,
-    imeiNumber VARCHAR(100) NOT NULL,
-    batteryNumber VARCHAR(100),
-    chargerNumber VARCHAR(100),
-    exDescription VARCHAR(500),
-    KEY ixSalesDetailsTwoOne (salesDetailsOneId),
-    KEY ixSalesDetailsTwoImei (imeiNumber)
-);
-
-DELIMITER $$
-
-CREATE PROCEDURE SalesMasterAdd(IN salesInvoiceId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN invoiceDate DATETIME, IN paidAmount DECIMAL(18,2), IN balance DECIMAL(18,2), IN description VARCHAR(500))
-BEGIN
-    INSERT INTO SalesMaster (salesInvoiceId, accountLedgerId, invoiceDate, paidAmount, balance, description)
-    VALUES (salesInvoiceId, accountLedgerId, invoiceDate, IFNULL(paidAmount, 0), IFNULL(balance, 0), IFNULL(description, ''));
-END$$
-
-CREATE PROCEDURE SalesMasterEdit(IN salesInvoiceId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN invoiceDate DATETIME, IN paidAmount DECIMAL(18,2), IN balance DECIMAL(18,2), IN description VARCHAR(500))
-BEGIN
-    UPDATE SalesMaster sm
-    SET sm.accountLedgerId = accountLedgerId, sm.invoiceDate = invoiceDate, sm.paidAmount = IFNULL(paidAmount, 0),
-        sm.balance = IFNULL(balance, 0), sm.description = IFNULL(description, '')
-    WHERE sm.salesInvoiceId = salesInvoiceId;
-END$$
-
-CREATE PROCEDURE SalesMasterViewAll()
-BEGIN
-    SELECT sm.salesInvoiceId, sm.accountLedgerId, sm.invoiceDate, sm.paidAmount, sm.balance, sm.description
-    FROM SalesMaster sm
-    ORDER BY CAST(sm.salesInvoiceId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesMasterViewByAccountLedger(IN accountLedgerId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId, sm.accountLedgerId, sm.invoiceDate, sm.paidAmount, sm.balance, sm.description
-    FROM SalesMaster sm
-    WHERE sm.accountLedgerId = accountLedgerId
-    ORDER BY CAST(sm.salesInvoiceId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesMasterView(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId, sm.accountLedgerId, sm.invoiceDate, sm.paidAmount, sm.balance, IFNULL(sm.description, '')
-    FROM SalesMaster sm
-    WHERE sm.salesInvoiceId = salesInvoiceId;
-END$$
-
-CREATE PROCEDURE SalesMasterDelete(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    DELETE sm FROM SalesMaster sm WHERE sm.salesInvoiceId = salesInvoiceId;
-END$$
-
-CREATE PROCEDURE SalesMasterCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(sm.salesInvoiceId AS SIGNED)), 0) + 1 FROM SalesMaster sm;
-END$$
-
--- Behind SalesMasterDuplicateName (a row = the name is a known ledger) and
--- SalesMasterDuplicateNameTwo (column 1 = that ledger's id); no row for an unknown name.
-CREATE PROCEDURE SalesMasterDuplicateName(IN accountLedgerName VARCHAR(200))
-BEGIN
-    SELECT al.accountLedgerName, al.accountLedgerId
-    FROM AccountLedger al
-    WHERE al.accountLedgerName = TRIM(accountLedgerName)
-    ORDER BY CAST(al.accountLedgerId AS SIGNED)
-    LIMIT 1;
-END$$
-
--- The register: 0 invoice no, 1 date, 2 customer, 3 grand total, 4 paid, 5 balance.
-CREATE PROCEDURE SalesMasterRegisterByTwoDates(IN fromdate DATETIME, IN todate DATETIME)
-BEGIN
-    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
-           IFNULL((SELECT SUM(d1.total) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0) AS `Grand Total`,
-           sm.paidAmount AS `Paid Amount`, sm.balance AS `Balance`
-    FROM SalesMaster sm
-    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
-    WHERE DATE(sm.invoiceDate) BETWEEN DATE(fromdate) AND DATE(todate)
-    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED);
-END$$
-
--- An invoice for edit: 0 invoice no, 1 date, 2 paid, 3 balance, 4 description, 5 ledger id,
--- 6 contact id, 7 name, 8 mobile, 9 address, 10 pricing level, 11 tax, 12 grand total.
-CREATE PROCEDURE SalesMasterDetailsContactsPricingLevelJoinQuery(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId, sm.invoiceDate, sm.paidAmount, sm.balance, IFNULL(sm.description, ''), sm.accountLedgerId,
-           c.contactId, c.name, IFNULL(c.mobile, ''), IFNULL(c.address, ''),
-           IFNULL((SELECT pl.pricingLevels FROM PricingLevel pl WHERE pl.contactId = c.contactId LIMIT 1), ''),
-           IFNULL((SELECT SUM(d1.taxAmount) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0),
-           IFNULL((SELECT SUM(d1.total) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0)
-    FROM SalesMaster sm
-    LEFT JOIN Contacts c ON c.accountLedgerId = sm.accountLedgerId
-    WHERE sm.salesInvoiceId = salesInvoiceId;
-END$$
-
--- The whole invoice: serial rows, lines, its sales ledger and stock postings, the master.
-CREATE PROCEDURE SalesMasterAllDelete(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    DELETE d2 FROM SalesDetailsTwo d2
-    JOIN SalesDetailsOne d1 ON d1.salesDetailsOneId = d2.salesDetailsOneId
-    WHERE d1.salesInvoiceId = salesInvoiceId;
-    DELETE d1 FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = salesInvoiceId;
-    DELETE lp FROM LedgerPosting lp WHERE lp.voucherNo = salesInvoiceId AND lp.voucherType = 'Sales Invoice';
-    DELETE sp FROM StockPosting sp WHERE sp.voucherNo = salesInvoiceId AND sp.voucherType = 'Sales Invoice';
-    DELETE sm FROM SalesMaster sm WHERE sm.salesInvoiceId = salesInvoiceId;
-END$$
-
--- The print: Table = the invoice (number, date, customer, totals), Table1 = its lines with
--- their serials.
-CREATE PROCEDURE ZSalesInvoicePrinting(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
-           IFNULL(c.mobile, '') AS `Mobile`, IFNULL(c.address, '') AS `Address`,
-           IFNULL((SELECT SUM(d1.taxAmount) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0) AS `Tax Amount`,
-           IFNULL((SELECT SUM(d1.total) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0) AS `Grand Total`,
-           sm.paidAmount AS `Paid Amount`, sm.balance AS `Balance`, IFNULL(sm.description, '') AS `Description`
-    FROM SalesMaster sm
-    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
-    LEFT JOIN Contacts c ON c.accountLedgerId = sm.accountLedgerId
-    WHERE sm.salesInvoiceId = salesInvoiceId;
-    SELECT IFNULL(pc.productName, d1.productId) AS `Item`,
-           IFNULL((SELECT GROUP_CONCAT(i.imeiNumber ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED) SEPARATOR ', ')
-                   FROM SalesDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
-                   WHERE d2.salesDetailsOneId = d1.salesDetailsOneId), '') AS `IMEI No`,
-           d1.unitPrice AS `Unit Price`, d1.quantity AS `Quantity`, d1.discount AS `Discount`,
-           d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
-    FROM SalesDetailsOne d1
-    LEFT JOIN ProductCreation pc ON pc.productId = d1.productId
-    WHERE d1.salesInvoiceId = salesInvoiceId
-    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
--- Rows when a sales return was made against the invoice (its delete is then refused).
-CREATE PROCEDURE SalesMasterViewIDBySlnoAndVender(IN SalesInvoiceNo VARCHAR(50))
-BEGIN
-    IF EXISTS (SELECT 1 FROM information_schema.tables t WHERE t.table_schema = DATABASE() AND t.table_name = 'SalesReturnMaster') THEN
-        SELECT rm.salesReturnMasterId FROM SalesReturnMaster rm WHERE rm.SalesInvoiceNo = SalesInvoiceNo;
-    ELSE
-        SELECT '' AS salesReturnMasterId FROM DUAL WHERE FALSE;
-    END IF;
-END$$
-
--- Sales lines between two dates for the sales and tax reports: 0 invoice no, 1 date,
--- 2 customer, 3 item, 4 quantity, 5 unit price, 6 discount, 7 rate of tax, 8 tax amount,
--- 9 total. The filters: all, a product group, a group and brand, a product.
-CREATE PROCEDURE SaleMasterAll_Rpt(IN date1 DATETIME, IN date2 DATETIME)
-BEGIN
-    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
-           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
-           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
-    FROM SalesMaster sm
-    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
-    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
-    LEFT JOIN ProductCreation pc ON pc.productId = d1.productId
-    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
-    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesMasterByGroup_Rpt(IN date1 DATETIME, IN date2 DATETIME, IN productGroupId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
-           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
-           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
-    FROM SalesMaster sm
-    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
-    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
-    JOIN ProductCreation pc ON pc.productId = d1.productId
-    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2) AND pc.productGroupId = productGroupId
-    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesMasterByBrandAndGroup_Rpt(IN date1 DATETIME, IN date2 DATETIME, IN brandId VARCHAR(50), IN productGroupId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
-           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
-           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
-    FROM SalesMaster sm
-    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
-    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
-    JOIN ProductCreation pc ON pc.productId = d1.productId
-    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2) AND pc.productGroupId = productGroupId
-      AND EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = d1.productId AND pb.brandOrSpId = brandId)
-    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesMasterByProduct_Rpt(IN date1 DATETIME, IN date2 DATETIME, IN productId VARCHAR(50))
-BEGIN
-    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
-           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
-           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
-    FROM SalesMaster sm
-    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
-    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
-    LEFT JOIN ProductCreation pc ON pc.productId = d1.productId
-    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2) AND d1.productId = productId
-    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
--- SalesDetailsOne: every view gives the columns in table order (0 id ... 11 exDescription).
-CREATE PROCEDURE SalesDetailsOneAdd(IN salesDetailsOneId VARCHAR(50), IN salesInvoiceId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(50), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(50), IN unitPrice DECIMAL(18,2), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
-BEGIN
-    INSERT INTO SalesDetailsOne (salesDetailsOneId, salesInvoiceId, productId, category, rateOfTax, includedOrExcluded, unitPrice, quantity, discount, taxAmount, total, exDescription)
-    VALUES (salesDetailsOneId, salesInvoiceId, productId, IFNULL(category, ''), IFNULL(rateOfTax, 0), IFNULL(includedOrExcluded, ''), IFNULL(unitPrice, 0),
-            IFNULL(quantity, 0), IFNULL(discount, 0), IFNULL(taxAmount, 0), IFNULL(total, 0), IFNULL(exDescription, ''));
-END$$
-
-CREATE PROCEDURE SalesDetailsOneEdit(IN salesDetailsOneId VARCHAR(50), IN salesInvoiceId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(50), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(50), IN unitPrice DECIMAL(18,2), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
-BEGIN
-    UPDATE SalesDetailsOne d1
-    SET d1.salesInvoiceId = salesInvoiceId, d1.productId = productId, d1.category = IFNULL(category, ''), d1.rateOfTax = IFNULL(rateOfTax, 0),
-        d1.includedOrExcluded = IFNULL(includedOrExcluded, ''), d1.unitPrice = IFNULL(unitPrice, 0), d1.quantity = IFNULL(quantity, 0),
-        d1.discount = IFNULL(discount, 0), d1.taxAmount = IFNULL(taxAmount, 0), d1.total = IFNULL(total, 0), d1.exDescription = IFNULL(exDescription, '')
-    WHERE d1.salesDetailsOneId = salesDetailsOneId;
-END$$
-
-CREATE PROCEDURE SalesDetailsOneViewAll()
-BEGIN
-    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
-    FROM SalesDetailsOne d1
-    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesDetailsOneViewByMasterId(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
-    FROM SalesDetailsOne d1
-    WHERE d1.salesInvoiceId = salesInvoiceId
-    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesDetailsOneView(IN salesDetailsOneId VARCHAR(50))
-BEGIN
-    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
-    FROM SalesDetailsOne d1
-    WHERE d1.salesDetailsOneId = salesDetailsOneId;
-END$$
-
-CREATE PROCEDURE SalesDetailsOneViewByMasterIdAndPdt(IN salesInvoiceId VARCHAR(50), IN productId VARCHAR(50))
-BEGIN
-    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
-    FROM SalesDetailsOne d1
-    WHERE d1.salesInvoiceId = salesInvoiceId AND d1.productId = productId;
-END$$
-
-CREATE PROCEDURE SalesDetailsOneDelete(IN salesDetailsOneId VARCHAR(50))
-BEGIN
-    DELETE d1 FROM SalesDetailsOne d1 WHERE d1.salesDetailsOneId = salesDetailsOneId;
-END$$
-
-CREATE PROCEDURE SalesDetailsOneCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(d1.salesDetailsOneId AS SIGNED)), 0) + 1 FROM SalesDetailsOne d1;
-END$$
-
-CREATE PROCEDURE SalesDetailsOneViewBySalesInvoiceIdintoTable(IN salesInvoiceId VARCHAR(50))
-BEGIN
-    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
-    FROM SalesDetailsOne d1
-    WHERE d1.salesInvoiceId = salesInvoiceId
-    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
-END$$
-
--- The products returned against an invoice (0 product id); none while no return table exists.
-CREATE PROCEDURE SalesReturnDetailsProductByInvoiceID(IN SalesInvoiceNo VARCHAR(50))
-BEGIN
-    IF EXISTS (SELECT 1 FROM information_schema.tables t WHERE t.table_schema = DATABASE() AND t.table_name = 'SalesReturnDetails') THEN
-        SELECT DISTINCT rd.productId
-        FROM SalesReturnDetails rd
-        JOIN SalesReturnMaster rm ON rm.salesReturnMasterId = rd.salesReturnMasterId
-        WHERE rm.SalesInvoiceNo = SalesInvoiceNo;
-    ELSE
-        SELECT '' AS productId FROM DUAL WHERE FALSE;
-    END IF;
-END$$
-
--- SalesDetailsTwo: 0 id, 1 details-one id, 2 ImeiCheck serial, 3 battery, 4 charger, 5 remark.
-CREATE PROCEDURE SalesDetailsTwoAdd(IN salesDetailsTwoId VARCHAR(50), IN salesDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
-BEGIN
-    INSERT INTO SalesDetailsTwo (salesDetailsTwoId, salesDetailsOneId, imeiNumber, batteryNumber, chargerNumber, exDescription)
-    VALUES (salesDetailsTwoId, salesDetailsOneId, imeiNumber, IFNULL(batteryNumber, ''), IFNULL(chargerNumber, ''), IFNULL(exDescription, ''));
-END$$
-
-CREATE PROCEDURE SalesDetailsTwoEdit(IN salesDetailsTwoId VARCHAR(50), IN salesDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
-BEGIN
-    UPDATE SalesDetailsTwo d2
-    SET d2.salesDetailsOneId = salesDetailsOneId, d2.imeiNumber = imeiNumber, d2.batteryNumber = IFNULL(batteryNumber, ''),
-        d2.chargerNumber = IFNULL(chargerNumber, ''), d2.exDescription = IFNULL(exDescription, '')
-    WHERE d2.salesDetailsTwoId = salesDetailsTwoId;
-END$$
-
-CREATE PROCEDURE SalesDetailsTwoViewAll()
-BEGIN
-    SELECT d2.salesDetailsTwoId, d2.salesDetailsOneId, d2.imeiNumber, d2.batteryNumber, d2.chargerNumber, d2.exDescription
-    FROM SalesDetailsTwo d2
-    ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
-END$$
-
-CREATE PROCEDURE SalesDetailsTwoView(IN salesDetailsTwoId VARCHAR(50))
-BEGIN
-    SELECT d2.salesDetailsTwoId, d2.salesDetailsOneId, d2.imeiNumber, d2.batteryNumber, d2.chargerNumber, d2.exDescription
-    FROM SalesDetailsTwo d2
-    WHERE d2.salesDetailsTwoId = salesDetailsTwoId;
-END$$
-
-CREATE PROCEDURE SalesDetailsTwoDelete(IN salesDetailsTwoId VARCHAR(50))
-BEGIN
-    DELETE d2 FROM SalesDetailsTwo d2 WHERE d2.salesDetailsTwoId = salesDetailsTwoId;
-END$$
-
-CREATE PROCEDURE SalesDetailsTwoCount()
-BEGIN
-    SELECT IFNULL(MAX(CAST(d2.salesDetailsTwoId AS SIGNED)), 0) + 1 FROM SalesDetailsTwo d2;
-END$$
-
-CREATE PROCEDURE SalesDetailsTwoViewByDetailsOneId(IN salesdetailsoneid VARCHAR(50))
-BEGIN
-    SELECT d2.salesDetailsTwoId, d2.salesDetailsOneId, d2.imeiNumber, d2.batteryNumber, d2.chargerNumber, d2.exDescription
-    FROM SalesDetailsTwo d2
-    WHERE d2.salesDetailsOneId = salesdetailsoneid
-    ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
-END$$
-
-DELIMITER ;
-
--- ---------------------------------------------------------------------------------------------
 -- Issue 10: products and stock
 -- ProductGroup (seed: "1" is the IMEI-tracked handset group; BrandOrSp "Brand", "Sp" or ''),
 -- ProductCreation, ProductBrandOrSp, ProductRate (dated rates, the latest on or before a date
@@ -3905,6 +3544,367 @@ BEGIN
     LEFT JOIN ImeiCheck ic ON ic.imeiNumber = p2.imeiNumber AND ic.productId = pd.productId
     WHERE pd.purchaseMasterId = purchaseMasterId
     ORDER BY CAST(p2.purchaseDetailsTwoId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 12: sales (SalesMaster, SalesDetailsOne, SalesDetailsTwo). A sales invoice is one
+-- SalesMaster row, one SalesDetailsOne row per line and one SalesDetailsTwo row per handset
+-- serial (imeiNumber holds the ImeiCheck serialNo). The grand total and the tax of an invoice
+-- are the sums of its lines. Customers are Contacts rows with their AccountLedger; a sales
+-- return (SalesReturnMaster.SalesInvoiceNo) is looked for only once that table exists.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE SalesMaster (
+    salesInvoiceId VARCHAR(50) NOT NULL PRIMARY KEY,
+    accountLedgerId VARCHAR(50) NOT NULL,
+    invoiceDate DATETIME NOT NULL,
+    paidAmount DECIMAL(18,2) NOT NULL,
+    balance DECIMAL(18,2) NOT NULL,
+    description VARCHAR(500),
+    KEY ixSalesMasterLedger (accountLedgerId),
+    KEY ixSalesMasterDate (invoiceDate)
+);
+
+CREATE TABLE SalesDetailsOne (
+    salesDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salesInvoiceId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    category VARCHAR(50),
+    rateOfTax DECIMAL(18,2) NOT NULL,
+    includedOrExcluded VARCHAR(50),
+    unitPrice DECIMAL(18,2) NOT NULL,
+    quantity INT NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    taxAmount DECIMAL(18,2) NOT NULL,
+    total DECIMAL(18,2) NOT NULL,
+    exDescription VARCHAR(500),
+    KEY ixSalesDetailsOneInvoice (salesInvoiceId),
+    KEY ixSalesDetailsOneProduct (productId)
+);
+
+CREATE TABLE SalesDetailsTwo (
+    salesDetailsTwoId VARCHAR(50) NOT NULL PRIMARY KEY,
+    salesDetailsOneId VARCHAR(50) NOT NULL,
+    imeiNumber VARCHAR(100) NOT NULL,
+    batteryNumber VARCHAR(100),
+    chargerNumber VARCHAR(100),
+    exDescription VARCHAR(500),
+    KEY ixSalesDetailsTwoOne (salesDetailsOneId),
+    KEY ixSalesDetailsTwoImei (imeiNumber)
+);
+
+DELIMITER $$
+
+CREATE PROCEDURE SalesMasterAdd(IN salesInvoiceId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN invoiceDate DATETIME, IN paidAmount DECIMAL(18,2), IN balance DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO SalesMaster (salesInvoiceId, accountLedgerId, invoiceDate, paidAmount, balance, description)
+    VALUES (salesInvoiceId, accountLedgerId, invoiceDate, IFNULL(paidAmount, 0), IFNULL(balance, 0), IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE SalesMasterEdit(IN salesInvoiceId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN invoiceDate DATETIME, IN paidAmount DECIMAL(18,2), IN balance DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    UPDATE SalesMaster sm
+    SET sm.accountLedgerId = accountLedgerId, sm.invoiceDate = invoiceDate, sm.paidAmount = IFNULL(paidAmount, 0),
+        sm.balance = IFNULL(balance, 0), sm.description = IFNULL(description, '')
+    WHERE sm.salesInvoiceId = salesInvoiceId;
+END$$
+
+CREATE PROCEDURE SalesMasterViewAll()
+BEGIN
+    SELECT sm.salesInvoiceId, sm.accountLedgerId, sm.invoiceDate, sm.paidAmount, sm.balance, sm.description
+    FROM SalesMaster sm
+    ORDER BY CAST(sm.salesInvoiceId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesMasterViewByAccountLedger(IN accountLedgerId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId, sm.accountLedgerId, sm.invoiceDate, sm.paidAmount, sm.balance, sm.description
+    FROM SalesMaster sm
+    WHERE sm.accountLedgerId = accountLedgerId
+    ORDER BY CAST(sm.salesInvoiceId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesMasterView(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId, sm.accountLedgerId, sm.invoiceDate, sm.paidAmount, sm.balance, IFNULL(sm.description, '')
+    FROM SalesMaster sm
+    WHERE sm.salesInvoiceId = salesInvoiceId;
+END$$
+
+CREATE PROCEDURE SalesMasterDelete(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    DELETE sm FROM SalesMaster sm WHERE sm.salesInvoiceId = salesInvoiceId;
+END$$
+
+CREATE PROCEDURE SalesMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(sm.salesInvoiceId AS SIGNED)), 0) + 1 FROM SalesMaster sm;
+END$$
+
+-- Behind SalesMasterDuplicateName (a row = the name is a known ledger) and
+-- SalesMasterDuplicateNameTwo (column 1 = that ledger's id); no row for an unknown name.
+CREATE PROCEDURE SalesMasterDuplicateName(IN accountLedgerName VARCHAR(200))
+BEGIN
+    SELECT al.accountLedgerName, al.accountLedgerId
+    FROM AccountLedger al
+    WHERE al.accountLedgerName = TRIM(accountLedgerName)
+    ORDER BY CAST(al.accountLedgerId AS SIGNED)
+    LIMIT 1;
+END$$
+
+-- The register: 0 invoice no, 1 date, 2 customer, 3 grand total, 4 paid, 5 balance.
+CREATE PROCEDURE SalesMasterRegisterByTwoDates(IN fromdate DATETIME, IN todate DATETIME)
+BEGIN
+    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
+           IFNULL((SELECT SUM(d1.total) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0) AS `Grand Total`,
+           sm.paidAmount AS `Paid Amount`, sm.balance AS `Balance`
+    FROM SalesMaster sm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
+    WHERE DATE(sm.invoiceDate) BETWEEN DATE(fromdate) AND DATE(todate)
+    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED);
+END$$
+
+-- An invoice for edit: 0 invoice no, 1 date, 2 paid, 3 balance, 4 description, 5 ledger id,
+-- 6 contact id, 7 name, 8 mobile, 9 address, 10 pricing level, 11 tax, 12 grand total.
+CREATE PROCEDURE SalesMasterDetailsContactsPricingLevelJoinQuery(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId, sm.invoiceDate, sm.paidAmount, sm.balance, IFNULL(sm.description, ''), sm.accountLedgerId,
+           c.contactId, c.name, IFNULL(c.mobile, ''), IFNULL(c.address, ''),
+           IFNULL((SELECT pl.pricingLevels FROM PricingLevel pl WHERE pl.contactId = c.contactId LIMIT 1), ''),
+           IFNULL((SELECT SUM(d1.taxAmount) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0),
+           IFNULL((SELECT SUM(d1.total) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0)
+    FROM SalesMaster sm
+    LEFT JOIN Contacts c ON c.accountLedgerId = sm.accountLedgerId
+    WHERE sm.salesInvoiceId = salesInvoiceId;
+END$$
+
+-- The whole invoice: serial rows, lines, its sales ledger and stock postings, the master.
+CREATE PROCEDURE SalesMasterAllDelete(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM SalesDetailsTwo d2
+    JOIN SalesDetailsOne d1 ON d1.salesDetailsOneId = d2.salesDetailsOneId
+    WHERE d1.salesInvoiceId = salesInvoiceId;
+    DELETE d1 FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = salesInvoiceId;
+    DELETE lp FROM LedgerPosting lp WHERE lp.voucherNo = salesInvoiceId AND lp.voucherType = 'Sales Invoice';
+    DELETE sp FROM StockPosting sp WHERE sp.voucherNo = salesInvoiceId AND sp.voucherType = 'Sales Invoice';
+    DELETE sm FROM SalesMaster sm WHERE sm.salesInvoiceId = salesInvoiceId;
+END$$
+
+-- The print: Table = the invoice (number, date, customer, totals), Table1 = its lines with
+-- their serials.
+CREATE PROCEDURE ZSalesInvoicePrinting(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
+           IFNULL(c.mobile, '') AS `Mobile`, IFNULL(c.address, '') AS `Address`,
+           IFNULL((SELECT SUM(d1.taxAmount) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0) AS `Tax Amount`,
+           IFNULL((SELECT SUM(d1.total) FROM SalesDetailsOne d1 WHERE d1.salesInvoiceId = sm.salesInvoiceId), 0) AS `Grand Total`,
+           sm.paidAmount AS `Paid Amount`, sm.balance AS `Balance`, IFNULL(sm.description, '') AS `Description`
+    FROM SalesMaster sm
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
+    LEFT JOIN Contacts c ON c.accountLedgerId = sm.accountLedgerId
+    WHERE sm.salesInvoiceId = salesInvoiceId;
+    SELECT IFNULL(pc.productName, d1.productId) AS `Item`,
+           IFNULL((SELECT GROUP_CONCAT(i.imeiNumber ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED) SEPARATOR ', ')
+                   FROM SalesDetailsTwo d2 JOIN ImeiCheck i ON i.serialNo = d2.imeiNumber
+                   WHERE d2.salesDetailsOneId = d1.salesDetailsOneId), '') AS `IMEI No`,
+           d1.unitPrice AS `Unit Price`, d1.quantity AS `Quantity`, d1.discount AS `Discount`,
+           d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
+    FROM SalesDetailsOne d1
+    LEFT JOIN ProductCreation pc ON pc.productId = d1.productId
+    WHERE d1.salesInvoiceId = salesInvoiceId
+    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+-- Rows when a sales return was made against the invoice (its delete is then refused).
+CREATE PROCEDURE SalesMasterViewIDBySlnoAndVender(IN SalesInvoiceNo VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.tables t WHERE t.table_schema = DATABASE() AND t.table_name = 'SalesReturnMaster') THEN
+        SELECT rm.salesReturnMasterId FROM SalesReturnMaster rm WHERE rm.SalesInvoiceNo = SalesInvoiceNo;
+    ELSE
+        SELECT '' AS salesReturnMasterId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- Sales lines between two dates for the sales and tax reports: 0 invoice no, 1 date,
+-- 2 customer, 3 item, 4 quantity, 5 unit price, 6 discount, 7 rate of tax, 8 tax amount,
+-- 9 total. The filters: all, a product group, a group and brand, a product.
+CREATE PROCEDURE SaleMasterAll_Rpt(IN date1 DATETIME, IN date2 DATETIME)
+BEGIN
+    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
+           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
+           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
+    FROM SalesMaster sm
+    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = d1.productId
+    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2)
+    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesMasterByGroup_Rpt(IN date1 DATETIME, IN date2 DATETIME, IN productGroupId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
+           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
+           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
+    FROM SalesMaster sm
+    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
+    JOIN ProductCreation pc ON pc.productId = d1.productId
+    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2) AND pc.productGroupId = productGroupId
+    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesMasterByBrandAndGroup_Rpt(IN date1 DATETIME, IN date2 DATETIME, IN brandId VARCHAR(50), IN productGroupId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
+           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
+           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
+    FROM SalesMaster sm
+    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
+    JOIN ProductCreation pc ON pc.productId = d1.productId
+    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2) AND pc.productGroupId = productGroupId
+      AND EXISTS (SELECT 1 FROM ProductBrandOrSp pb WHERE pb.productId = d1.productId AND pb.brandOrSpId = brandId)
+    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesMasterByProduct_Rpt(IN date1 DATETIME, IN date2 DATETIME, IN productId VARCHAR(50))
+BEGIN
+    SELECT sm.salesInvoiceId AS `Invoice No`, sm.invoiceDate AS `Date`, al.accountLedgerName AS `Customer`,
+           IFNULL(pc.productName, d1.productId) AS `Item`, d1.quantity AS `Quantity`, d1.unitPrice AS `Unit Price`,
+           d1.discount AS `Discount`, d1.rateOfTax AS `Rate of Tax`, d1.taxAmount AS `Tax Amount`, d1.total AS `Total`
+    FROM SalesMaster sm
+    JOIN SalesDetailsOne d1 ON d1.salesInvoiceId = sm.salesInvoiceId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = sm.accountLedgerId
+    LEFT JOIN ProductCreation pc ON pc.productId = d1.productId
+    WHERE DATE(sm.invoiceDate) BETWEEN DATE(date1) AND DATE(date2) AND d1.productId = productId
+    ORDER BY sm.invoiceDate, CAST(sm.salesInvoiceId AS SIGNED), CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+-- SalesDetailsOne: every view gives the columns in table order (0 id ... 11 exDescription).
+CREATE PROCEDURE SalesDetailsOneAdd(IN salesDetailsOneId VARCHAR(50), IN salesInvoiceId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(50), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(50), IN unitPrice DECIMAL(18,2), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalesDetailsOne (salesDetailsOneId, salesInvoiceId, productId, category, rateOfTax, includedOrExcluded, unitPrice, quantity, discount, taxAmount, total, exDescription)
+    VALUES (salesDetailsOneId, salesInvoiceId, productId, IFNULL(category, ''), IFNULL(rateOfTax, 0), IFNULL(includedOrExcluded, ''), IFNULL(unitPrice, 0),
+            IFNULL(quantity, 0), IFNULL(discount, 0), IFNULL(taxAmount, 0), IFNULL(total, 0), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE SalesDetailsOneEdit(IN salesDetailsOneId VARCHAR(50), IN salesInvoiceId VARCHAR(50), IN productId VARCHAR(50), IN category VARCHAR(50), IN rateOfTax DECIMAL(18,2), IN includedOrExcluded VARCHAR(50), IN unitPrice DECIMAL(18,2), IN quantity INT, IN discount DECIMAL(18,2), IN taxAmount DECIMAL(18,2), IN total DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalesDetailsOne d1
+    SET d1.salesInvoiceId = salesInvoiceId, d1.productId = productId, d1.category = IFNULL(category, ''), d1.rateOfTax = IFNULL(rateOfTax, 0),
+        d1.includedOrExcluded = IFNULL(includedOrExcluded, ''), d1.unitPrice = IFNULL(unitPrice, 0), d1.quantity = IFNULL(quantity, 0),
+        d1.discount = IFNULL(discount, 0), d1.taxAmount = IFNULL(taxAmount, 0), d1.total = IFNULL(total, 0), d1.exDescription = IFNULL(exDescription, '')
+    WHERE d1.salesDetailsOneId = salesDetailsOneId;
+END$$
+
+CREATE PROCEDURE SalesDetailsOneViewAll()
+BEGIN
+    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
+    FROM SalesDetailsOne d1
+    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesDetailsOneViewByMasterId(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
+    FROM SalesDetailsOne d1
+    WHERE d1.salesInvoiceId = salesInvoiceId
+    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesDetailsOneView(IN salesDetailsOneId VARCHAR(50))
+BEGIN
+    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
+    FROM SalesDetailsOne d1
+    WHERE d1.salesDetailsOneId = salesDetailsOneId;
+END$$
+
+CREATE PROCEDURE SalesDetailsOneViewByMasterIdAndPdt(IN salesInvoiceId VARCHAR(50), IN productId VARCHAR(50))
+BEGIN
+    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
+    FROM SalesDetailsOne d1
+    WHERE d1.salesInvoiceId = salesInvoiceId AND d1.productId = productId;
+END$$
+
+CREATE PROCEDURE SalesDetailsOneDelete(IN salesDetailsOneId VARCHAR(50))
+BEGIN
+    DELETE d1 FROM SalesDetailsOne d1 WHERE d1.salesDetailsOneId = salesDetailsOneId;
+END$$
+
+CREATE PROCEDURE SalesDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d1.salesDetailsOneId AS SIGNED)), 0) + 1 FROM SalesDetailsOne d1;
+END$$
+
+CREATE PROCEDURE SalesDetailsOneViewBySalesInvoiceIdintoTable(IN salesInvoiceId VARCHAR(50))
+BEGIN
+    SELECT d1.salesDetailsOneId, d1.salesInvoiceId, d1.productId, d1.category, d1.rateOfTax, d1.includedOrExcluded, d1.unitPrice, d1.quantity, d1.discount, d1.taxAmount, d1.total, d1.exDescription
+    FROM SalesDetailsOne d1
+    WHERE d1.salesInvoiceId = salesInvoiceId
+    ORDER BY CAST(d1.salesDetailsOneId AS SIGNED);
+END$$
+
+-- The products returned against an invoice (0 product id); none while no return table exists.
+CREATE PROCEDURE SalesReturnDetailsProductByInvoiceID(IN SalesInvoiceNo VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM information_schema.tables t WHERE t.table_schema = DATABASE() AND t.table_name = 'SalesReturnDetails') THEN
+        SELECT DISTINCT rd.productId
+        FROM SalesReturnDetails rd
+        JOIN SalesReturnMaster rm ON rm.salesReturnMasterId = rd.salesReturnMasterId
+        WHERE rm.SalesInvoiceNo = SalesInvoiceNo;
+    ELSE
+        SELECT '' AS productId FROM DUAL WHERE FALSE;
+    END IF;
+END$$
+
+-- SalesDetailsTwo: 0 id, 1 details-one id, 2 ImeiCheck serial, 3 battery, 4 charger, 5 remark.
+CREATE PROCEDURE SalesDetailsTwoAdd(IN salesDetailsTwoId VARCHAR(50), IN salesDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SalesDetailsTwo (salesDetailsTwoId, salesDetailsOneId, imeiNumber, batteryNumber, chargerNumber, exDescription)
+    VALUES (salesDetailsTwoId, salesDetailsOneId, imeiNumber, IFNULL(batteryNumber, ''), IFNULL(chargerNumber, ''), IFNULL(exDescription, ''));
+END$$
+
+CREATE PROCEDURE SalesDetailsTwoEdit(IN salesDetailsTwoId VARCHAR(50), IN salesDetailsOneId VARCHAR(50), IN imeiNumber VARCHAR(100), IN batteryNumber VARCHAR(100), IN chargerNumber VARCHAR(100), IN exDescription VARCHAR(500))
+BEGIN
+    UPDATE SalesDetailsTwo d2
+    SET d2.salesDetailsOneId = salesDetailsOneId, d2.imeiNumber = imeiNumber, d2.batteryNumber = IFNULL(batteryNumber, ''),
+        d2.chargerNumber = IFNULL(chargerNumber, ''), d2.exDescription = IFNULL(exDescription, '')
+    WHERE d2.salesDetailsTwoId = salesDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesDetailsTwoViewAll()
+BEGIN
+    SELECT d2.salesDetailsTwoId, d2.salesDetailsOneId, d2.imeiNumber, d2.batteryNumber, d2.chargerNumber, d2.exDescription
+    FROM SalesDetailsTwo d2
+    ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SalesDetailsTwoView(IN salesDetailsTwoId VARCHAR(50))
+BEGIN
+    SELECT d2.salesDetailsTwoId, d2.salesDetailsOneId, d2.imeiNumber, d2.batteryNumber, d2.chargerNumber, d2.exDescription
+    FROM SalesDetailsTwo d2
+    WHERE d2.salesDetailsTwoId = salesDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesDetailsTwoDelete(IN salesDetailsTwoId VARCHAR(50))
+BEGIN
+    DELETE d2 FROM SalesDetailsTwo d2 WHERE d2.salesDetailsTwoId = salesDetailsTwoId;
+END$$
+
+CREATE PROCEDURE SalesDetailsTwoCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d2.salesDetailsTwoId AS SIGNED)), 0) + 1 FROM SalesDetailsTwo d2;
+END$$
+
+CREATE PROCEDURE SalesDetailsTwoViewByDetailsOneId(IN salesdetailsoneid VARCHAR(50))
+BEGIN
+    SELECT d2.salesDetailsTwoId, d2.salesDetailsOneId, d2.imeiNumber, d2.batteryNumber, d2.chargerNumber, d2.exDescription
+    FROM SalesDetailsTwo d2
+    WHERE d2.salesDetailsOneId = salesdetailsoneid
+    ORDER BY CAST(d2.salesDetailsTwoId AS SIGNED);
 END$$
 
 DELIMITER ;

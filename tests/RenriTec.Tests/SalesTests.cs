@@ -14,10 +14,6 @@ namespace RenriTec.Tests
     /// </summary>
     public class SalesTests : LoggedInTest
     {
-        // The products come from ProductCreationSP.ProductCreationAdd and its procedures (issue 10,
-        // not yet in main when this was written): drop the Skip once issue 10 is merged.
-        const string NeedsProducts = "needs the product procedures of issue 10";
-
         DateTime day
         {
             get { return FinancialYearInfo._financialYearStartingDate; }
@@ -28,7 +24,7 @@ namespace RenriTec.Tests
             boxes.Answer = "No";
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void InvoiceForAnExistingCustomerWithAHandsetAndAnAccessory()
         {
             string handset = Product("Nokia 3310", true, "35001", "35002");
@@ -65,7 +61,7 @@ namespace RenriTec.Tests
             Assert.Equal(500m, amounts.Single(p => p.AccountledgerId == "4").Debit);
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void ANewCustomerTypedInIsSavedAsAContactWithItsLedger()
         {
             string charger = Product("Charger", false);
@@ -89,7 +85,7 @@ namespace RenriTec.Tests
             Assert.False(new SalesMasterSP().SalesMasterDuplicateName("Nobody"));
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void NoStockPaidAboveTheTotalAndAClosedYearAreRefused()
         {
             string handset = Product("Nokia 3310", true);
@@ -120,7 +116,7 @@ namespace RenriTec.Tests
             Assert.Equal(0, new SalesMasterSP().SalesMasterViewAll().Rows.Count);
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void AnInvoiceOpenedFromTheRegisterIsEditedWithALineAddedAndOneRemoved()
         {
             string charger = Product("Charger", false);
@@ -168,7 +164,7 @@ namespace RenriTec.Tests
             Assert.Equal(1, Field<DataGridView>(register, "dgvRegister").Rows.Count);
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void DeletingAnInvoiceRestoresItsImeis()
         {
             string handset = Product("Nokia 3310", true, "35001", "35002");
@@ -195,7 +191,7 @@ namespace RenriTec.Tests
             Assert.Equal(0, new LedgerPostingSP().LedgerPostingViewbyVoucherAndType(invoiceNo, "Sales Invoice").Rows.Count);
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void ThePrintShowsTheSavedInvoiceNumber()
         {
             string charger = Product("Charger", false);
@@ -217,7 +213,7 @@ namespace RenriTec.Tests
             Assert.Equal("Anu", printed.Rows[0]["Customer"].ToString());
         }
 
-        [Fact(Skip = NeedsProducts)]
+        [Fact]
         public void TheSalesAndTaxReportsListTheSavedLines()
         {
             string charger = Product("Charger", false);
@@ -271,20 +267,11 @@ namespace RenriTec.Tests
             return productId;
         }
 
-        /// <summary>
-        /// A product through ProductCreationSP.ProductCreationAdd (issue 10), found by reflection so
-        /// that this file builds before that issue is merged.
-        /// </summary>
         static string MakeProduct(string name, string groupId)
         {
             ProductCreationSP productSP = new ProductCreationSP();
-            string productId = productSP.GetType().GetMethod("ProductCreationCount").Invoke(productSP, null).ToString();
-            ProductCreationInfo product = new ProductCreationInfo();
-            foreach (var value in new[] { Tuple.Create("ProductId", (object)productId), Tuple.Create("ProductGroupId", (object)groupId), Tuple.Create("ProductName", (object)name), Tuple.Create("TaxId", (object)""), Tuple.Create("ActiveOrNot", (object)true) })
-            {
-                product.GetType().GetProperty(value.Item1).SetValue(product, value.Item2, null);
-            }
-            productSP.GetType().GetMethod("ProductCreationAdd").Invoke(productSP, new object[] { product });
+            string productId = productSP.ProductCreationCount().ToString();
+            productSP.ProductCreationAdd(new ProductCreationInfo { ProductId = productId, ProductGroupId = groupId, ProductName = name, TaxId = "", ActiveOrNot = true });
             return productId;
         }
 
