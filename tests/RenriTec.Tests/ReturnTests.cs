@@ -14,12 +14,6 @@ namespace RenriTec.Tests
     /// </summary>
     public class ReturnTests : LoggedInTest
     {
-        /// <summary>
-        /// The sales these tests start from are stored by the procedures of issue 12; once those
-        /// are in main, this skip goes.
-        /// </summary>
-        private const string NeedsIssue12 = "needs the sales procedures of issue 12";
-
         private string vendor, customer, phone, cover;
 
         public ReturnTests()
@@ -249,7 +243,7 @@ namespace RenriTec.Tests
             Assert.Empty(Postings("1", "Purchase Return"));
         }
 
-        [Fact(Skip = NeedsIssue12)]
+        [Fact]
         public void SalesReturnMakesTheImeiSellableAgainAndPostsStockAndLedger()
         {
             frmSalesReturn screen = ReturnFromCustomer();
@@ -299,7 +293,7 @@ namespace RenriTec.Tests
             Assert.False(Sold("222"));
         }
 
-        [Fact(Skip = NeedsIssue12)]
+        [Fact]
         public void EachRegisterOpensItsEntry()
         {
             ReturnToVendor().Close();
@@ -327,7 +321,7 @@ namespace RenriTec.Tests
             Assert.True(register.Enabled);
         }
 
-        [Fact(Skip = NeedsIssue12)]
+        [Fact]
         public void EachReportListsWhatWasEntered()
         {
             ReturnToVendor().Close();
