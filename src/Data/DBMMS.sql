@@ -3126,3 +3126,186 @@ END$$
 DELIMITER ;
 
 -- End of issue 10: products and stock
+
+-- =============================================================================================
+-- Issue 16: sim and claims
+-- SimPurchaseMaster (issue 9 section) with its lines SimPurchaseDetails (SimPurchaseMasterSP,
+-- SimPurchaseDetailsSP); ClaimSettings (ClaimSettingsSP). A SIM purchase posts stock and ledger
+-- rows with voucher type "Sim Purchase", an activation with "Sim Activation" (no table of its own).
+-- =============================================================================================
+
+CREATE TABLE SimPurchaseDetails (
+    simPurchaseDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    simPurchaseId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    quantity INT NOT NULL DEFAULT 0,
+    free INT NOT NULL DEFAULT 0,
+    amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    exDescription VARCHAR(500),
+    KEY ixSimPurchaseDetailsMaster (simPurchaseId)
+);
+
+CREATE TABLE ClaimSettings (
+    claimSettingsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    productId VARCHAR(50) NOT NULL,
+    fromDate DATETIME NOT NULL,
+    toDate DATETIME NOT NULL,
+    claimAmount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    firstRecharge DECIMAL(18,2) NOT NULL DEFAULT 0,
+    activationRate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    activeOrNot BOOLEAN NOT NULL DEFAULT TRUE,
+    description VARCHAR(500)
+);
+
+DELIMITER $$
+
+-- SimPurchaseMasterSP ------------------------------------------------------------------------
+
+CREATE PROCEDURE SimPurchaseMasterAdd(IN simPurchaseId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO SimPurchaseMaster (simPurchaseId, serviceProviderMasterId, accountLedgerId, date, description)
+    VALUES (simPurchaseId, serviceProviderMasterId, accountLedgerId, `date`, IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE SimPurchaseMasterEdit(IN simPurchaseId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN `date` DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE SimPurchaseMaster s
+    SET s.serviceProviderMasterId = serviceProviderMasterId, s.accountLedgerId = accountLedgerId,
+        s.date = `date`, s.description = IFNULL(description, '')
+    WHERE s.simPurchaseId = simPurchaseId;
+END$$
+
+-- Read by position in SimPurchaseMasterInfo order: 0 id, 1 provider, 2 supplier ledger, 3 date,
+-- 4 description.
+CREATE PROCEDURE SimPurchaseMasterView(IN simPurchaseId VARCHAR(50))
+BEGIN
+    SELECT s.simPurchaseId, s.serviceProviderMasterId, s.accountLedgerId, s.date, IFNULL(s.description, '')
+    FROM SimPurchaseMaster s
+    WHERE s.simPurchaseId = simPurchaseId;
+END$$
+
+-- The purchase and its lines.
+CREATE PROCEDURE SimPurchaseMasterDelete(IN simPurchaseId VARCHAR(50))
+BEGIN
+    DELETE d FROM SimPurchaseDetails d WHERE d.simPurchaseId = simPurchaseId;
+    DELETE s FROM SimPurchaseMaster s WHERE s.simPurchaseId = simPurchaseId;
+END$$
+
+CREATE PROCEDURE SimPurchaseMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(s.simPurchaseId AS SIGNED)), 0) + 1 FROM SimPurchaseMaster s;
+END$$
+
+-- The purchases between the dates (of one provider; '0' or empty = all) with their names and
+-- line totals, for the purchase screen's list and the Sim Purchase Report.
+CREATE PROCEDURE SimPurchaseMasterViewBetweenDates(IN fromDate DATETIME, IN toDate DATETIME, IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT s.simPurchaseId AS `Sim Purchase Id`, s.date AS `Date`, sp.serviceProviderName AS `Service Provider`,
+           IFNULL(l.accountLedgerName, '') AS `Supplier`,
+           CAST(IFNULL(SUM(d.quantity), 0) AS SIGNED) AS `Quantity`, CAST(IFNULL(SUM(d.free), 0) AS SIGNED) AS `Free`,
+           CAST(IFNULL(SUM(d.amount), 0) AS DECIMAL(18,2)) AS `Amount`, IFNULL(s.description, '') AS `Description`
+    FROM SimPurchaseMaster s
+    INNER JOIN ServiceProviderMaster sp ON sp.serviceProviderMasterId = s.serviceProviderMasterId
+    LEFT JOIN AccountLedger l ON l.accountLedgerId = s.accountLedgerId
+    LEFT JOIN SimPurchaseDetails d ON d.simPurchaseId = s.simPurchaseId
+    WHERE DATE(s.date) BETWEEN DATE(fromDate) AND DATE(toDate)
+      AND (IFNULL(serviceProviderMasterId, '') IN ('', '0') OR s.serviceProviderMasterId = serviceProviderMasterId)
+    GROUP BY s.simPurchaseId, s.date, sp.serviceProviderName, l.accountLedgerName, s.description
+    ORDER BY s.date, CAST(s.simPurchaseId AS SIGNED);
+END$$
+
+-- SimPurchaseDetailsSP -----------------------------------------------------------------------
+
+CREATE PROCEDURE SimPurchaseDetailsAdd(IN simPurchaseDetailsId VARCHAR(50), IN simPurchaseId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN free INT, IN amount DECIMAL(18,2), IN exDescription VARCHAR(500))
+BEGIN
+    INSERT INTO SimPurchaseDetails (simPurchaseDetailsId, simPurchaseId, productId, rate, quantity, free, amount, exDescription)
+    VALUES (simPurchaseDetailsId, simPurchaseId, productId, rate, quantity, IFNULL(free, 0), amount, IFNULL(exDescription, ''));
+END$$
+
+-- The lines of a purchase: 0 id, 1 purchase id, 2 product id, 3 product name, 4 rate,
+-- 5 quantity, 6 free, 7 amount.
+CREATE PROCEDURE SimPurchaseDetailsViewBySimPurchaseId(IN simPurchaseId VARCHAR(50))
+BEGIN
+    SELECT d.simPurchaseDetailsId, d.simPurchaseId, d.productId, IFNULL(p.productName, '') AS productName,
+           d.rate, d.quantity, d.free, d.amount
+    FROM SimPurchaseDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.simPurchaseId = simPurchaseId
+    ORDER BY CAST(d.simPurchaseDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE SimPurchaseDetailsDeleteBySimPurchaseId(IN simPurchaseId VARCHAR(50))
+BEGIN
+    DELETE d FROM SimPurchaseDetails d WHERE d.simPurchaseId = simPurchaseId;
+END$$
+
+CREATE PROCEDURE SimPurchaseDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.simPurchaseDetailsId AS SIGNED)), 0) + 1 FROM SimPurchaseDetails d;
+END$$
+
+-- ClaimSettingsSP ----------------------------------------------------------------------------
+
+CREATE PROCEDURE ClaimSettingsAdd(IN claimSettingsId VARCHAR(50), IN productId VARCHAR(50), IN fromDate DATETIME, IN toDate DATETIME, IN claimAmount DECIMAL(18,2), IN firstRecharge DECIMAL(18,2), IN activationRate DECIMAL(18,2), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO ClaimSettings (claimSettingsId, productId, fromDate, toDate, claimAmount, firstRecharge, activationRate, activeOrNot, description)
+    VALUES (claimSettingsId, productId, fromDate, toDate, claimAmount, firstRecharge, activationRate, IFNULL(activeOrNot, TRUE), IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE ClaimSettingsEdit(IN claimSettingsId VARCHAR(50), IN productId VARCHAR(50), IN fromDate DATETIME, IN toDate DATETIME, IN claimAmount DECIMAL(18,2), IN firstRecharge DECIMAL(18,2), IN activationRate DECIMAL(18,2), IN activeOrNot BOOLEAN, IN description VARCHAR(500))
+BEGIN
+    UPDATE ClaimSettings c
+    SET c.productId = productId, c.fromDate = fromDate, c.toDate = toDate, c.claimAmount = claimAmount,
+        c.firstRecharge = firstRecharge, c.activationRate = activationRate,
+        c.activeOrNot = IFNULL(activeOrNot, TRUE), c.description = IFNULL(description, '')
+    WHERE c.claimSettingsId = claimSettingsId;
+END$$
+
+-- Read by position in ClaimSettingsInfo order.
+CREATE PROCEDURE ClaimSettingsView(IN claimSettingsId VARCHAR(50))
+BEGIN
+    SELECT c.claimSettingsId, c.productId, c.fromDate, c.toDate, c.claimAmount, c.firstRecharge,
+           c.activationRate, c.activeOrNot, IFNULL(c.description, '')
+    FROM ClaimSettings c
+    WHERE c.claimSettingsId = claimSettingsId;
+END$$
+
+-- Every setting with its product and provider names: 0 id, 1 product id, 2 product,
+-- 3 provider id, 4 provider, 5 from, 6 to, 7 claim amount, 8 first recharge, 9 activation rate,
+-- 10 active.
+CREATE PROCEDURE ClaimSettingsViewAll()
+BEGIN
+    SELECT c.claimSettingsId AS `Claim Settings Id`, c.productId AS `Product Id`, IFNULL(p.productName, '') AS `Product`,
+           IFNULL(pb.brandOrSpId, '') AS `Service Provider Id`, IFNULL(sp.serviceProviderName, '') AS `Service Provider`,
+           c.fromDate AS `From Date`, c.toDate AS `To Date`, c.claimAmount AS `Claim Amount`,
+           c.firstRecharge AS `First Recharge`, c.activationRate AS `Activation Rate`, c.activeOrNot AS `Active`
+    FROM ClaimSettings c
+    LEFT JOIN ProductCreation p ON p.productId = c.productId
+    LEFT JOIN ProductBrandOrSp pb ON pb.productId = c.productId
+    LEFT JOIN ServiceProviderMaster sp ON sp.serviceProviderMasterId = pb.brandOrSpId
+    ORDER BY p.productName, c.fromDate;
+END$$
+
+CREATE PROCEDURE ClaimSettingsDelete(IN claimSettingsId VARCHAR(50))
+BEGIN
+    DELETE c FROM ClaimSettings c WHERE c.claimSettingsId = claimSettingsId;
+END$$
+
+CREATE PROCEDURE ClaimSettingsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(c.claimSettingsId AS SIGNED)), 0) + 1 FROM ClaimSettings c;
+END$$
+
+-- A row when another setting of the product overlaps the date range.
+CREATE PROCEDURE ClaimSettingsCheckExistence(IN productId VARCHAR(50), IN fromDate DATETIME, IN toDate DATETIME, IN claimSettingsId VARCHAR(50))
+BEGIN
+    SELECT c.claimSettingsId
+    FROM ClaimSettings c
+    WHERE c.productId = productId AND c.claimSettingsId <> IFNULL(claimSettingsId, '')
+      AND DATE(c.fromDate) <= DATE(toDate) AND DATE(c.toDate) >= DATE(fromDate);
+END$$
+
+DELIMITER ;
+
+-- End of issue 16: sim and claims
