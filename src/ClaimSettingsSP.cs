@@ -12,18 +12,46 @@ namespace RenriTec
     {
         public void ClaimSettingsAdd(ClaimSettingsInfo claimsettingsinfo)
         {
-            ClaimSettingsSave("ClaimSettingsAdd", claimsettingsinfo);
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("ClaimSettingsAdd", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlpara = new SqlParameter();
+                sqlpara = sqlcmd.Parameters.Add("@claimSettingsId", SqlDbType.VarChar);
+                sqlpara.Value = claimsettingsinfo.ClaimSettingsId;
+                sqlpara = sqlcmd.Parameters.Add("@productId", SqlDbType.VarChar);
+                sqlpara.Value = claimsettingsinfo.ProductId;
+                sqlpara = sqlcmd.Parameters.Add("@fromDate", SqlDbType.DateTime);
+                sqlpara.Value = claimsettingsinfo.FromDate;
+                sqlpara = sqlcmd.Parameters.Add("@toDate", SqlDbType.DateTime);
+                sqlpara.Value = claimsettingsinfo.ToDate;
+                sqlpara = sqlcmd.Parameters.Add("@claimAmount", SqlDbType.Decimal);
+                sqlpara.Value = claimsettingsinfo.ClaimAmount;
+                sqlpara = sqlcmd.Parameters.Add("@firstRecharge", SqlDbType.Decimal);
+                sqlpara.Value = claimsettingsinfo.FirstRecharge;
+                sqlpara = sqlcmd.Parameters.Add("@activationRate", SqlDbType.Decimal);
+                sqlpara.Value = claimsettingsinfo.ActivationRate;
+                sqlpara = sqlcmd.Parameters.Add("@activeOrNot", SqlDbType.Bit);
+                sqlpara.Value = claimsettingsinfo.ActiveOrNot;
+                sqlpara = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
+                sqlpara.Value = claimsettingsinfo.Description;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
         }
 
         public void ClaimSettingsEdit(ClaimSettingsInfo claimsettingsinfo)
-        {
-            ClaimSettingsSave("ClaimSettingsEdit", claimsettingsinfo);
-        }
-
-        /// <summary>
-        /// Add and Edit send the same parameters.
-        /// </summary>
-        private void ClaimSettingsSave(string procedureName, ClaimSettingsInfo claimsettingsinfo)
         {
             try
             {
@@ -31,7 +59,7 @@ namespace RenriTec
                 {
                     sqlcon.Open();
                 }
-                SqlCommand sqlcmd = new SqlCommand(procedureName, sqlcon);
+                SqlCommand sqlcmd = new SqlCommand("ClaimSettingsEdit", sqlcon);
                 sqlcmd.CommandType = CommandType.StoredProcedure;
                 SqlParameter sqlpara = new SqlParameter();
                 sqlpara = sqlcmd.Parameters.Add("@claimSettingsId", SqlDbType.VarChar);
