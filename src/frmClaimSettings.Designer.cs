@@ -207,6 +207,7 @@ namespace RenriTec
             this.dgvClaimSettings.Name = "dgvClaimSettings";
             this.dgvClaimSettings.Size = new System.Drawing.Size(670, 230);
             this.dgvClaimSettings.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvClaimSettings_CellDoubleClick);
+            this.dgvClaimSettings.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvClaimSettings_DataBindingComplete);
             // 
             // frmClaimSettings
             // 

@@ -41,14 +41,11 @@ namespace RenriTec
         }
 
         /// <summary>
-        /// Every setting; the id columns stay hidden.
+        /// Every setting; the id columns are hidden after each binding.
         /// </summary>
         public void FillGrid()
         {
             dgvClaimSettings.DataSource = new ClaimSettingsSP().ClaimSettingsViewAll();
-            dgvClaimSettings.Columns["Claim Settings Id"].Visible = false;
-            dgvClaimSettings.Columns["Product Id"].Visible = false;
-            dgvClaimSettings.Columns["Service Provider Id"].Visible = false;
         }
 
         public void SaveFunction()
@@ -224,6 +221,16 @@ namespace RenriTec
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void dgvClaimSettings_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvClaimSettings.Columns.Contains("Claim Settings Id"))
+            {
+                dgvClaimSettings.Columns["Claim Settings Id"].Visible = false;
+                dgvClaimSettings.Columns["Product Id"].Visible = false;
+                dgvClaimSettings.Columns["Service Provider Id"].Visible = false;
+            }
         }
 
         private void dgvClaimSettings_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

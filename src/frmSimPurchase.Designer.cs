@@ -273,6 +273,7 @@ namespace RenriTec
             this.dgvPurchases.Name = "dgvPurchases";
             this.dgvPurchases.Size = new System.Drawing.Size(770, 190);
             this.dgvPurchases.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPurchases_CellDoubleClick);
+            this.dgvPurchases.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPurchases_DataBindingComplete);
             // 
             // frmSimPurchase
             // 

@@ -74,12 +74,11 @@ namespace RenriTec
         }
 
         /// <summary>
-        /// The purchases of the financial year; the id column stays hidden.
+        /// The purchases of the financial year; the id column is hidden after each binding.
         /// </summary>
         public void FillPurchaseGrid()
         {
             dgvPurchases.DataSource = new SimPurchaseMasterSP().SimPurchaseMasterViewBetweenDates(FinancialYearInfo._financialYearStartingDate, FinancialYearInfo._financialYearEndingDate, "0");
-            dgvPurchases.Columns[0].Visible = false;
         }
 
         public void CalculateTotal()
@@ -488,6 +487,14 @@ namespace RenriTec
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void dgvPurchases_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvPurchases.Columns.Count > 0)
+            {
+                dgvPurchases.Columns[0].Visible = false;
+            }
         }
 
         private void dgvPurchases_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -83,6 +83,9 @@ namespace RenriTec.Tests
             Assert.Equal(new[] { 0m, 200m }, Ledger("25", "Sim Purchase"));
             Assert.Equal(new[] { 200m, 0m }, Ledger("16", "Sim Purchase"));
             DataTable dtblLines = new SimPurchaseDetailsSP().SimPurchaseDetailsViewBySimPurchaseId("1");
+            DataGridView dgvPurchases = Field<DataGridView>(purchase, "dgvPurchases");
+            Assert.Equal("Ravi", dgvPurchases.Rows[0].Cells["Supplier"].Value.ToString());
+            Assert.False(dgvPurchases.Columns[0].Visible);
             Assert.Equal(new[] { "1", "10", "2", "200.00" }, new[] { dtblLines.Rows[0][2], dtblLines.Rows[0][5], dtblLines.Rows[0][6], dtblLines.Rows[0][7] }.Select(o => o.ToString()).ToArray());
 
             frmSimActivation activation = Activate();
@@ -151,6 +154,9 @@ namespace RenriTec.Tests
             ClaimSettingsInfo claimInfo = new ClaimSettingsSP().ClaimSettingsView("1");
             Assert.Equal(new[] { 15m, 5m }, new[] { claimInfo.ActivationRate, claimInfo.FirstRecharge });
             Assert.True(claimInfo.ActiveOrNot);
+            DataGridView dgvSettings = Field<DataGridView>(settings, "dgvClaimSettings");
+            Assert.Equal("Airtel Sim", dgvSettings.Rows[0].Cells["Product"].Value.ToString());
+            Assert.False(dgvSettings.Columns["Claim Settings Id"].Visible);
 
             // A second setting of the product in the same period is refused.
             Field<ComboBox>(settings, "cmbProduct").SelectedValue = "1";
