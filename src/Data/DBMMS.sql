@@ -5793,3 +5793,705 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 15: flexi and coupons
+-- FlexiPosting: the top-up rows of every flexi voucher (inward for "Flexi Purchase", outward for "Flexi Sale"), a provider's balance being inward - outward.
+-- FlexiPurchase (issue 9's table) keeps the supplier of a flexi purchase, its voucherNo the
+-- FlexiPosting voucher. CouponPurchaseMaster (issue 9's table) with CouponPurchaseDetails lines.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE FlexiPosting (
+    serialNo VARCHAR(50) NOT NULL PRIMARY KEY,
+    serviceProviderMasterId VARCHAR(50) NOT NULL,
+    voucherNo VARCHAR(50) NOT NULL,
+    date DATETIME NOT NULL,
+    voucherType VARCHAR(100) NOT NULL,
+    inwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    outwardTopup DECIMAL(18,2) NOT NULL DEFAULT 0,
+    KEY ixFlexiPostingVoucher (voucherNo, voucherType)
+);
+
+CREATE TABLE CouponPurchaseDetails (
+    couponPurchaseDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    couponPurchaseMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    rate DECIMAL(18,2) NOT NULL DEFAULT 0,
+    quantity INT NOT NULL DEFAULT 0,
+    free INT NOT NULL DEFAULT 0,
+    claim INT NOT NULL DEFAULT 0,
+    amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+    KEY ixCouponPurchaseDetailsMaster (couponPurchaseMasterId)
+);
+
+DELIMITER $$
+
+-- FlexiPosting: views give 0 serial, 1 provider id, 2 voucher no, 3 date, 4 voucher type,
+-- 5 inward, 6 outward; FlexiPostingViewAll adds the provider's name and the party (the ledger of
+-- the voucher's postings other than Purchase "16" and Sales "20").
+CREATE PROCEDURE FlexiPostingAdd(IN serialNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN voucherType VARCHAR(100), IN inwardTopup DECIMAL(18,2), IN outwardTopup DECIMAL(18,2))
+BEGIN
+    INSERT INTO FlexiPosting (serialNo, serviceProviderMasterId, voucherNo, date, voucherType, inwardTopup, outwardTopup)
+    VALUES (serialNo, serviceProviderMasterId, voucherNo, date, voucherType, IFNULL(inwardTopup, 0), IFNULL(outwardTopup, 0));
+END$$
+
+CREATE PROCEDURE FlexiPostingEdit(IN serialNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN voucherType VARCHAR(100), IN inwardTopup DECIMAL(18,2), IN outwardTopup DECIMAL(18,2))
+BEGIN
+    UPDATE FlexiPosting f
+    SET f.serviceProviderMasterId = serviceProviderMasterId, f.voucherNo = voucherNo, f.date = date,
+        f.voucherType = voucherType, f.inwardTopup = IFNULL(inwardTopup, 0), f.outwardTopup = IFNULL(outwardTopup, 0)
+    WHERE f.serialNo = serialNo;
+END$$
+
+CREATE PROCEDURE FlexiPostingDeleteByVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    DELETE f FROM FlexiPosting f WHERE f.voucherNo = voucherNo AND f.voucherType = voucherType;
+END$$
+
+CREATE PROCEDURE FlexiPostingViewAll()
+BEGIN
+    SELECT f.serialNo AS `Serial No`, f.serviceProviderMasterId AS `Service Provider Id`, f.voucherNo AS `Voucher No`,
+           f.date AS `Date`, f.voucherType AS `Voucher Type`, f.inwardTopup AS `Inward`, f.outwardTopup AS `Outward`,
+           IFNULL(s.serviceProviderName, '') AS `Service Provider`,
+           IFNULL((SELECT al.accountLedgerName FROM LedgerPosting lp
+                   JOIN AccountLedger al ON al.accountLedgerId = lp.accountledgerId
+                   WHERE lp.voucherNo = f.voucherNo AND lp.voucherType = f.voucherType AND lp.accountledgerId NOT IN ('16', '20')
+                   ORDER BY CAST(lp.serialNo AS SIGNED) LIMIT 1), '') AS `Party`
+    FROM FlexiPosting f
+    LEFT JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = f.serviceProviderMasterId
+    ORDER BY f.date, CAST(f.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE FlexiPostingViewByVoucherAndType(IN voucherNo VARCHAR(50), IN voucherType VARCHAR(100))
+BEGIN
+    SELECT f.serialNo, f.serviceProviderMasterId, f.voucherNo, f.date, f.voucherType, f.inwardTopup, f.outwardTopup
+    FROM FlexiPosting f
+    WHERE f.voucherNo = voucherNo AND f.voucherType = voucherType
+    ORDER BY CAST(f.serialNo AS SIGNED);
+END$$
+
+CREATE PROCEDURE FlexiPostingView(IN flexiPostingId VARCHAR(50))
+BEGIN
+    SELECT f.serialNo, f.serviceProviderMasterId, f.voucherNo, f.date, f.voucherType, f.inwardTopup, f.outwardTopup
+    FROM FlexiPosting f
+    WHERE f.serialNo = flexiPostingId;
+END$$
+
+-- The provider's remaining balance (inward - outward); read only, as the caller runs it 3 times.
+CREATE PROCEDURE FlexiPostingTotalBalanceBySPId(IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT IFNULL(SUM(f.inwardTopup - f.outwardTopup), 0)
+    FROM FlexiPosting f
+    WHERE f.serviceProviderMasterId = serviceProviderMasterId;
+END$$
+
+CREATE PROCEDURE FlexiPostingCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(f.serialNo AS SIGNED)), 0) + 1 FROM FlexiPosting f;
+END$$
+
+-- FlexiPurchase (FlexiPurchaseInfo): view gives 0 id, 1 ledger, 2 provider, 3 voucher no,
+-- 4 date, 5 amount, 6 description.
+CREATE PROCEDURE FlexiPurchaseAdd(IN flexiPurchaseId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN inwardTopup DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    INSERT INTO FlexiPurchase (flexiPurchaseId, accountLedgerId, serviceProviderMasterId, voucherNo, date, inwardTopup, description)
+    VALUES (flexiPurchaseId, accountLedgerId, serviceProviderMasterId, voucherNo, date, IFNULL(inwardTopup, 0), IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE FlexiPurchaseEdit(IN flexiPurchaseId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN voucherNo VARCHAR(50), IN date DATETIME, IN inwardTopup DECIMAL(18,2), IN description VARCHAR(500))
+BEGIN
+    UPDATE FlexiPurchase f
+    SET f.accountLedgerId = accountLedgerId, f.serviceProviderMasterId = serviceProviderMasterId, f.voucherNo = voucherNo,
+        f.date = date, f.inwardTopup = IFNULL(inwardTopup, 0), f.description = IFNULL(description, '')
+    WHERE f.flexiPurchaseId = flexiPurchaseId;
+END$$
+
+CREATE PROCEDURE FlexiPurchaseView(IN flexiPurchaseId VARCHAR(50))
+BEGIN
+    SELECT f.flexiPurchaseId, f.accountLedgerId, f.serviceProviderMasterId, f.voucherNo, f.date, f.inwardTopup, IFNULL(f.description, '')
+    FROM FlexiPurchase f
+    WHERE f.flexiPurchaseId = flexiPurchaseId;
+END$$
+
+CREATE PROCEDURE FlexiPurchaseDelete(IN flexiPurchaseId VARCHAR(50))
+BEGIN
+    DELETE f FROM FlexiPurchase f WHERE f.flexiPurchaseId = flexiPurchaseId;
+END$$
+
+-- CouponPurchaseMaster: view gives 0 id, 1 ledger, 2 provider, 3 date, 4 invoice no,
+-- 5 description; the delete takes the lines along.
+CREATE PROCEDURE CouponPurchaseMasterAdd(IN couponPurchaseMasterId VARCHAR(50), IN InvoiceNo VARCHAR(50), IN accountLedgerId VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    INSERT INTO CouponPurchaseMaster (couponPurchaseMasterId, accountLedgerId, serviceProviderMasterId, date, InvoiceNo, description)
+    VALUES (couponPurchaseMasterId, accountLedgerId, serviceProviderMasterId, date, IFNULL(InvoiceNo, ''), IFNULL(description, ''));
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterEdit(IN couponPurchaseMasterId VARCHAR(50), IN accountLedgerId VARCHAR(50), IN InvoiceNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50), IN date DATETIME, IN description VARCHAR(500))
+BEGIN
+    UPDATE CouponPurchaseMaster m
+    SET m.accountLedgerId = accountLedgerId, m.InvoiceNo = IFNULL(InvoiceNo, ''), m.serviceProviderMasterId = serviceProviderMasterId,
+        m.date = date, m.description = IFNULL(description, '')
+    WHERE m.couponPurchaseMasterId = couponPurchaseMasterId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterView(IN couponPurchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT m.couponPurchaseMasterId, m.accountLedgerId, m.serviceProviderMasterId, m.date, m.InvoiceNo, IFNULL(m.description, '')
+    FROM CouponPurchaseMaster m
+    WHERE m.couponPurchaseMasterId = couponPurchaseMasterId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterDelete(IN couponPurchaseMasterId VARCHAR(50))
+BEGIN
+    DELETE d FROM CouponPurchaseDetails d WHERE d.couponPurchaseMasterId = couponPurchaseMasterId;
+    DELETE m FROM CouponPurchaseMaster m WHERE m.couponPurchaseMasterId = couponPurchaseMasterId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(m.couponPurchaseMasterId AS SIGNED)), 0) + 1 FROM CouponPurchaseMaster m;
+END$$
+
+-- A row only when the provider already has a purchase with this invoice number.
+CREATE PROCEDURE CouponPurchaseMasterCheckDuplicateInvoiceNo(IN InvoiceNo VARCHAR(50), IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT m.couponPurchaseMasterId FROM CouponPurchaseMaster m
+    WHERE m.InvoiceNo = InvoiceNo AND m.serviceProviderMasterId = serviceProviderMasterId
+    LIMIT 1;
+END$$
+
+-- Report rows, one per line: date, invoice no, provider, supplier, product, rate, quantity, free,
+-- claim, amount. A provider or executive (supplier ledger id) of '' or '0' means all.
+CREATE PROCEDURE CouponPurchaseViewByDateandSPandexecutiveForrpt(IN fromDate DATETIME, IN toDate DATETIME, IN serviceprovider VARCHAR(50), IN executive VARCHAR(50))
+BEGIN
+    SELECT m.date AS `Date`, m.InvoiceNo AS `Invoice No`, IFNULL(s.serviceProviderName, '') AS `Service Provider`,
+           IFNULL(al.accountLedgerName, '') AS `Supplier`, IFNULL(p.productName, d.productId) AS `Product`,
+           d.rate AS `Rate`, d.quantity AS `Quantity`, d.free AS `Free`, d.claim AS `Claim`, d.amount AS `Amount`
+    FROM CouponPurchaseMaster m
+    JOIN CouponPurchaseDetails d ON d.couponPurchaseMasterId = m.couponPurchaseMasterId
+    LEFT JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = m.serviceProviderMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = m.accountLedgerId
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE (fromDate IS NULL OR DATE(m.date) >= DATE(fromDate)) AND (toDate IS NULL OR DATE(m.date) <= DATE(toDate))
+      AND (IFNULL(serviceprovider, '') IN ('', '0') OR m.serviceProviderMasterId = serviceprovider)
+      AND (IFNULL(executive, '') IN ('', '0') OR m.accountLedgerId = executive)
+    ORDER BY m.date, CAST(m.couponPurchaseMasterId AS SIGNED), CAST(d.couponPurchaseDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE CouponPurchaseViewBySPandexecutiveForrpt(IN serviceprovider VARCHAR(50), IN executive VARCHAR(50))
+BEGIN
+    CALL CouponPurchaseViewByDateandSPandexecutiveForrpt(NULL, NULL, serviceprovider, executive);
+END$$
+
+CREATE PROCEDURE CouponPurchaseViewBySPAllForrpt(IN fromDate DATETIME, IN toDate DATETIME, IN serviceprovider VARCHAR(50))
+BEGIN
+    CALL CouponPurchaseViewByDateandSPandexecutiveForrpt(fromDate, toDate, serviceprovider, '');
+END$$
+
+CREATE PROCEDURE CouponPurchaseViewBydateForrpt(IN fromDate DATETIME, IN toDate DATETIME)
+BEGIN
+    CALL CouponPurchaseViewByDateandSPandexecutiveForrpt(fromDate, toDate, '', '');
+END$$
+
+-- Register: the purchases between two dates (days inclusive) of a provider ('' or '0': all),
+-- with the supplier's name and the total of the lines.
+CREATE PROCEDURE CouponpurchaseMasterViewbybetweendate(IN fromdate DATETIME, IN todate DATETIME, IN serviceProviderMasterId VARCHAR(50))
+BEGIN
+    SELECT m.couponPurchaseMasterId AS `Coupon Purchase Master Id`, m.date AS `Date`, m.InvoiceNo AS `Invoice No`,
+           IFNULL(s.serviceProviderName, '') AS `Service Provider`, IFNULL(al.accountLedgerName, '') AS `Supplier`,
+           IFNULL((SELECT SUM(d.amount) FROM CouponPurchaseDetails d WHERE d.couponPurchaseMasterId = m.couponPurchaseMasterId), 0) AS `Amount`
+    FROM CouponPurchaseMaster m
+    LEFT JOIN ServiceProviderMaster s ON s.serviceProviderMasterId = m.serviceProviderMasterId
+    LEFT JOIN AccountLedger al ON al.accountLedgerId = m.accountLedgerId
+    WHERE DATE(m.date) >= DATE(fromdate) AND DATE(m.date) <= DATE(todate)
+      AND (IFNULL(serviceProviderMasterId, '') IN ('', '0') OR m.serviceProviderMasterId = serviceProviderMasterId)
+    ORDER BY m.date, CAST(m.couponPurchaseMasterId AS SIGNED);
+END$$
+
+-- CouponPurchaseDetails: views give 0 id, 1 master id, 2 product, 3 rate, 4 quantity, 5 free,
+-- 6 claim, 7 amount (ViewbymasterId adds 8 the product's name).
+CREATE PROCEDURE CouponPurchaseDetailsAdd(IN couponPurchaseDetailsId VARCHAR(50), IN couponPurchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN free INT, IN claim INT, IN amount DECIMAL(18,2))
+BEGIN
+    INSERT INTO CouponPurchaseDetails (couponPurchaseDetailsId, couponPurchaseMasterId, productId, rate, quantity, free, claim, amount)
+    VALUES (couponPurchaseDetailsId, couponPurchaseMasterId, productId, IFNULL(rate, 0), IFNULL(quantity, 0), IFNULL(free, 0), IFNULL(claim, 0), IFNULL(amount, 0));
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsEdit(IN couponPurchaseDetailsId VARCHAR(50), IN couponPurchaseMasterId VARCHAR(50), IN productId VARCHAR(50), IN rate DECIMAL(18,2), IN quantity INT, IN free INT, IN claim INT, IN amount DECIMAL(18,2))
+BEGIN
+    UPDATE CouponPurchaseDetails d
+    SET d.couponPurchaseMasterId = couponPurchaseMasterId, d.productId = productId, d.rate = IFNULL(rate, 0),
+        d.quantity = IFNULL(quantity, 0), d.free = IFNULL(free, 0), d.claim = IFNULL(claim, 0), d.amount = IFNULL(amount, 0)
+    WHERE d.couponPurchaseDetailsId = couponPurchaseDetailsId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsViewAll()
+BEGIN
+    SELECT d.couponPurchaseDetailsId, d.couponPurchaseMasterId, d.productId, d.rate, d.quantity, d.free, d.claim, d.amount
+    FROM CouponPurchaseDetails d
+    ORDER BY CAST(d.couponPurchaseDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsView(IN couponPurchaseDetailsId VARCHAR(50))
+BEGIN
+    SELECT d.couponPurchaseDetailsId, d.couponPurchaseMasterId, d.productId, d.rate, d.quantity, d.free, d.claim, d.amount
+    FROM CouponPurchaseDetails d
+    WHERE d.couponPurchaseDetailsId = couponPurchaseDetailsId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsDelete(IN couponPurchaseDetailsId VARCHAR(50))
+BEGIN
+    DELETE d FROM CouponPurchaseDetails d WHERE d.couponPurchaseDetailsId = couponPurchaseDetailsId;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(d.couponPurchaseDetailsId AS SIGNED)), 0) + 1 FROM CouponPurchaseDetails d;
+END$$
+
+CREATE PROCEDURE CouponPurchaseDetailsViewbymasterId(IN couponPurchaseMasterId VARCHAR(50))
+BEGIN
+    SELECT d.couponPurchaseDetailsId, d.couponPurchaseMasterId, d.productId, d.rate, d.quantity, d.free, d.claim, d.amount,
+           IFNULL(p.productName, '') AS productName
+    FROM CouponPurchaseDetails d
+    LEFT JOIN ProductCreation p ON p.productId = d.productId
+    WHERE d.couponPurchaseMasterId = couponPurchaseMasterId
+    ORDER BY CAST(d.couponPurchaseDetailsId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- End of issue 15: flexi and coupons
+
+-- ---------------------------------------------------------------------------------------------
+-- Issue 19: agency service
+-- An agency's voucher of handsets (AgencyServiceMaster/Details), the estimate per handset
+-- (AgencyEstimationMaster/Details), and the bill (AgencyBillMaster, its handset rows
+-- AgencyBillDetailsOne, parts AgencyBillParts and other services AgencyBillOtherServices).
+-- Agency names come from Contacts, staff names from Employee.
+-- ---------------------------------------------------------------------------------------------
+
+CREATE TABLE AgencyServiceMaster (
+    agencyServiceMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    date DATETIME NOT NULL,
+    contactId VARCHAR(50) NOT NULL,
+    remark VARCHAR(500),
+    total DECIMAL(18,2) NOT NULL,
+    employeeId VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE AgencyServiceDetails (
+    agencyServiceDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyServiceMasterId VARCHAR(50) NOT NULL,
+    brand VARCHAR(200) NOT NULL,
+    model VARCHAR(200) NOT NULL,
+    imei VARCHAR(100) NOT NULL,
+    missing VARCHAR(500),
+    complaint VARCHAR(500),
+    estimationAmount DECIMAL(18,2) NOT NULL,
+    KEY ixAgencyServiceDetailsMaster (agencyServiceMasterId)
+);
+
+CREATE TABLE AgencyEstimationMaster (
+    agencyEstimationMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyServiceMasterId VARCHAR(50) NOT NULL,
+    remark VARCHAR(500)
+);
+
+CREATE TABLE AgencyEstimationDetails (
+    agencyEstimationDetailsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyEstimationMasterId VARCHAR(50) NOT NULL,
+    brand VARCHAR(200) NOT NULL,
+    model VARCHAR(200) NOT NULL,
+    imeiNumber VARCHAR(100) NOT NULL,
+    remarks VARCHAR(500),
+    amount DECIMAL(18,2) NOT NULL,
+    employeeId VARCHAR(50),
+    status BOOLEAN NOT NULL,
+    KEY ixAgencyEstimationDetailsMaster (agencyEstimationMasterId)
+);
+
+CREATE TABLE AgencyBillMaster (
+    agencyBillMasterId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyMasterId VARCHAR(50) NOT NULL,
+    remark VARCHAR(500),
+    serviceCharge DECIMAL(18,2) NOT NULL,
+    discount DECIMAL(18,2) NOT NULL,
+    otherCharges DECIMAL(18,2) NOT NULL,
+    paidAmount DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE AgencyBillDetailsOne (
+    agencyBillDetailsOneId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyBillMasterId VARCHAR(50) NOT NULL,
+    brand VARCHAR(200) NOT NULL,
+    model VARCHAR(200) NOT NULL,
+    imei VARCHAR(100) NOT NULL,
+    remark VARCHAR(500),
+    amount DECIMAL(18,2) NOT NULL,
+    employeeId VARCHAR(50),
+    delivered BOOLEAN NOT NULL,
+    date DATETIME NOT NULL,
+    KEY ixAgencyBillDetailsOneMaster (agencyBillMasterId)
+);
+
+CREATE TABLE AgencyBillOtherServices (
+    agencyBillOtherServiceId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyBillMasterId VARCHAR(50) NOT NULL,
+    serviceTypeId VARCHAR(50) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    imei VARCHAR(100)
+);
+
+CREATE TABLE AgencyBillParts (
+    agencyBillPartsId VARCHAR(50) NOT NULL PRIMARY KEY,
+    agencyBillMasterId VARCHAR(50) NOT NULL,
+    productId VARCHAR(50) NOT NULL,
+    quantity INT NOT NULL,
+    rate DECIMAL(18,2) NOT NULL,
+    amount DECIMAL(18,2) NOT NULL,
+    imei VARCHAR(100)
+);
+
+DELIMITER $$
+
+-- AgencyServiceMasterSP -----------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyServiceMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(am.agencyServiceMasterId AS SIGNED)), 0) + 1 FROM AgencyServiceMaster am;
+END$$
+
+CREATE PROCEDURE AgencyServiceMasterAdd(IN agencyServiceMasterId VARCHAR(50), IN date DATETIME, IN contactId VARCHAR(50), IN remark VARCHAR(500), IN total DECIMAL(18,2), IN employeeId VARCHAR(50))
+BEGIN
+    INSERT INTO AgencyServiceMaster (agencyServiceMasterId, date, contactId, remark, total, employeeId)
+    VALUES (agencyServiceMasterId, date, contactId, remark, IFNULL(total, 0), employeeId);
+END$$
+
+CREATE PROCEDURE AgencyServiceMasterEdit(IN agencyServiceMasterId VARCHAR(50), IN date DATETIME, IN contactId VARCHAR(50), IN remark VARCHAR(500), IN total DECIMAL(18,2), IN employeeId VARCHAR(50))
+BEGIN
+    UPDATE AgencyServiceMaster am
+    SET am.date = date, am.contactId = contactId, am.remark = remark, am.total = IFNULL(total, 0),
+        am.employeeId = employeeId
+    WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+-- read by position: 0 id, 1 date, 2 contact id, 3 remark, 4 total, 5 employee id
+CREATE PROCEDURE AgencyServiceMasterView(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT am.agencyServiceMasterId, am.date, am.contactId, IFNULL(am.remark, '') AS remark, am.total, am.employeeId
+    FROM AgencyServiceMaster am
+    WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+-- the voucher search list (column "agencyServiceMasterId") and the agency service book
+CREATE PROCEDURE AgencyServiceMasterViewAll()
+BEGIN
+    SELECT am.agencyServiceMasterId, am.date, IFNULL(c.name, '') AS agencyName,
+           IFNULL(e.employeeName, '') AS employeeName, am.total, IFNULL(am.remark, '') AS remark
+    FROM AgencyServiceMaster am
+    LEFT JOIN Contacts c ON c.contactId = am.contactId
+    LEFT JOIN Employee e ON e.employeeId = am.employeeId
+    ORDER BY CAST(am.agencyServiceMasterId AS SIGNED);
+END$$
+
+-- column 1 = IMEI of a handset whose estimate row is accepted
+CREATE PROCEDURE AgencyServiceAcceptedIMEI(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.agencyEstimationDetailsId, ed.imeiNumber
+    FROM AgencyEstimationDetails ed
+    INNER JOIN AgencyEstimationMaster em ON em.agencyEstimationMasterId = ed.agencyEstimationMasterId
+    WHERE em.agencyServiceMasterId = agencyServiceMasterId AND ed.status = TRUE;
+END$$
+
+-- one row per voucher; column 2 = number of delivered handsets on its bill (0 = may be deleted)
+CREATE PROCEDURE AgencyServiceMasterCheckDelivered(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT am.agencyServiceMasterId, am.contactId,
+           (SELECT COUNT(*) FROM AgencyBillDetailsOne bd
+            INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bd.agencyBillMasterId
+            WHERE bm.agencyMasterId = am.agencyServiceMasterId AND bd.delivered = TRUE) AS delivered
+    FROM AgencyServiceMaster am
+    WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+-- the voucher, its estimate, its bill with parts and services, and the bill's ledger postings
+CREATE PROCEDURE AgencyServiceMasterDeleteAll(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    DELETE bd FROM AgencyBillDetailsOne bd
+    INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bd.agencyBillMasterId
+    WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE bp FROM AgencyBillParts bp
+    INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bp.agencyBillMasterId
+    WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE bo FROM AgencyBillOtherServices bo
+    INNER JOIN AgencyBillMaster bm ON bm.agencyBillMasterId = bo.agencyBillMasterId
+    WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE bm FROM AgencyBillMaster bm WHERE bm.agencyMasterId = agencyServiceMasterId;
+    DELETE ed FROM AgencyEstimationDetails ed
+    INNER JOIN AgencyEstimationMaster em ON em.agencyEstimationMasterId = ed.agencyEstimationMasterId
+    WHERE em.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE em FROM AgencyEstimationMaster em WHERE em.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE ad FROM AgencyServiceDetails ad WHERE ad.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE am FROM AgencyServiceMaster am WHERE am.agencyServiceMasterId = agencyServiceMasterId;
+    DELETE lp FROM LedgerPosting lp
+    WHERE lp.voucherNo = agencyServiceMasterId AND lp.voucherType = 'Agency Service Voucher';
+END$$
+
+-- AgencyServiceDetailsSP ----------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyServiceDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ad.agencyServiceDetailsId AS SIGNED)), 0) + 1 FROM AgencyServiceDetails ad;
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsAdd(IN agencyServiceDetailsId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imei VARCHAR(100), IN missing VARCHAR(500), IN complaint VARCHAR(500), IN estiamtionAmount DECIMAL(18,2))
+BEGIN
+    INSERT INTO AgencyServiceDetails (agencyServiceDetailsId, agencyServiceMasterId, brand, model, imei, missing, complaint, estimationAmount)
+    VALUES (agencyServiceDetailsId, agencyServiceMasterId, brand, model, imei, missing, complaint, IFNULL(estiamtionAmount, 0));
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsEdit(IN agencyServiceDetailsId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imei VARCHAR(100), IN missing VARCHAR(500), IN complaint VARCHAR(500), IN estiamtionAmount DECIMAL(18,2))
+BEGIN
+    UPDATE AgencyServiceDetails ad
+    SET ad.agencyServiceMasterId = agencyServiceMasterId, ad.brand = brand, ad.model = model, ad.imei = imei,
+        ad.missing = missing, ad.complaint = complaint, ad.estimationAmount = IFNULL(estiamtionAmount, 0)
+    WHERE ad.agencyServiceDetailsId = agencyServiceDetailsId;
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsDelete(IN agencyServiceDetailsId VARCHAR(50))
+BEGIN
+    DELETE ad FROM AgencyServiceDetails ad WHERE ad.agencyServiceDetailsId = agencyServiceDetailsId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 brand, 3 model, 4 IMEI, 5 missing, 6 complaint, 7 estimated amount
+CREATE PROCEDURE AgencyServiceDetailsView(IN agencyServiceDetailsId VARCHAR(50))
+BEGIN
+    SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, ad.brand, ad.model, ad.imei,
+           IFNULL(ad.missing, '') AS missing, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount
+    FROM AgencyServiceDetails ad
+    WHERE ad.agencyServiceDetailsId = agencyServiceDetailsId;
+END$$
+
+CREATE PROCEDURE AgencyServiceDetailsViewByServiceMasterID(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, ad.brand, ad.model, ad.imei,
+           IFNULL(ad.missing, '') AS missing, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount
+    FROM AgencyServiceDetails ad
+    WHERE ad.agencyServiceMasterId = agencyServiceMasterId
+    ORDER BY CAST(ad.agencyServiceDetailsId AS SIGNED);
+END$$
+
+-- every handset with its voucher's date and agency and its bill row (the report): 0 id,
+-- 1 voucher, 2 date, 3 contact id, 4 agency, 5 brand, 6 model, 7 IMEI, 8 complaint,
+-- 9 estimated amount, 10 billed amount, 11 delivered (bool)
+CREATE PROCEDURE AgencyServiceDetailsViewAll()
+BEGIN
+    SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, am.date, am.contactId, IFNULL(c.name, '') AS agencyName,
+           ad.brand, ad.model, ad.imei, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount,
+           IFNULL(bd.amount, 0) AS billAmount, IFNULL(bd.delivered, FALSE) AS delivered
+    FROM AgencyServiceDetails ad
+    INNER JOIN AgencyServiceMaster am ON am.agencyServiceMasterId = ad.agencyServiceMasterId
+    LEFT JOIN Contacts c ON c.contactId = am.contactId
+    LEFT JOIN AgencyBillMaster bm ON bm.agencyMasterId = ad.agencyServiceMasterId
+    LEFT JOIN AgencyBillDetailsOne bd ON bd.agencyBillMasterId = bm.agencyBillMasterId AND bd.imei = ad.imei
+    ORDER BY CAST(ad.agencyServiceMasterId AS SIGNED), CAST(ad.agencyServiceDetailsId AS SIGNED);
+END$$
+
+-- AgencyEstimationMasteSp ---------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyEstimationMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(em.agencyEstimationMasterId AS SIGNED)), 0) + 1 FROM AgencyEstimationMaster em;
+END$$
+
+-- the code sends "@remark " with a trailing space
+CREATE PROCEDURE AgencyEstimationMasterAdd(IN agencyEstimationMasterId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN `remark ` VARCHAR(500))
+BEGIN
+    INSERT INTO AgencyEstimationMaster (agencyEstimationMasterId, agencyServiceMasterId, remark)
+    VALUES (agencyEstimationMasterId, agencyServiceMasterId, `remark `);
+END$$
+
+CREATE PROCEDURE AgencyEstimationMasterEdit(IN agencyEstimationMasterId VARCHAR(50), IN agencyServiceMasterId VARCHAR(50), IN remark VARCHAR(500))
+BEGIN
+    UPDATE AgencyEstimationMaster em
+    SET em.agencyServiceMasterId = agencyServiceMasterId, em.remark = remark
+    WHERE em.agencyEstimationMasterId = agencyEstimationMasterId;
+END$$
+
+-- read by position: 0 estimate id, 1 voucher id, 2 remark
+CREATE PROCEDURE AgencyEstimationMasterViewByServiceMasterID(IN agencyServiceMasterId VARCHAR(50))
+BEGIN
+    SELECT em.agencyEstimationMasterId, em.agencyServiceMasterId, IFNULL(em.remark, '') AS remark
+    FROM AgencyEstimationMaster em
+    WHERE em.agencyServiceMasterId = agencyServiceMasterId;
+END$$
+
+CREATE PROCEDURE AgencyEstimationMasterView(IN agencyEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT em.agencyEstimationMasterId, em.agencyServiceMasterId, IFNULL(em.remark, '') AS remark
+    FROM AgencyEstimationMaster em
+    WHERE em.agencyEstimationMasterId = agencyEstimationMasterId;
+END$$
+
+-- every estimate with its voucher and its estimated and accepted totals
+CREATE PROCEDURE AgencyEstimationMasterViewAll()
+BEGIN
+    SELECT em.agencyEstimationMasterId, em.agencyServiceMasterId, IFNULL(em.remark, '') AS remark,
+           IFNULL(SUM(ed.amount), 0) AS estimated,
+           IFNULL(SUM(CASE WHEN ed.status = TRUE THEN ed.amount ELSE 0 END), 0) AS accepted
+    FROM AgencyEstimationMaster em
+    LEFT JOIN AgencyEstimationDetails ed ON ed.agencyEstimationMasterId = em.agencyEstimationMasterId
+    GROUP BY em.agencyEstimationMasterId, em.agencyServiceMasterId, em.remark
+    ORDER BY CAST(em.agencyEstimationMasterId AS SIGNED);
+END$$
+
+-- AgencyEstimationDetailsSp -------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyEstimationDetailsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(ed.agencyEstimationDetailsId AS SIGNED)), 0) + 1 FROM AgencyEstimationDetails ed;
+END$$
+
+CREATE PROCEDURE AgencyEstimationDetailsAdd(IN agencyEstimationDetailsId VARCHAR(50), IN agencyEstimationMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imeiNumber VARCHAR(100), IN remarks VARCHAR(500), IN amount DECIMAL(18,2), IN employeeId VARCHAR(50), IN status BOOLEAN)
+BEGIN
+    INSERT INTO AgencyEstimationDetails (agencyEstimationDetailsId, agencyEstimationMasterId, brand, model, imeiNumber, remarks, amount, employeeId, status)
+    VALUES (agencyEstimationDetailsId, agencyEstimationMasterId, brand, model, imeiNumber, remarks, IFNULL(amount, 0), employeeId, IFNULL(status, FALSE));
+END$$
+
+CREATE PROCEDURE AgencyEstimationDetailsDelete(IN agencyEstimationDetailsId VARCHAR(50))
+BEGIN
+    DELETE ed FROM AgencyEstimationDetails ed WHERE ed.agencyEstimationDetailsId = agencyEstimationDetailsId;
+END$$
+
+-- read by position: 0 id, 1 master, 2 brand, 3 model, 4 IMEI, 5 remarks, 6 amount, 7 employee, 8 status (bool)
+CREATE PROCEDURE AgencyEstimationDetailsViewByEstimationMasterID(IN agencyEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.agencyEstimationDetailsId, ed.agencyEstimationMasterId, ed.brand, ed.model, ed.imeiNumber,
+           IFNULL(ed.remarks, '') AS remarks, ed.amount, IFNULL(ed.employeeId, '') AS employeeId, ed.status
+    FROM AgencyEstimationDetails ed
+    WHERE ed.agencyEstimationMasterId = agencyEstimationMasterId
+    ORDER BY CAST(ed.agencyEstimationDetailsId AS SIGNED);
+END$$
+
+CREATE PROCEDURE AgencyEstimationDetailsViewByEstimationMasterIDAndAccepted(IN agencyEstimationMasterId VARCHAR(50))
+BEGIN
+    SELECT ed.agencyEstimationDetailsId, ed.agencyEstimationMasterId, ed.brand, ed.model, ed.imeiNumber,
+           IFNULL(ed.remarks, '') AS remarks, ed.amount, IFNULL(ed.employeeId, '') AS employeeId, ed.status
+    FROM AgencyEstimationDetails ed
+    WHERE ed.agencyEstimationMasterId = agencyEstimationMasterId AND ed.status = TRUE
+    ORDER BY CAST(ed.agencyEstimationDetailsId AS SIGNED);
+END$$
+
+-- AgencyBillMasterSP --------------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillMasterCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bm.agencyBillMasterId AS SIGNED)), 0) + 1 FROM AgencyBillMaster bm;
+END$$
+
+CREATE PROCEDURE AgencyBillMasterAdd(IN agencyBillMasterId VARCHAR(50), IN agencyMasterId VARCHAR(50), IN remark VARCHAR(500), IN serviceCharge DECIMAL(18,2), IN discount DECIMAL(18,2), IN otherCharges DECIMAL(18,2), IN paidAmount DECIMAL(18,2))
+BEGIN
+    INSERT INTO AgencyBillMaster (agencyBillMasterId, agencyMasterId, remark, serviceCharge, discount, otherCharges, paidAmount)
+    VALUES (agencyBillMasterId, agencyMasterId, remark, IFNULL(serviceCharge, 0), IFNULL(discount, 0), IFNULL(otherCharges, 0), IFNULL(paidAmount, 0));
+END$$
+
+CREATE PROCEDURE AgencyBillMasterDelete(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    DELETE bm FROM AgencyBillMaster bm WHERE bm.agencyBillMasterId = agencyBillMasterId;
+END$$
+
+-- read by position: 0 bill id, 1 voucher id, 2 remark, 3 service charge, 4 discount, 5 other charges, 6 paid
+CREATE PROCEDURE AgencyBillMasterViewByServiceMasterID(IN agencyMasterId VARCHAR(50))
+BEGIN
+    SELECT bm.agencyBillMasterId, bm.agencyMasterId, IFNULL(bm.remark, '') AS remark, bm.serviceCharge,
+           bm.discount, bm.otherCharges, bm.paidAmount
+    FROM AgencyBillMaster bm
+    WHERE bm.agencyMasterId = agencyMasterId;
+END$$
+
+-- AgencyBillDetailsOneSP ----------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillDetailsOneCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bd.agencyBillDetailsOneId AS SIGNED)), 0) + 1 FROM AgencyBillDetailsOne bd;
+END$$
+
+CREATE PROCEDURE AgencyBillDetailsOneAdd(IN agencyBillDetailsOne VARCHAR(50), IN agencyBillMasterId VARCHAR(50), IN brand VARCHAR(200), IN model VARCHAR(200), IN imei VARCHAR(100), IN remark VARCHAR(500), IN amount DECIMAL(18,2), IN employeeId VARCHAR(50), IN delivered BOOLEAN, IN date DATETIME)
+BEGIN
+    INSERT INTO AgencyBillDetailsOne (agencyBillDetailsOneId, agencyBillMasterId, brand, model, imei, remark, amount, employeeId, delivered, date)
+    VALUES (agencyBillDetailsOne, agencyBillMasterId, brand, model, imei, remark, IFNULL(amount, 0), employeeId, IFNULL(delivered, FALSE), date);
+END$$
+
+CREATE PROCEDURE AgencyBillDetailsOneDelete(IN agencyBillDetailsOne VARCHAR(50))
+BEGIN
+    DELETE bd FROM AgencyBillDetailsOne bd WHERE bd.agencyBillDetailsOneId = agencyBillDetailsOne;
+END$$
+
+-- read by position: 0 id, 1 bill, 2 brand, 3 model, 4 IMEI, 5 remark, 6 amount, 7 employee,
+-- 8 delivered (bool), 9 date
+CREATE PROCEDURE AgencyBillDetailsOneViewByAgencyServiceBillMasterId(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bd.agencyBillDetailsOneId, bd.agencyBillMasterId, bd.brand, bd.model, bd.imei,
+           IFNULL(bd.remark, '') AS remark, bd.amount, IFNULL(bd.employeeId, '') AS employeeId, bd.delivered, bd.date
+    FROM AgencyBillDetailsOne bd
+    WHERE bd.agencyBillMasterId = agencyBillMasterId
+    ORDER BY CAST(bd.agencyBillDetailsOneId AS SIGNED);
+END$$
+
+-- AgencyBillOtherServicesSP -------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillOtherServicesCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bo.agencyBillOtherServiceId AS SIGNED)), 0) + 1 FROM AgencyBillOtherServices bo;
+END$$
+
+CREATE PROCEDURE AgencyBillOtherServicesAdd(IN agencyBillOtherServiceId VARCHAR(50), IN agencyBillMasterId VARCHAR(50), IN serviceTypeId VARCHAR(50), IN amount DECIMAL(18,2), IN imei VARCHAR(100))
+BEGIN
+    INSERT INTO AgencyBillOtherServices (agencyBillOtherServiceId, agencyBillMasterId, serviceTypeId, amount, imei)
+    VALUES (agencyBillOtherServiceId, agencyBillMasterId, serviceTypeId, IFNULL(amount, 0), imei);
+END$$
+
+CREATE PROCEDURE AgencyBillOtherServicesDelete(IN agencyBillOtherServiceId VARCHAR(50))
+BEGIN
+    DELETE bo FROM AgencyBillOtherServices bo WHERE bo.agencyBillOtherServiceId = agencyBillOtherServiceId;
+END$$
+
+-- read by position: 0 id, 1 bill, 2 service type id, 3 amount, 4 IMEI
+CREATE PROCEDURE AgencyBillOtherServicesViewByAgencyBillMasterId(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bo.agencyBillOtherServiceId, bo.agencyBillMasterId, bo.serviceTypeId, bo.amount, IFNULL(bo.imei, '') AS imei
+    FROM AgencyBillOtherServices bo
+    WHERE bo.agencyBillMasterId = agencyBillMasterId
+    ORDER BY CAST(bo.agencyBillOtherServiceId AS SIGNED);
+END$$
+
+-- AgencyBillPartsSP ---------------------------------------------------------------------------
+
+CREATE PROCEDURE AgencyBillPartsCount()
+BEGIN
+    SELECT IFNULL(MAX(CAST(bp.agencyBillPartsId AS SIGNED)), 0) + 1 FROM AgencyBillParts bp;
+END$$
+
+CREATE PROCEDURE AgencyBillPartsAdd(IN agencyBillPartsId VARCHAR(50), IN agencyBillMasterId VARCHAR(50), IN productId VARCHAR(50), IN quantity INT, IN rate DECIMAL(18,2), IN amount DECIMAL(18,2), IN imei VARCHAR(100))
+BEGIN
+    INSERT INTO AgencyBillParts (agencyBillPartsId, agencyBillMasterId, productId, quantity, rate, amount, imei)
+    VALUES (agencyBillPartsId, agencyBillMasterId, productId, IFNULL(quantity, 0), IFNULL(rate, 0), IFNULL(amount, 0), imei);
+END$$
+
+CREATE PROCEDURE AgencyBillPartsDelete(IN agencyBillPartsId VARCHAR(50))
+BEGIN
+    DELETE bp FROM AgencyBillParts bp WHERE bp.agencyBillPartsId = agencyBillPartsId;
+END$$
+
+-- read by position: 0 id, 1 bill, 2 product id, 3 quantity, 4 rate, 5 amount, 6 IMEI
+CREATE PROCEDURE AgencyBillPartsViewByBillPartsMasterId(IN agencyBillMasterId VARCHAR(50))
+BEGIN
+    SELECT bp.agencyBillPartsId, bp.agencyBillMasterId, bp.productId, bp.quantity, bp.rate, bp.amount, IFNULL(bp.imei, '') AS imei
+    FROM AgencyBillParts bp
+    WHERE bp.agencyBillMasterId = agencyBillMasterId
+    ORDER BY CAST(bp.agencyBillPartsId AS SIGNED);
+END$$
+
+DELIMITER ;
+
+-- End of issue 19: agency service
