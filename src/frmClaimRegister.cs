@@ -58,6 +58,31 @@ namespace RenriTec
         }
 
         /// <summary>
+        /// Coupon claim quantities of the product bought between the dates: the coupon purchase
+        /// lines (1 purchase id, 2 product, 6 claim) of the purchases (0 id, 3 date) in range.
+        /// </summary>
+        public int CouponClaims(DataTable dtblCouponMaster, DataTable dtblCouponDetails, string strProductId, DateTime dtFrom, DateTime dtTo)
+        {
+            int inCount = 0;
+            foreach (DataRow drMaster in dtblCouponMaster.Rows)
+            {
+                DateTime dtDate = DateTime.Parse(drMaster.ItemArray[3].ToString()).Date;
+                if (dtDate < dtFrom || dtDate > dtTo)
+                {
+                    continue;
+                }
+                foreach (DataRow dr in dtblCouponDetails.Rows)
+                {
+                    if (dr.ItemArray[1].ToString() == drMaster.ItemArray[0].ToString() && dr.ItemArray[2].ToString() == strProductId)
+                    {
+                        inCount += int.Parse(dr.ItemArray[6].ToString());
+                    }
+                }
+            }
+            return inCount;
+        }
+
+        /// <summary>
         /// For every active claim setting of the provider, over the part of its range inside the
         /// dates: activations x (activation rate + first recharge) + coupon claim quantity x claim
         /// amount; each provider's claims followed by their total.
@@ -72,6 +97,8 @@ namespace RenriTec
             }
             string strSpId = cmbServiceProvider.SelectedValue == null ? "0" : cmbServiceProvider.SelectedValue.ToString();
             DataTable dtblStock = new StockPostingSP().StockPostingViewAll();
+            DataTable dtblCouponMaster = new CouponPurchaseMasterSP().CouponPurchaseMasterViewAll();
+            DataTable dtblCouponDetails = new CouponPurchaseDetailsSP().CouponPurchaseDetailsViewAll();
             DataView dvSettings = new ClaimSettingsSP().ClaimSettingsViewAll().DefaultView;
             dvSettings.Sort = "[Service Provider], [Product], [From Date]";
             decimal dcTotal = 0;
@@ -100,7 +127,7 @@ namespace RenriTec
                 }
                 strProvider = drv["Service Provider"].ToString();
                 int inActivations = Activations(dtblStock, drv["Product Id"].ToString(), dtFrom, dtTo);
-                int inCouponClaims = 0;
+                int inCouponClaims = CouponClaims(dtblCouponMaster, dtblCouponDetails, drv["Product Id"].ToString(), dtFrom, dtTo);
                 decimal dcActivationRate = decimal.Parse(drv["Activation Rate"].ToString());
                 decimal dcFirstRecharge = decimal.Parse(drv["First Recharge"].ToString());
                 decimal dcClaimAmount = decimal.Parse(drv["Claim Amount"].ToString());

@@ -163,10 +163,24 @@ namespace RenriTec.Tests
             settings.SaveFunction();
             Assert.Equal("Claim settings already exist for this product in this period", boxes.Texts.Last());
 
+            // A coupon of the provider bought with 3 claims, at a claim amount of 2.
+            new ProductCreationSP().ProductCreationAdd(new ProductCreationInfo { ProductId = "2", ProductGroupId = "5", ProductName = "Airtel 10", TaxId = "", ActiveOrNot = true });
+            new ProductBrandOrSpSP().ProductBrandOrSpAdd(new ProductBrandOrSpInfo { ProductBrandOrSpId = "2", ProductId = "2", BrandOrSpId = "1" });
+            new CouponPurchaseMasterSP().CouponPurchaseMasterAdd(new CouponPurchaseMasterInfo { CouponPurchaseMasterId = "1", AccountLedgerId = "25", ServiceProviderMasterId = "1", Date = FinancialYearInfo._financialYearStartingDate, Description = "", InVoiceNo = "C1" });
+            new CouponPurchaseDetailsSP().CouponPurchaseDetailsAdd(new CouponPurchaseDetailsInfo { CouponPurchaseDetailsId = "1", CouponPurchaseMasterId = "1", ProductId = "2", Rate = 9, Quantity = 10, Free = 0, Claim = 3, Amount = 90 });
+            settings.ClearFunction();
+            settings.FillProduct();
+            Field<ComboBox>(settings, "cmbProduct").SelectedValue = "2";
+            Field<TextBox>(settings, "txtClaimAmount").Text = "2";
+            settings.SaveFunction();
+            Assert.Equal("Saved successfully", boxes.Texts.Last());
+
             frmClaimRegister register = Open<frmClaimRegister>("claimRegisterToolStripMenuItem");
             DataGridView dgvRegister = Field<DataGridView>(register, "dgvClaimRegister");
-            Assert.Equal(new[] { "Airtel", "Airtel Sim", "2", "40.00" }, new[] { 0, 1, 4, 9 }.Select(i => dgvRegister.Rows[0].Cells[i].Value.ToString()).ToArray());
-            Assert.Equal("40.00", Field<Label>(register, "lblTotal").Text);
+            Assert.Equal(new[] { "Airtel", "Airtel 10", "0", "3", "6.00" }, new[] { 0, 1, 4, 7, 9 }.Select(i => dgvRegister.Rows[0].Cells[i].Value.ToString()).ToArray());
+            Assert.Equal(new[] { "Airtel", "Airtel Sim", "2", "0", "40.00" }, new[] { 0, 1, 4, 7, 9 }.Select(i => dgvRegister.Rows[1].Cells[i].Value.ToString()).ToArray());
+            Assert.Equal(new[] { "Total Airtel", "46.00" }, new[] { 0, 9 }.Select(i => dgvRegister.Rows[2].Cells[i].Value.ToString()).ToArray());
+            Assert.Equal("46.00", Field<Label>(register, "lblTotal").Text);
         }
 
         [Fact]
