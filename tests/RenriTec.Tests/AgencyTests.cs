@@ -145,6 +145,7 @@ namespace RenriTec.Tests
             Assert.Equal(500m, ledger.Rows.Cast<DataRow>().Sum(r => decimal.Parse(r["debit"].ToString())));
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r["accountledgerId"].ToString() == "21" && decimal.Parse(r["credit"].ToString()) == 500m);
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r["accountledgerId"].ToString() == "4" && decimal.Parse(r["debit"].ToString()) == 100m);
+            Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r["accountledgerId"].ToString() == agencyLedgerId && decimal.Parse(r["debit"].ToString()) == 400m);
 
             // The Print button keeps its demo notice.
             Run(form, "btnPrint_Click", null, EventArgs.Empty);
