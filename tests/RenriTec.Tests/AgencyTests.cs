@@ -47,11 +47,6 @@ namespace RenriTec.Tests
             boxes.Texts.Clear();
         }
 
-        static object Run(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
         frmAgencyDealer OpenAgency()
         {
             return Open<frmAgencyDealer>("agencyServiceToolStripMenuItem");

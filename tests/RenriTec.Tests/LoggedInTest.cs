@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace RenriTec.Tests
@@ -56,6 +57,22 @@ namespace RenriTec.Tests
         protected static T Field<T>(object form, string name)
         {
             return StartToMenuTests.Field<T>(form, name);
+        }
+
+        /// <summary>
+        /// Runs a method of a screen, private ones too, as its control or caller would.
+        /// </summary>
+        protected static object Run(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Runs an event handler of a screen with the screen as sender and empty event arguments.
+        /// </summary>
+        protected static void RunHandler(object form, string handler)
+        {
+            Run(form, handler, form, EventArgs.Empty);
         }
 
         protected ToolStripMenuItem Item(string field)

@@ -13,19 +13,11 @@ namespace RenriTec.Tests
     /// </summary>
     public class MastersTests : LoggedInTest
     {
-        /// <summary>
-        /// Runs a private event handler of a screen, as a click on the control would.
-        /// </summary>
-        static void Handler(Form form, string name, object args)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, args });
-        }
-
         static void ClickRow(Form form, string grid, string handler, int column, string text)
         {
             DataGridView dgv = Field<DataGridView>(form, grid);
             int row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == text).Index;
-            Handler(form, handler, new DataGridViewCellEventArgs(column, row));
+            Run(form, handler, form, new DataGridViewCellEventArgs(column, row));
         }
 
         static string[] Column(DataTable dtbl, string column)

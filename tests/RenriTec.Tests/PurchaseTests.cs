@@ -35,11 +35,6 @@ namespace RenriTec.Tests
             boxes.Texts.Clear();
         }
 
-        static object Run(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
         frmPurchaseInvoice NewInvoice(string invoiceNo)
         {
             frmPurchaseInvoice invoice = Open<frmPurchaseInvoice>("purchaseInvoiceToolStripMenuItem");

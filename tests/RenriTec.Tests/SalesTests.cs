@@ -67,7 +67,7 @@ namespace RenriTec.Tests
             string charger = Product("Charger", false);
             frmSaleInvoice invoice = Open<frmSaleInvoice>("salesInvoiceToolStripMenuItem");
             Field<ComboBox>(invoice, "cmbName").Text = "Biju";
-            Call(invoice, "cmbName_Leave", invoice, EventArgs.Empty);
+            Run(invoice, "cmbName_Leave", invoice, EventArgs.Empty);
             Assert.True(Field<ComboBox>(invoice, "cmbPricingLevel").Visible);
             Field<TextBox>(invoice, "txtMobileNo").Text = "9847000001";
             int row = Line(invoice, charger);
@@ -106,7 +106,7 @@ namespace RenriTec.Tests
             FinancialYearInfo._actingFinancialYear = false;
             try
             {
-                Call(invoice, "btnSave_Click", invoice, EventArgs.Empty);
+                Run(invoice, "btnSave_Click", invoice, EventArgs.Empty);
             }
             finally
             {
@@ -139,9 +139,9 @@ namespace RenriTec.Tests
             Assert.Equal(handset, grid.Rows[1].Cells[1].Value.ToString());
             // The handset line is visited (its serials left as they are), then removed (S3, S1).
             grid.CurrentCell = grid.Rows[1].Cells[1];
-            Call(edit, "dgvMaster_RowEnter", grid, new DataGridViewCellEventArgs(1, 1));
-            Call(edit, "dgvDetails_Leave", edit, EventArgs.Empty);
-            Call(edit, "dgvMaster_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[1]));
+            Run(edit, "dgvMaster_RowEnter", grid, new DataGridViewCellEventArgs(1, 1));
+            Run(edit, "dgvDetails_Leave", edit, EventArgs.Empty);
+            Run(edit, "dgvMaster_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[1]));
             grid.Rows.RemoveAt(1);
             // Two new lines (S2).
             row = Line(edit, cover);
@@ -179,7 +179,7 @@ namespace RenriTec.Tests
 
             frmSaleInvoice edit = FromRegister(invoiceNo);
             boxes.Answer = "Yes";
-            Call(edit, "btnDelete_Click", edit, EventArgs.Empty);
+            Run(edit, "btnDelete_Click", edit, EventArgs.Empty);
 
             Assert.Contains("Do you want to delete?", boxes.Texts);
             Assert.Equal(0, new SalesMasterSP().SalesMasterViewAll().Rows.Count);
@@ -225,7 +225,7 @@ namespace RenriTec.Tests
             DataGridView grid = Grid(invoice);
             grid.Rows[row].Cells[3].Value = "10";
             grid.Rows[row].Cells[4].Value = "Excluded";
-            Call(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(3, row));
+            Run(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(3, row));
             invoice.FunctionSave();
             string invoiceNo = LastInvoice();
 
@@ -246,12 +246,6 @@ namespace RenriTec.Tests
         }
 
         // ---- helpers ------------------------------------------------------------------------
-
-        static void Call(object form, string method, params object[] args)
-        {
-            MethodInfo info = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            info.Invoke(form, args);
-        }
 
         /// <summary>A handset (group "1") with serials in stock, or an accessory with stock.</summary>
         string Product(string name, bool handset, params string[] imeis)
@@ -306,7 +300,7 @@ namespace RenriTec.Tests
             int row = grid.Rows.Add();
             grid.CurrentCell = grid.Rows[row].Cells[1];
             grid.Rows[row].Cells[1].Value = productId;
-            Call(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(1, row));
+            Run(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(1, row));
             return row;
         }
 
@@ -314,7 +308,7 @@ namespace RenriTec.Tests
         {
             DataGridView grid = Grid(invoice);
             grid.Rows[row].Cells[5].Value = price;
-            Call(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(5, row));
+            Run(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(5, row));
         }
 
         static void Quantity(frmSaleInvoice invoice, int row, int quantity)
@@ -322,7 +316,7 @@ namespace RenriTec.Tests
             DataGridView grid = Grid(invoice);
             grid.CurrentCell = grid.Rows[row].Cells[6];
             grid.Rows[row].Cells[6].Value = quantity.ToString();
-            Call(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(6, row));
+            Run(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(6, row));
         }
 
         /// <summary>A handset line: the popup lists the product's IMEIs, the given ones are ticked.</summary>
@@ -338,8 +332,8 @@ namespace RenriTec.Tests
             }
             popup.OkFunction();
             Assert.True(invoice.Enabled);
-            Call(invoice, "dgvDetails_Leave", invoice, EventArgs.Empty);
-            Call(invoice, "dgvMaster_CellEndEdit", Grid(invoice), new DataGridViewCellEventArgs(6, row));
+            Run(invoice, "dgvDetails_Leave", invoice, EventArgs.Empty);
+            Run(invoice, "dgvMaster_CellEndEdit", Grid(invoice), new DataGridViewCellEventArgs(6, row));
             return row;
         }
 
@@ -354,7 +348,7 @@ namespace RenriTec.Tests
         static void Pay(frmSaleInvoice invoice, string amount)
         {
             Field<TextBox>(invoice, "txtPaidAmount").Text = amount;
-            Call(invoice, "txtPaidAmount_Leave", invoice, EventArgs.Empty);
+            Run(invoice, "txtPaidAmount_Leave", invoice, EventArgs.Empty);
         }
 
         static string LastInvoice()

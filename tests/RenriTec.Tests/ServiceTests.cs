@@ -20,12 +20,6 @@ namespace RenriTec.Tests
             return Open<frmServiceVoucher>("serviceVoucherToolStripMenuItem");
         }
 
-        static void Run(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         /// <summary>
         /// Picks the first employee the screen listed; with none on record, lists one.
         /// </summary>
@@ -50,12 +44,12 @@ namespace RenriTec.Tests
         /// </summary>
         void MakeTypeAndAccessories(frmServiceVoucher voucher)
         {
-            Run(voucher, "btnServiceType_Click");
+            RunHandler(voucher, "btnServiceType_Click");
             frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
             Field<TextBox>(type, "txtServiceTypeName").Text = "Software";
             type.SaveFunction();
             type.Close();
-            Run(voucher, "btnCreateAccessory_Click");
+            RunHandler(voucher, "btnCreateAccessory_Click");
             frmServiceAccessoryCreation accessory = (frmServiceAccessoryCreation)Application.OpenForms["frmServiceAccessoryCreation"];
             foreach (string name in new[] { "Battery", "Charger", "Cover" })
             {
@@ -83,14 +77,14 @@ namespace RenriTec.Tests
             CheckedListBox accessories = Field<CheckedListBox>(voucher, "cblxAccessory");
             accessories.SetItemChecked(0, true);
             accessories.SetItemChecked(1, true);
-            Run(voucher, "btnSave_Click");
+            RunHandler(voucher, "btnSave_Click");
 
             Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeEstimation");
             Staff(Field<ComboBox>(voucher, "cmbCheckedBy"));
             Field<DataGridView>(voucher, "dgvEstOtherServices").Rows.Add(null, "1", "150");
             Field<TextBox>(voucher, "txtServiceCharges").Text = "200";
             voucher.CalculateTotal();
-            Run(voucher, "btnAccept_Click");
+            RunHandler(voucher, "btnAccept_Click");
 
             Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeBill");
             Staff(Field<ComboBox>(voucher, "cmbServiceMan"));
@@ -98,7 +92,7 @@ namespace RenriTec.Tests
             Field<TextBox>(voucher, "txtBServiceCharges").Text = "200";
             Field<TextBox>(voucher, "txtBPaidAmount").Text = "350";
             voucher.CalculateBillTotal();
-            Run(voucher, "btnBSave_Click");
+            RunHandler(voucher, "btnBSave_Click");
             return serial;
         }
 
@@ -127,11 +121,11 @@ namespace RenriTec.Tests
             Assert.Equal(new[] { "21:0.00/350.00", "4:350.00/0.00" }, postings);
 
             boxes.Answer = "Yes";
-            Run(voucher, "btnDelivered_Click");
+            RunHandler(voucher, "btnDelivered_Click");
             Assert.True(new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(serial).DeliveredOrNot);
             // A delivered job is neither updated nor deleted.
-            Run(voucher, "btnSave_Click");
-            Run(voucher, "btnDelete_Click");
+            RunHandler(voucher, "btnSave_Click");
+            RunHandler(voucher, "btnDelete_Click");
             Assert.Contains("Delivered bill cannot update ", boxes.Texts);
             Assert.Contains("Delivered Bill cannot delete ", boxes.Texts);
             Assert.Equal("Anu", new ServiceMasterSP().ServiceMasterView(serial).CustomerName);
@@ -162,9 +156,9 @@ namespace RenriTec.Tests
             MakeTypeAndAccessories(voucher);
             MakeBilledJob(voucher, "Anu");
             boxes.Answer = "Yes";
-            Run(voucher, "btnDelivered_Click");
+            RunHandler(voucher, "btnDelivered_Click");
             boxes.Answer = "OK";
-            Run(voucher, "btnClear_Click");
+            RunHandler(voucher, "btnClear_Click");
 
             string second = MakeBilledJob(voucher, "Babu");
             ServiceBillMasterInfo bill = new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(second);
@@ -178,12 +172,12 @@ namespace RenriTec.Tests
             frmServiceVoucher voucher = Voucher();
             MakeTypeAndAccessories(voucher);
             string serial = MakeBilledJob(voucher, "Anu");
-            Run(voucher, "btnClear_Click");
+            RunHandler(voucher, "btnClear_Click");
 
             Field<ComboBox>(voucher, "cmbSearch").SelectedValue = serial;
             Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeEstimation");
             Staff(Field<ComboBox>(voucher, "cmbCheckedBy"));
-            Run(voucher, "btnESave_Click");
+            RunHandler(voucher, "btnESave_Click");
 
             Assert.Contains("Updated successfully", boxes.Texts);
             Assert.True(new ServiceEstimationMasterSP().ServiceEstimationMasterViewByServiceMasterId(serial).Status);
@@ -201,7 +195,7 @@ namespace RenriTec.Tests
             Assert.Equal(new[] { "Battery", "Charger", "Cover" }, Field<CheckedListBox>(voucher, "cblxAccessory").Items.Cast<string>());
 
             // The same name twice is refused.
-            Run(voucher, "btnServiceTypeBill_Click");
+            RunHandler(voucher, "btnServiceTypeBill_Click");
             frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
             Field<TextBox>(type, "txtServiceTypeName").Text = "software";
             type.SaveFunction();
@@ -217,12 +211,12 @@ namespace RenriTec.Tests
             MakeTypeAndAccessories(voucher);
             MakeBilledJob(voucher, "Anu");
 
-            Run(voucher, "btnServiceType_Click");
+            RunHandler(voucher, "btnServiceType_Click");
             frmServiceTypeCreation type = (frmServiceTypeCreation)Application.OpenForms["frmServiceTypeCreation"];
             type.FillForEdit(0);
             type.DeleteFunction();
             type.Close();
-            Run(voucher, "btnCreateAccessory_Click");
+            RunHandler(voucher, "btnCreateAccessory_Click");
             frmServiceAccessoryCreation accessory = (frmServiceAccessoryCreation)Application.OpenForms["frmServiceAccessoryCreation"];
             accessory.FillForEdit(0);
             accessory.DeleteFunction();
@@ -244,7 +238,7 @@ namespace RenriTec.Tests
             MakeTypeAndAccessories(voucher);
             string serial = MakeBilledJob(voucher, "Anu");
             boxes.Answer = "Yes";
-            Run(voucher, "btnDelete_Click");
+            RunHandler(voucher, "btnDelete_Click");
 
             Assert.Contains("Do you want to delete?", boxes.Texts);
             Assert.Null(new ServiceMasterSP().ServiceMasterView(serial).ServiceMasterId);
@@ -262,7 +256,7 @@ namespace RenriTec.Tests
             try
             {
                 Field<ComboBox>(voucher, "cmbName").Text = "Anu";
-                Run(voucher, "btnSave_Click");
+                RunHandler(voucher, "btnSave_Click");
             }
             finally
             {
@@ -278,7 +272,7 @@ namespace RenriTec.Tests
             frmServiceVoucher voucher = Voucher();
             MakeTypeAndAccessories(voucher);
             string anu = MakeBilledJob(voucher, "Anu");
-            Run(voucher, "btnClear_Click");
+            RunHandler(voucher, "btnClear_Click");
             MakeBilledJob(voucher, "Babu");
             voucher.Close();
 
@@ -309,7 +303,7 @@ namespace RenriTec.Tests
             Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeService");
             Field<CheckBox>(voucher, "cbxPrintVoucher").Checked = true;
             boxes.Answer = "Yes";
-            Run(voucher, "btnSave_Click");
+            RunHandler(voucher, "btnSave_Click");
 
             Assert.Contains("Do you want to print ?", boxes.Texts);
             Form print = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<CrystalReportViewer>().Any());

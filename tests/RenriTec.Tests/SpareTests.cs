@@ -55,18 +55,12 @@ namespace RenriTec.Tests
             boxes.Texts.Clear();
         }
 
-        static void Run(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         static void Line(frmSpareSupply supply, string productId, string rate, string quantity)
         {
             Field<ComboBox>(supply, "cmbProduct").SelectedValue = productId;
             Field<TextBox>(supply, "txtRate").Text = rate;
             Field<TextBox>(supply, "txtQuantity").Text = quantity;
-            Run(supply, "btnAdd_Click");
+            RunHandler(supply, "btnAdd_Click");
         }
 
         /// <summary>Display 2 x 450 and Speaker 1 x 80 to Ravi for the customer job.</summary>
@@ -77,7 +71,7 @@ namespace RenriTec.Tests
             Field<ComboBox>(supply, "cmbJob").SelectedValue = jobId;
             Line(supply, "1", "450", "2");
             Line(supply, "2", "80", "1");
-            Run(supply, "btnSave_Click");
+            RunHandler(supply, "btnSave_Click");
             return supply;
         }
 
@@ -157,7 +151,7 @@ namespace RenriTec.Tests
             frmSpareSupply supply = Application.OpenForms.Cast<Form>().OfType<frmSpareSupply>().Single();
             Assert.Equal("1", Field<TextBox>(supply, "txtSupplyNo").Text);
             boxes.Answer = "Yes";
-            Run(supply, "btnDelete_Click");
+            RunHandler(supply, "btnDelete_Click");
             Assert.Contains("Cannot delete,reference exist", boxes.Texts);
             Assert.Equal(2, new SpareSupplyMasterSP().SpareSupplyAllByMaterId("1").Rows.Count);
             Assert.Equal(3, Stock("1"));
