@@ -83,6 +83,8 @@ namespace RenriTec
             ProductCreationSP pcSP = new ProductCreationSP();
             DataTable dtbl = new DataTable();
             dtbl = pcSP.ProductCreationViewAllBrand();
+            // Each product's brand (0 link id, 1 product id, 2 brand id), read once for the loop.
+            DataTable dtblBrandLinks = new ProductBrandOrSpSP().ProductBrandOrSpViewAll();
             DataTable dtblProduct = new DataTable();
             dtblProduct.Columns.Add("Product Id");
             dtblProduct.Columns.Add("Product Name");
@@ -92,7 +94,7 @@ namespace RenriTec
                 {
                     continue;
                 }
-                if (cmbBrand.SelectedIndex > 0 && new ProductBrandOrSpSP().ProductBrandOrSpViewByProductID(dr.ItemArray[0].ToString()).BrandOrSpId != cmbBrand.SelectedValue.ToString())
+                if (cmbBrand.SelectedIndex > 0 && dtblBrandLinks.Select("productId = '" + dr.ItemArray[0] + "' AND brandOrSpId = '" + cmbBrand.SelectedValue + "'").Length == 0)
                 {
                     continue;
                 }
