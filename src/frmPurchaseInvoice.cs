@@ -997,9 +997,10 @@ namespace RenriTec
         #region CreateDataTableForIMEINumbers
         public void CreateDataTableForIMEINumbers()
         {
-            // This is called once from Load. The columns must exist before any row is added by
-            // name.
-            if (dtblPurchaseIMEI.Rows.Count==0)
+            // This is called from Load, which runs twice under Mono (the menu sets MdiParent after
+            // Show), so the columns are added while the table has none. They must exist before
+            // any row is added by name.
+            if (dtblPurchaseIMEI.Columns.Count==0)
             {
                 // The save and popup code reads these by position, so the column order here is
                 // part of the contract. Reordering or inserting a column shifts every ItemArray
@@ -1418,7 +1419,7 @@ namespace RenriTec
         #region CreateDatatableforDeletedIDs
         public void CreateDataTableForDeletedIDs()
         {
-            if (dtblDeletedIDs.Rows.Count == 0)
+            if (dtblDeletedIDs.Columns.Count == 0)
             {
                 DataColumn dc = new DataColumn("DetailsOne");
                 dtblDeletedIDs.Columns.Add(dc);

@@ -40,9 +40,6 @@ namespace RenriTec.Tests
             frmPurchaseInvoice invoice = Open<frmPurchaseInvoice>("purchaseInvoiceToolStripMenuItem");
             Field<TextBox>(invoice, "txtInvoicceNo").Text = invoiceNo;
             Field<ComboBox>(invoice, "cmbVenderName").SelectedValue = vendorId;
-            // Under Mono the menu's Show-then-MdiParent loads the invoice twice; the second Load
-            // reports the IMEI table's columns as already there.
-            boxes.Texts.Clear();
             return invoice;
         }
 
@@ -127,6 +124,14 @@ namespace RenriTec.Tests
             Run(register, "dgvRegister_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, row.Index));
             Application.DoEvents();
             return Application.OpenForms.OfType<frmPurchaseInvoice>().Last();
+        }
+
+        [Fact]
+        public void OpensFromItsMenuItemWithNoMessage()
+        {
+            // Under Mono the menu's Show-then-MdiParent runs Load a second time.
+            Open<frmPurchaseInvoice>("purchaseInvoiceToolStripMenuItem");
+            Assert.Empty(boxes.Texts);
         }
 
         [Fact]
