@@ -110,10 +110,15 @@ namespace RenriTec
                 FillCmbName();
                 FillcmbItems();
                 TaxVisiblity();
-                CreatingDatatable();
-                CreatingDetailsTwotable();
-                CreatingdtblSDTwo();
-                CreatingDeleteTable();
+                // Load runs twice under Mono (the menu sets MdiParent after Show); the tables get
+                // their columns while they have none.
+                if (dtblSelectedImei.Columns.Count == 0)
+                {
+                    CreatingDatatable();
+                    CreatingDetailsTwotable();
+                    CreatingdtblSDTwo();
+                    CreatingDeleteTable();
+                }
                 // When editing, the name list is limited to existing customers, so no new customer
                 // can be typed.
                 if (isAddOrModify == true)

@@ -25,6 +25,15 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void OpensFromItsMenuItemWithNoMessage()
+        {
+            boxes.Texts.Clear();
+            // Under Mono the menu's Show-then-MdiParent runs Load a second time.
+            Open<frmSaleInvoice>("salesInvoiceToolStripMenuItem");
+            Assert.Empty(boxes.Texts);
+        }
+
+        [Fact]
         public void InvoiceForAnExistingCustomerWithAHandsetAndAnAccessory()
         {
             string handset = Product("Nokia 3310", true, "35001", "35002");
