@@ -227,11 +227,16 @@ namespace RenriTec
             {
                 dtpDate.MinDate = FinancialYearInfo._financialYearStartingDate;
                 dtpDate.MaxDate = FinancialYearInfo._financialYearEndingDate;
-                dgvSettings.Columns.Add("PayheadId", "Pay head id");
-                dgvSettings.Columns.Add("Payhead", "Pay head");
-                dgvSettings.Columns.Add("CommissionTypeId", "Commission type id");
-                dgvSettings.Columns.Add("CommissionType", "Commission type");
-                dgvSettings.Columns.Add("Amount", "Amount");
+                // Load runs twice under Mono (the menu sets MdiParent after Show); the columns are
+                // added while the grid has none.
+                if (dgvSettings.Columns.Count == 0)
+                {
+                    dgvSettings.Columns.Add("PayheadId", "Pay head id");
+                    dgvSettings.Columns.Add("Payhead", "Pay head");
+                    dgvSettings.Columns.Add("CommissionTypeId", "Commission type id");
+                    dgvSettings.Columns.Add("CommissionType", "Commission type");
+                    dgvSettings.Columns.Add("Amount", "Amount");
+                }
                 dgvSettings.Columns[0].Visible = false;
                 dgvSettings.Columns[2].Visible = false;
                 dgvSettings.Columns[1].ReadOnly = true;
