@@ -172,7 +172,12 @@ namespace RenriTec
                 dtpTo.MinDate = FinancialYearInfo._financialYearStartingDate;
                 dtpTo.MaxDate = FinancialYearInfo._financialYearEndingDate;
                 dtpFrom.Value = FinancialYearInfo._financialYearStartingDate;
-                cmbExport.Items.AddRange(new object[] { "Excel", "HTML" });
+                // Load runs twice under Mono (the menu sets MdiParent after Show); the formats are
+                // added while the list is empty.
+                if (cmbExport.Items.Count == 0)
+                {
+                    cmbExport.Items.AddRange(new object[] { "Excel", "HTML" });
+                }
                 FillCompanyDetails();
                 FillServiceProviderCombo();
             }
