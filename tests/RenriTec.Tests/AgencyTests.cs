@@ -184,9 +184,8 @@ namespace RenriTec.Tests
             form.CalculateBillTotal();
             Assert.Equal(630m, decimal.Parse(Field<Label>(form, "lblGrandTotal").Text));
 
-            DataGridViewRow row = parts.Rows[0];
-            parts.Rows.Remove(row);
-            Run(form, "dgvUsedParts_UserDeletedRow", parts, new DataGridViewRowEventArgs(row));
+            PressDelete(parts, 0);
+            Assert.Equal(2, parts.Rows.Count);
             Assert.Equal(30m, decimal.Parse(Field<Label>(form, "lblUsedPartsAmount").Text));
             Assert.Equal(530m, decimal.Parse(Field<Label>(form, "lblGrandTotal").Text));
         }

@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace RenriTec.Tests
 {
@@ -73,6 +75,39 @@ namespace RenriTec.Tests
         protected static void RunHandler(object form, string handler)
         {
             Run(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Chooses an item in a grid's combo cell as the user does: begins the edit, picks the
+        /// item shown as text in the editing combo box and ends the edit.
+        /// </summary>
+        protected static void Choose(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            Assert.True(grid.BeginEdit(true));
+            ComboBox combo = (ComboBox)grid.EditingControl;
+            combo.SelectedIndex = Enumerable.Range(0, combo.Items.Count).Single(i => combo.GetItemText(combo.Items[i]) == text);
+            grid.EndEdit();
+        }
+
+        /// <summary>Types into a grid's text cell as the user does; false when the cell refuses the edit.</summary>
+        protected static bool Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            if (!grid.IsCurrentCellInEditMode && !grid.BeginEdit(true))
+            {
+                return false;
+            }
+            grid.EditingControl.Text = text;
+            return grid.EndEdit();
+        }
+
+        /// <summary>Selects a grid row by its header and presses Delete.</summary>
+        protected static void PressDelete(DataGridView grid, int row)
+        {
+            grid.ClearSelection();
+            grid.Rows[row].Selected = true;
+            Run(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
         }
 
         protected ToolStripMenuItem Item(string field)

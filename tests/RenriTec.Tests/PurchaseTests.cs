@@ -151,6 +151,19 @@ namespace RenriTec.Tests
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r.ItemArray[1].ToString() == vendorId && decimal.Parse(r.ItemArray[6].ToString()) == grand);
         }
         [Fact]
+        public void AnItemChosenInTheGridIsKeptByItsIdAndFillsItsLine()
+        {
+            frmPurchaseInvoice invoice = NewInvoice("P-GRID");
+            DataGridView grid = Field<DataGridView>(invoice, "dgvPuchase");
+            int row = grid.Rows.Add();
+            Choose(grid, row, 1, "Nokia 1100");
+            Assert.Equal(handsetId, grid[1, row].Value.ToString());
+            Assert.Equal("Nokia 1100", grid[1, row].FormattedValue);
+            Assert.True(decimal.Parse(grid[5, row].Value.ToString()) > 0);
+            Assert.NotNull(Popup());
+        }
+
+        [Fact]
         public void PopupRefusesAnImeiAlreadyStoredOrEnteredTwice()
         {
             SaveInvoice("P-101", "356938035643809");

@@ -62,6 +62,20 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void AnAccessoryChosenInTheGridTakesATypedQuantity()
+        {
+            string charger = Product("Charger", false);
+            Customer("Anu");
+            frmSaleInvoice invoice = NewInvoice("Anu");
+            int row = Grid(invoice).Rows.Add();
+            Choose(Grid(invoice), row, 1, "Charger");
+            Assert.Equal(charger, Grid(invoice)[1, row].Value.ToString());
+            Price(invoice, row, "50");
+            Assert.True(Type(Grid(invoice), row, 6, "3"));
+            Assert.Equal("150", Field<Label>(invoice, "lblGrandTotal").Text);
+        }
+
+        [Fact]
         public void ANewCustomerTypedInIsSavedAsAContactWithItsLedger()
         {
             string charger = Product("Charger", false);
@@ -313,10 +327,7 @@ namespace RenriTec.Tests
 
         static void Quantity(frmSaleInvoice invoice, int row, int quantity)
         {
-            DataGridView grid = Grid(invoice);
-            grid.CurrentCell = grid.Rows[row].Cells[6];
-            grid.Rows[row].Cells[6].Value = quantity.ToString();
-            Run(invoice, "dgvMaster_CellEndEdit", grid, new DataGridViewCellEventArgs(6, row));
+            Assert.True(Type(Grid(invoice), row, 6, quantity.ToString()));
         }
 
         /// <summary>A handset line: the popup lists the product's IMEIs, the given ones are ticked.</summary>

@@ -131,6 +131,17 @@ namespace RenriTec.Tests
             Assert.Equal("Anu", new ServiceMasterSP().ServiceMasterView(serial).CustomerName);
         }
 
+        [Fact]
+        public void AnEstimateRowMadeBeforeAServiceTypeOffersIt()
+        {
+            frmServiceVoucher voucher = Voucher();
+            DataGridView grid = Field<DataGridView>(voucher, "dgvEstOtherServices");
+            int row = grid.Rows.Add();
+            MakeTypeAndAccessories(voucher);
+            Choose(grid, row, 1, "Software");
+            Assert.Equal("1", grid[1, row].Value.ToString());
+        }
+
         /// <summary>Slip (part 1.6 item 4): the chosen customer's phone and address come from its contact.</summary>
         [Fact]
         public void ChosenCustomerFillsPhoneAndAddress()
