@@ -331,6 +331,9 @@ namespace RenriTec
                 // The serial number shown is the next service master id from ServiceMasterCount.
                 // The save methods use this text as the record's id.
                 lblSericalNo.Text = objServiceMasterSP.ServiceMasterCount().ToString();
+                // Load runs twice under Mono (the menu sets MdiParent after Show); the flag is
+                // turned off again so the refill below does not load the first customer's details.
+                isCmbName = false;
                 CmbNameFill();
                 // Run at load with arr1 empty, so no items get checked.
                 CheckBoxFill();
