@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DGVEnter
@@ -10,11 +11,13 @@ namespace DGVEnter
     /// edited and while it is not. Under Mono it also does what .NET's grid does and Mono's does
     /// not: a combo cell bound to a list stores the chosen item's ValueMember and shows its
     /// DisplayMember, rows made before the column got its list offer that list, a cell set not
-    /// read-only in a read-only column can be edited, and Delete raises UserDeletingRow and
-    /// UserDeletedRow.
+    /// read-only in a read-only column can be edited, Delete raises UserDeletingRow and
+    /// UserDeletedRow, and a row edited in the new row is a row by the time its edit ends.
     /// </summary>
     public class DataGridViewEnter : DataGridView
     {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        static readonly FieldInfo monoEditingRow = typeof(DataGridView).GetField("editing_row", Private);
         object editValue;
         bool committing;
 
@@ -97,7 +100,8 @@ namespace DGVEnter
             DataGridViewComboBoxCell cell = IsCurrentCellInEditMode && CurrentCellAddress.X == e.ColumnIndex && CurrentCellAddress.Y == e.RowIndex ? CurrentCell as DataGridViewComboBoxCell : null;
             if (cell != null && !committing)
             {
-                string text = Convert.ToString(cell.Value);
+                // Read from the editor: the cell of the grid's new row reads as empty until the row is added.
+                string text = Convert.ToString(cell.EditedFormattedValue);
                 object chosen = Find(cell, text, true);
                 bool unchanged = text == Convert.ToString(Find(cell, editValue, false) ?? editValue);
                 if (chosen != null || unchanged)
@@ -109,6 +113,19 @@ namespace DGVEnter
                 }
             }
             base.OnCellValueChanged(e);
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            // Mono adds the next new row only after CellEndEdit, so until then the row just edited
+            // in the new row reads as empty; .NET has added it before. It is added here first.
+            if (monoEditingRow != null && AllowUserToAddRows && e.RowIndex == NewRowIndex)
+            {
+                monoEditingRow.SetValue(this, null);
+                typeof(DataGridView).GetField("new_row_editing", Private).SetValue(this, false);
+                typeof(DataGridView).GetMethod("PrepareEditingRow", Private).Invoke(this, new object[] { true, false });
+            }
+            base.OnCellEndEdit(e);
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

@@ -155,7 +155,7 @@ namespace RenriTec.Tests
         {
             frmPurchaseInvoice invoice = NewInvoice("P-GRID");
             DataGridView grid = Field<DataGridView>(invoice, "dgvPuchase");
-            int row = grid.Rows.Add();
+            int row = grid.NewRowIndex;
             Choose(grid, row, 1, "Nokia 1100");
             Assert.Equal(handsetId, grid[1, row].Value.ToString());
             Assert.Equal("Nokia 1100", grid[1, row].FormattedValue);

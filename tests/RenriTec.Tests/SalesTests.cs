@@ -67,7 +67,7 @@ namespace RenriTec.Tests
             string charger = Product("Charger", false);
             Customer("Anu");
             frmSaleInvoice invoice = NewInvoice("Anu");
-            int row = Grid(invoice).Rows.Add();
+            int row = Grid(invoice).NewRowIndex;
             Choose(Grid(invoice), row, 1, "Charger");
             Assert.Equal(charger, Grid(invoice)[1, row].Value.ToString());
             Price(invoice, row, "50");
