@@ -137,7 +137,7 @@ namespace RenriTec
                 dtpTo.MinDate = FinancialYearInfo._financialYearStartingDate;
                 dtpTo.MaxDate = FinancialYearInfo._financialYearEndingDate;
                 dtpFrom.Value = FinancialYearInfo._financialYearStartingDate;
-                cmbExport.Items.AddRange(new object[] { "Excel", "HTML" });
+                cmbExport.Items.AddRange(new object[] { "Excel", "Html" });
                 FillCompanyDetails();
                 FillServiceProviderCombo();
             }

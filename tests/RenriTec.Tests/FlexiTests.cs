@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -295,6 +296,24 @@ namespace RenriTec.Tests
             rows = GridRows(Open<rptcouponPurchase>("couponToolStripMenuItem2"));
             Assert.EndsWith("|INV-1|Airtel|Cash|Airtel 10|9.50|100|5|2|950.00", rows[1]);
             Assert.Equal("||||||100|||950.00", rows.Last());
+        }
+
+        void ExportsHtml(Form report, string title)
+        {
+            string file = Path.Combine(Application.StartupPath, "Report.html");
+            File.Delete(file);
+            Field<ComboBox>(report, "cmbExport").SelectedIndex = 1;
+            RunHandler(report, "btnExport_Click");
+            Assert.Contains(title, File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void TheFlexiAndCouponReportsExportAsHtml()
+        {
+            ExportsHtml(Open<rptFlexiPurchase>("flexiToolStripMenuItem"), "Flexi Purchase Report");
+            ExportsHtml(Open<rptFlexiSale>("flexiSaleToolStripMenuItem2"), "Flexi Sales Report");
+            ExportsHtml(Open<rptcouponPurchase>("couponToolStripMenuItem2"), "Coupon Purchase Report");
+            ExportsHtml(Open<rptCouponSale>("couponToolStripMenuItem"), "Coupon Sales Report");
         }
 
         [Fact]
