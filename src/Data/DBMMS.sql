@@ -6283,12 +6283,13 @@ END$$
 
 -- every handset with its voucher's date and agency and its bill row (the report): 0 id,
 -- 1 voucher, 2 date, 3 contact id, 4 agency, 5 brand, 6 model, 7 IMEI, 8 complaint,
--- 9 estimated amount, 10 billed amount, 11 delivered (bool)
+-- 9 estimated amount, 10 billed amount, 11 delivered (bool, NULL when not billed: IFNULL would
+-- turn it into an integer)
 CREATE PROCEDURE AgencyServiceDetailsViewAll()
 BEGIN
     SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, am.date, am.contactId, IFNULL(c.name, '') AS agencyName,
            ad.brand, ad.model, ad.imei, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount,
-           IFNULL(bd.amount, 0) AS billAmount, IFNULL(bd.delivered, FALSE) AS delivered
+           IFNULL(bd.amount, 0) AS billAmount, bd.delivered
     FROM AgencyServiceDetails ad
     INNER JOIN AgencyServiceMaster am ON am.agencyServiceMasterId = ad.agencyServiceMasterId
     LEFT JOIN Contacts c ON c.contactId = am.contactId

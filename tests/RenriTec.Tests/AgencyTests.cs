@@ -172,6 +172,15 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void TheReportShowsTheDeliveredHandsetAsDelivered()
+        {
+            frmAgencyDealer form;
+            BilledVoucher(out form);
+            DataGridView rows = Field<DataGridView>(Open<rptAgencyCustomerService>("agencyAndCustomerServiceReportToolStripMenuItem"), "dgvReport");
+            Assert.Equal(new[] { "Yes", "No" }, new[] { rows[10, 0].Value.ToString(), rows[10, 1].Value.ToString() });
+        }
+
+        [Fact]
         public void DeletingAPartRowLowersTheTotal()
         {
             frmAgencyDealer form;
