@@ -403,8 +403,8 @@ namespace RenriTec
                     }
                     else
                     {
-                        // An empty string as DataSource clears the earlier rows from the grid.
-                        dgvUsedSpare.DataSource = "";
+                        // A null DataSource clears the earlier rows from the grid.
+                        dgvUsedSpare.DataSource = null;
                     }
                 }
                 dgvUsedSpare.ClearSelection();

@@ -106,6 +106,16 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void TheVoucherOpensAndShowsAJobWithoutSparesWithoutABox()
+        {
+            frmServiceVoucher voucher = Open<frmServiceVoucher>("serviceVoucherToolStripMenuItem");
+            voucher.ShowFromBook(jobId);
+            Assert.Equal(jobId, Field<Label>(voucher, "lblSericalNo").Text);
+            Assert.Empty(boxes.Texts);
+            Assert.Empty(Field<DataGridView>(voucher, "dgvUsedSpare").Rows);
+        }
+
+        [Fact]
         public void BookAndReportListTheSparesByServiceMan()
         {
             IssueTwoParts().Close();
