@@ -4983,14 +4983,15 @@ BEGIN
     ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
 END$$
 
--- Spares supplied against a customer or agency job; read by position: 0 id (hidden), 1 product,
--- 2 rate, 3 quantity, 4 total, 5 IMEI (hidden, compared)
+-- Spares supplied against a customer or agency job; read by position: 0 id (hidden), 1 product
+-- name, 2 rate, 3 quantity, 4 total, 5 IMEI (hidden, compared)
 CREATE PROCEDURE AgencyWiseSpareSuppyView(IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50))
 BEGIN
-    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, sd.productId AS `Product`, sd.rate AS `Rate`,
+    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, pc.productName AS `Product`, sd.rate AS `Rate`,
            sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`
     FROM SpareSupplyDetails sd
     INNER JOIN SpareSupplyMaster ss ON ss.spareSupplyMasterId = sd.spareSupplyMasterId
+    INNER JOIN ProductCreation pc ON pc.productId = sd.productId
     WHERE ss.serviceMasterId = serviceMasterId AND ss.serviceType = serviceType
     ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
 END$$

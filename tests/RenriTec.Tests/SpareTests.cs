@@ -101,7 +101,7 @@ namespace RenriTec.Tests
             voucher.ShowFromBook(jobId);
             // The voucher itself refills the used-spare grid with the bill of an accepted job.
             voucher.FillUsedSpare();
-            Assert.Equal(new[] { "1", "2" }, Field<DataGridView>(voucher, "dgvUsedSpare").Rows.Cast<DataGridViewRow>()
+            Assert.Equal(new[] { "Display", "Speaker" }, Field<DataGridView>(voucher, "dgvUsedSpare").Rows.Cast<DataGridViewRow>()
                 .Select(r => Convert.ToString(r.Cells[1].Value)));
         }
 
