@@ -103,7 +103,7 @@ namespace RenriTec
             // 
             // dtpMonth
             // 
-            this.dtpMonth.CustomFormat = "MMM yyyy";
+            this.dtpMonth.CustomFormat = "MM-yyyy";
             this.dtpMonth.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpMonth.ShowUpDown = true;
             this.dtpMonth.Location = new System.Drawing.Point(100, 80);
