@@ -1,6 +1,7 @@
 // Stand-in for Excel's primary interop assembly (Microsoft.Office.Interop.Excel). No Excel runs:
 // the cells are kept in memory, formatting is accepted and dropped, and SaveAs writes the used
-// cells as an HTML table.
+// cells as an HTML table. Making the application visible saves the sheet the same way, as
+// Book1.html in the program's folder, and reports the file, as the other viewer stand-ins do.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +34,23 @@ namespace Microsoft.Office.Interop.Excel
 
         public object ActiveSheet { get; internal set; }
 
-        public bool Visible { get; set; }
+        private bool visible;
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                Worksheet sheet = ActiveSheet as Worksheet;
+                if (value && sheet != null)
+                {
+                    string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Book1.html");
+                    sheet.SaveAs(file, XlFileFormat.xlHtml, null, null, null, null, null, null, null, null);
+                    Console.WriteLine("Excel: showed the sheet, saved as " + file);
+                }
+            }
+        }
 
         public void Quit()
         {
