@@ -141,7 +141,7 @@ namespace RenriTec
                 // added while the list is empty.
                 if (cmbExport.Items.Count == 0)
                 {
-                    cmbExport.Items.AddRange(new object[] { "Excel", "HTML" });
+                    cmbExport.Items.AddRange(new object[] { "Excel", "Html" });
                 }
                 FillCompanyDetails();
                 FillServiceProviderCombo();

@@ -4983,14 +4983,15 @@ BEGIN
     ORDER BY CAST(bt.serviceBillDetailsTwoId AS SIGNED);
 END$$
 
--- Spares supplied against a customer or agency job; read by position: 0 id (hidden), 1 product,
--- 2 rate, 3 quantity, 4 total, 5 IMEI (hidden, compared)
+-- Spares supplied against a customer or agency job; read by position: 0 id (hidden), 1 product
+-- name, 2 rate, 3 quantity, 4 total, 5 IMEI (hidden, compared)
 CREATE PROCEDURE AgencyWiseSpareSuppyView(IN serviceMasterId VARCHAR(50), IN serviceType VARCHAR(50))
 BEGIN
-    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, sd.productId AS `Product`, sd.rate AS `Rate`,
+    SELECT sd.spareSupplyDetailsId AS `Spare Supply Details Id`, pc.productName AS `Product`, sd.rate AS `Rate`,
            sd.quantity AS `Quantity`, sd.total AS `Total`, IFNULL(sd.imeiNumber, '') AS `IMEI`
     FROM SpareSupplyDetails sd
     INNER JOIN SpareSupplyMaster ss ON ss.spareSupplyMasterId = sd.spareSupplyMasterId
+    INNER JOIN ProductCreation pc ON pc.productId = sd.productId
     WHERE ss.serviceMasterId = serviceMasterId AND ss.serviceType = serviceType
     ORDER BY CAST(sd.spareSupplyDetailsId AS SIGNED);
 END$$
@@ -6283,12 +6284,13 @@ END$$
 
 -- every handset with its voucher's date and agency and its bill row (the report): 0 id,
 -- 1 voucher, 2 date, 3 contact id, 4 agency, 5 brand, 6 model, 7 IMEI, 8 complaint,
--- 9 estimated amount, 10 billed amount, 11 delivered (bool)
+-- 9 estimated amount, 10 billed amount, 11 delivered (bool, NULL when not billed: IFNULL would
+-- turn it into an integer)
 CREATE PROCEDURE AgencyServiceDetailsViewAll()
 BEGIN
     SELECT ad.agencyServiceDetailsId, ad.agencyServiceMasterId, am.date, am.contactId, IFNULL(c.name, '') AS agencyName,
            ad.brand, ad.model, ad.imei, IFNULL(ad.complaint, '') AS complaint, ad.estimationAmount,
-           IFNULL(bd.amount, 0) AS billAmount, IFNULL(bd.delivered, FALSE) AS delivered
+           IFNULL(bd.amount, 0) AS billAmount, bd.delivered
     FROM AgencyServiceDetails ad
     INNER JOIN AgencyServiceMaster am ON am.agencyServiceMasterId = ad.agencyServiceMasterId
     LEFT JOIN Contacts c ON c.contactId = am.contactId
