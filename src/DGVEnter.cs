@@ -40,12 +40,13 @@ namespace DGVEnter
             {
                 foreach (DataGridViewRow row in new ArrayList(SelectedRows))
                 {
-                    DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
-                    if (!row.IsNewRow)
+                    if (row.IsNewRow)
                     {
-                        OnUserDeletingRow(deleting);
+                        continue;
                     }
-                    if (!row.IsNewRow && !deleting.Cancel)
+                    DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                    OnUserDeletingRow(deleting);
+                    if (!deleting.Cancel)
                     {
                         Rows.Remove(row);
                         OnUserDeletedRow(new DataGridViewRowEventArgs(row));

@@ -155,6 +155,7 @@ namespace RenriTec.Tests
             Assert.Equal(grand, debit);
             Assert.Contains(ledger.Rows.Cast<DataRow>(), r => r.ItemArray[1].ToString() == vendorId && decimal.Parse(r.ItemArray[6].ToString()) == grand);
         }
+
         [Fact]
         public void AnItemChosenInTheGridIsKeptByItsIdAndFillsItsLine()
         {
