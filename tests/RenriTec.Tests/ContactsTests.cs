@@ -85,6 +85,20 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void CustomerListShowsOnlyTheNamesAcrossTheGrid()
+        {
+            frmContacts form = OpenContacts();
+            SaveContact(form, "Ravi Traders", "Customer", "", "Dr");
+            SaveContact(form, "Kerala Mobiles", "Vendor", "", "Cr");
+            Field<RadioButton>(form, "rbtnCustomer").PerformClick();
+
+            DataGridView grid = Field<DataGridView>(form, "dgvRegister");
+            DataGridViewColumn name = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible);
+            Assert.Equal(new[] { "Ravi Traders" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[name.Index].Value.ToString()));
+            Assert.True(name.Width > grid.ClientSize.Width / 2, "Name is " + name.Width + " of " + grid.ClientSize.Width + " pixels");
+        }
+
+        [Fact]
         public void SaveAndDeleteButtonsShowTheDemoNotice()
         {
             frmContacts form = OpenContacts();
@@ -190,6 +204,7 @@ namespace RenriTec.Tests
             frmAccountGroup form = Open<frmAccountGroup>("accountGroupToolStripMenuItem");
             DataGridView grid = Field<DataGridView>(form, "dgvRegister");
             Assert.Equal(0, grid.Rows.Count);
+            Assert.Equal(new[] { "Group Name" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
             ComboBox under = Field<ComboBox>(form, "cmbGroupUnder");
             Assert.True(under.Items.Count > 0);
 
