@@ -11,8 +11,9 @@ namespace DGVEnter
     /// edited and while it is not. Under Mono it also does what .NET's grid does and Mono's does
     /// not: a combo cell bound to a list stores the chosen item's ValueMember and shows its
     /// DisplayMember, rows made before the column got its list offer that list, a cell set not
-    /// read-only in a read-only column can be edited, Delete raises UserDeletingRow and
-    /// UserDeletedRow, and a row edited in the new row is a row by the time its edit ends.
+    /// read-only in a read-only column can be edited, a row header click makes its row the
+    /// current row, Delete raises UserDeletingRow and UserDeletedRow, and a row edited in the new
+    /// row is a row by the time its edit ends.
     /// </summary>
     public class DataGridViewEnter : DataGridView
     {
@@ -55,6 +56,16 @@ namespace DGVEnter
                 return true;
             }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && CurrentCell != null)
+            {
+                CurrentCell = Rows[hit.RowIndex].Cells[CurrentCell.ColumnIndex];
+            }
+            base.OnMouseDown(e);
         }
 
         public override bool BeginEdit(bool selectAll)

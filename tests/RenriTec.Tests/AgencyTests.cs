@@ -200,6 +200,25 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void DeletingAHandsetByItsRowHeaderChecksThatHandset()
+        {
+            frmAgencyDealer form = OpenAgency();
+            string serial = SaveVoucher(form, "356938035643809", "356938035643817", "356938035643825");
+            SaveEstimation(form, "300", "200");
+            DataGridView handsets = Field<DataGridView>(form, "dgvMasterVoucher");
+            handsets.CurrentCell = handsets[3, 2];
+            PressDelete(handsets, 0);
+            Assert.Equal(new[] { "Cannot delete accepted item " }, boxes.Texts.Where(t => t.StartsWith("Cannot")));
+
+            handsets.CurrentCell = handsets[3, 1];
+            PressDelete(handsets, 2);
+            Assert.Equal(new[] { "356938035643809", "356938035643817" }, handsets.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()));
+            Assert.Single(boxes.Texts.Where(t => t.StartsWith("Cannot")));
+            Run(form, "btnSaveVoucher_Click", null, EventArgs.Empty);
+            Assert.Equal(500m, new AgencyServiceMasterSP().AgencyServiceMasterView(serial).Total);
+        }
+
+        [Fact]
         public void DeleteAllRemovesTheVoucherUnlessAHandsetIsDelivered()
         {
             frmAgencyDealer form;

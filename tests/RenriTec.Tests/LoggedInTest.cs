@@ -102,11 +102,13 @@ namespace RenriTec.Tests
             return grid.EndEdit();
         }
 
-        /// <summary>Selects a grid row by its header and presses Delete.</summary>
+        /// <summary>Clicks a grid row's header, as a user selects the row, and presses Delete.</summary>
         protected static void PressDelete(DataGridView grid, int row)
         {
-            grid.ClearSelection();
-            grid.Rows[row].Selected = true;
+            System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + header.Height / 2, 0);
+            Run(grid, "OnMouseDown", click);
+            Run(grid, "OnMouseUp", click);
             Run(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
         }
 
