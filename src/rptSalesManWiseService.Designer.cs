@@ -76,7 +76,7 @@ namespace RenriTec
             // 
             // dtpMonth
             // 
-            this.dtpMonth.CustomFormat = "MMM-yyyy";
+            this.dtpMonth.CustomFormat = "MM-yyyy";
             this.dtpMonth.ShowUpDown = true;
             this.dtpMonth.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpMonth.Location = new System.Drawing.Point(55, 82);
