@@ -5024,9 +5024,10 @@ BEGIN
     FROM ServiceEstimationMaster em
     WHERE em.serviceMasterId = serviceMasterId;
 
-    SELECT ed.productId AS `Product`, ed.rate AS `Rate`, ed.quantity AS `Quantity`, ed.amount AS `Amount`
+    SELECT IFNULL(p.productName, ed.productId) AS `Product`, ed.rate AS `Rate`, ed.quantity AS `Quantity`, ed.amount AS `Amount`
     FROM ServiceEstimationDetails ed
     INNER JOIN ServiceEstimationMaster em ON em.serviceEstimationMasterId = ed.serviceEstimationMasterId
+    LEFT JOIN ProductCreation p ON p.productId = ed.productId
     WHERE em.serviceMasterId = serviceMasterId
     ORDER BY CAST(ed.seviceEstimationDetailsId AS SIGNED);
 
@@ -5055,9 +5056,10 @@ BEGIN
     FROM ServiceBillMaster bm
     WHERE bm.serviceMasterId = serviceMasterId;
 
-    SELECT bd.productId AS `Product`, bd.rate AS `Rate`, bd.quantity AS `Quantity`, bd.rate * bd.quantity AS `Amount`
+    SELECT IFNULL(p.productName, bd.productId) AS `Product`, bd.rate AS `Rate`, bd.quantity AS `Quantity`, bd.rate * bd.quantity AS `Amount`
     FROM ServiceBillDetails bd
     INNER JOIN ServiceBillMaster bm ON bm.serviceBillMasterId = bd.serviceBillMasterId
+    LEFT JOIN ProductCreation p ON p.productId = bd.productId
     WHERE bm.serviceMasterId = serviceMasterId
     ORDER BY CAST(bd.serviceBillDetailsId AS SIGNED);
 

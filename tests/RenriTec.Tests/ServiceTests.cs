@@ -329,6 +329,29 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void PrintedEstimateNamesItsParts()
+        {
+            ProductTests.AddProduct("1", "3", "Display", null, 500);
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            MakeBilledJob(voucher, "Anu");
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeEstimation");
+            Field<DataGridView>(voucher, "dgvMaster").Rows.Add(null, "1", "450", "1", "450");
+            RunHandler(voucher, "btnESave_Click");
+
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeService");
+            Field<CheckBox>(voucher, "cbxPrintVoucher").Checked = true;
+            boxes.Answer = "Yes";
+            RunHandler(voucher, "btnSave_Click");
+
+            Form print = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<CrystalReportViewer>().Any());
+            TabControl tables = (TabControl)print.Controls.OfType<CrystalReportViewer>().Single().Controls[0];
+            DataTable parts = (DataTable)((DataGridView)tables.TabPages[3].Controls[0]).DataSource;
+            Assert.Equal(new[] { "Display" }, parts.Rows.Cast<DataRow>().Select(r => r["Product"].ToString()));
+            print.Close();
+        }
+
+        [Fact]
         public void CustomerServiceReportShowsTheBilledJob()
         {
             frmServiceVoucher voucher = Voucher();
