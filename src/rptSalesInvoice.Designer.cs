@@ -100,7 +100,7 @@ namespace RenriTec
             this.lblTitle.AutoSize = true;
             this.lblTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold);
             this.lblTitle.ForeColor = System.Drawing.Color.DarkOrange;
-            this.lblTitle.Location = new System.Drawing.Point(480, 15);
+            this.lblTitle.Location = new System.Drawing.Point(235, 15);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(300, 29);
             this.lblTitle.TabIndex = 5;
