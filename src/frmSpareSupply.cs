@@ -152,7 +152,8 @@ namespace RenriTec
                 dgvSpare.Rows.Add(cmbProduct.SelectedValue.ToString(), cmbProduct.Text, dcRate.ToString("0.00"), inQuantity.ToString(),
                     (dcRate * inQuantity).ToString("0.00"), txtImei.Text.Trim());
                 TotalAmount();
-                cmbProduct.SelectedIndex = -1;
+                // Set twice: under Mono the first -1 only moves a bound combo box to its first item.
+                cmbProduct.SelectedIndex = cmbProduct.SelectedIndex = -1;
                 txtRate.Text = "";
                 txtQuantity.Text = "";
                 txtImei.Text = "";
@@ -312,8 +313,9 @@ namespace RenriTec
             dtpDate.Value = DateTime.Today < dtpDate.MinDate ? dtpDate.MinDate : (DateTime.Today > dtpDate.MaxDate ? dtpDate.MaxDate : DateTime.Today);
             cmbServiceMan.SelectedIndex = -1;
             rbtnCustomerService.Checked = true;
-            cmbJob.SelectedIndex = -1;
-            cmbProduct.SelectedIndex = -1;
+            // Set twice: under Mono the first -1 only moves a bound combo box to its first item.
+            cmbJob.SelectedIndex = cmbJob.SelectedIndex = -1;
+            cmbProduct.SelectedIndex = cmbProduct.SelectedIndex = -1;
             txtRate.Text = "";
             txtQuantity.Text = "";
             txtImei.Text = "";
