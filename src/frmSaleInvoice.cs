@@ -2450,11 +2450,14 @@ namespace RenriTec
                         txtPaidAmount.Text = drow.ItemArray[2].ToString();
                         lblBalance.Text = drow.ItemArray[3].ToString();
                         txtDescription.Text = drow.ItemArray[4].ToString();
-                        // Setting SelectedValue raises cmbName_SelectedIndexChanged, which sets
-                        // strLedgerId and strContactId and reprices the grid. The grid holds no
-                        // rows yet at this point, so the rows added below keep their stored
-                        // values.
+                        // Setting SelectedValue raises cmbName_SelectedIndexChanged when it changes
+                        // the customer, which reprices the grid. The grid holds no rows yet at this
+                        // point, so the rows added below keep their stored values. The first
+                        // customer is already selected and raises nothing, so strLedgerId and
+                        // strContactId are taken from the invoice row.
                         cmbName.SelectedValue = drow.ItemArray[6].ToString();
+                        strLedgerId = drow.ItemArray[5].ToString();
+                        strContactId = drow.ItemArray[6].ToString();
                         txtMobileNo.Text = drow.ItemArray[8].ToString();
                         txtAddress.Text = drow.ItemArray[9].ToString();
                         txtPricingLevel.Text = drow.ItemArray[10].ToString();

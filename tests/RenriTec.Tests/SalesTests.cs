@@ -146,7 +146,7 @@ namespace RenriTec.Tests
             string handset = Product("Nokia 3310", true, "35001");
             string cover = Product("Cover", false);
             string battery = Product("Battery", false);
-            Customer("Anu");
+            string ledger = Customer("Anu");
             frmSaleInvoice invoice = NewInvoice("Anu");
             int row = Line(invoice, charger);
             Price(invoice, row, "50");
@@ -182,6 +182,11 @@ namespace RenriTec.Tests
             Assert.Empty(Serials(handsetLine));
             Assert.False(Sold(Serial("35001")));
             Assert.Equal(3, new StockPostingSP().StockPostingViewAllByVoucherAndType(invoiceNo, "Sales Invoice").Rows.Count);
+            // Anu is listed first, so opening the invoice changes no name, and her posting still
+            // follows the new balance.
+            LedgerPostingInfo[] amounts = new LedgerPostingSP().LedgerPostingViewbyVoucherAndType(invoiceNo, "Sales Invoice").Rows.Cast<DataRow>().Select(r => new LedgerPostingSP().LedgerPostingView(r[0].ToString())).ToArray();
+            Assert.Equal(330m, amounts.Single(p => p.AccountledgerId == ledger).Debit);
+            Assert.Equal(amounts.Sum(p => p.Credit), amounts.Sum(p => p.Debit));
             frmSalesRegister register = (frmSalesRegister)Application.OpenForms["frmSalesRegister"];
             Assert.True(register.Enabled);
             Assert.Equal(1, Field<DataGridView>(register, "dgvRegister").Rows.Count);
