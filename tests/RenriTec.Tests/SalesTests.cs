@@ -62,9 +62,8 @@ namespace RenriTec.Tests
             Assert.True(Sold(Serial("35001")));
             Assert.False(Sold(Serial("35002")));
             Assert.Equal(2, new StockPostingSP().StockPostingViewAllByVoucherAndType(invoiceNo, "Sales Invoice").Rows.Count);
-            DataTable postings = new LedgerPostingSP().LedgerPostingViewbyVoucherAndType(invoiceNo, "Sales Invoice");
-            Assert.Equal(new[] { "20", ledger, "4" }.OrderBy(x => x), postings.Rows.Cast<DataRow>().Select(r => r[1].ToString()).OrderBy(x => x));
-            LedgerPostingInfo[] amounts = postings.Rows.Cast<DataRow>().Select(r => new LedgerPostingSP().LedgerPostingView(r[0].ToString())).ToArray();
+            LedgerPostingInfo[] amounts = Postings(invoiceNo);
+            Assert.Equal(new[] { "20", ledger, "4" }.OrderBy(x => x), amounts.Select(p => p.AccountledgerId).OrderBy(x => x));
             Assert.Equal(1100m, amounts.Single(p => p.AccountledgerId == "20").Credit);
             Assert.Equal(600m, amounts.Single(p => p.AccountledgerId == ledger).Debit);
             Assert.Equal(500m, amounts.Single(p => p.AccountledgerId == "4").Debit);
@@ -184,7 +183,7 @@ namespace RenriTec.Tests
             Assert.Equal(3, new StockPostingSP().StockPostingViewAllByVoucherAndType(invoiceNo, "Sales Invoice").Rows.Count);
             // Anu is listed first, so opening the invoice changes no name, and her posting still
             // follows the new balance.
-            LedgerPostingInfo[] amounts = new LedgerPostingSP().LedgerPostingViewbyVoucherAndType(invoiceNo, "Sales Invoice").Rows.Cast<DataRow>().Select(r => new LedgerPostingSP().LedgerPostingView(r[0].ToString())).ToArray();
+            LedgerPostingInfo[] amounts = Postings(invoiceNo);
             Assert.Equal(330m, amounts.Single(p => p.AccountledgerId == ledger).Debit);
             Assert.Equal(amounts.Sum(p => p.Credit), amounts.Sum(p => p.Debit));
             frmSalesRegister register = (frmSalesRegister)Application.OpenForms["frmSalesRegister"];
@@ -384,6 +383,11 @@ namespace RenriTec.Tests
         static DataRow[] Lines(string invoiceNo)
         {
             return new SalesDetailsOneSP().SalesDetailsOneViewByMasterId(invoiceNo).Rows.Cast<DataRow>().ToArray();
+        }
+
+        static LedgerPostingInfo[] Postings(string invoiceNo)
+        {
+            return new LedgerPostingSP().LedgerPostingViewbyVoucherAndType(invoiceNo, "Sales Invoice").Rows.Cast<DataRow>().Select(r => new LedgerPostingSP().LedgerPostingView(r[0].ToString())).ToArray();
         }
 
         static DataRow[] Serials(string detailsOneId)
