@@ -242,6 +242,7 @@ namespace RenriTec
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                throw;
             }
             finally
             {
