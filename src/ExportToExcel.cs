@@ -153,7 +153,7 @@ namespace RenriTec
                 ColCount = 1;
                 // Header columns use the same visible-only numbering as the data rows, so each
                 // header sits over its own data.
-                for (int j = 0; j < dgv.Columns.Count; j++)
+                for (int j = inFirstCol; j < dgv.Columns.Count; j++)
                 {
                     
                     if (dgv.Columns[j].Visible == true)
