@@ -156,9 +156,8 @@ namespace RenriTec
 
                 int cellColumn = 1;
 
-                // Column titles start at column 0 regardless of inFirstCol, so with inFirstCol
-                // above 0 titles and data can be out of step.
-                for (int colNo = 0; colNo < dgv.Columns.Count; colNo++)
+                // Column titles start at inFirstCol, the same column the data starts at.
+                for (int colNo = inFirstCol; colNo < dgv.Columns.Count; colNo++)
             {
                 if (dgv.Columns[colNo].Visible == true)
                 {
@@ -173,14 +172,15 @@ namespace RenriTec
 
             }
             //--------------------ForsecondTable--------------
+            // The second grid's titles go on the row after the first grid's last row.
+            int secondTitleRow = dgv.Rows.Count + 8;
 
             for (int rowNo = inFirstRow; rowNo < dgv1.Rows.Count; rowNo++)
             {
                 for (int colNo = inFirstCol; colNo < dgv1.Columns.Count; colNo++)
                 {
-                    // Uses the same rowNo + 8 rows as the first grid, so the second grid's cells
-                    // overwrite the first grid's data in the rows both cover.
-                    oRange = (Excel.Range)oSheet.Cells[rowNo + 8, columnNo];
+                    // Rows are placed below the second grid's titles, after the first grid.
+                    oRange = (Excel.Range)oSheet.Cells[rowNo + secondTitleRow + 1, columnNo];
                     if (dgv1[colNo, rowNo].Style.Font != null)
                     {
                         if (dgv1[colNo, rowNo].Style.Font.Bold)
@@ -230,16 +230,15 @@ namespace RenriTec
             }
 
 
-            // Row 7 titles from the second grid replace those from the first in the columns both
-            // use.
+            // Titles from the second grid go on their own row above its data.
             int cellColumn1 = 1;
 
-            for (int colNo = 0; colNo < dgv1.Columns.Count; colNo++)
+            for (int colNo = inFirstCol; colNo < dgv1.Columns.Count; colNo++)
             {
                 if (dgv1.Columns[colNo].Visible == true)
                 {
 
-                    oRange = (Excel.Range)oSheet.Cells[7, cellColumn1];
+                    oRange = (Excel.Range)oSheet.Cells[secondTitleRow, cellColumn1];
                     oRange.Font.Bold = true;
                     oRange.Interior.Color = ColorTranslator.ToWin32(Color.LightGray);
 
