@@ -65,9 +65,10 @@ namespace RenriTec
 
             catch (Exception exp)
             {
-                // Errors never reach the caller. A message box is shown and the method simply
-                // returns, so the caller cannot tell whether the insert happened.
+                // A message box is shown and the error is then passed on to the caller, so the
+                // caller can tell that the insert did not happen.
                 MessageBox.Show(exp.Message);
+                throw;
             }
             finally
             {
