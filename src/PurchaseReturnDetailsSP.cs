@@ -18,8 +18,8 @@ namespace RenriTec
         #region Add Method
 
         /// <summary>
-        /// Any error is shown in a message box and swallowed. The caller gets no exception and no
-        /// result, so it cannot tell a failed insert from a successful one.
+        /// Any error is shown in a message box and then rethrown, so the caller can tell a failed
+        /// insert from a successful one.
         /// </summary>
         public void PurchaseReturnDetailsAdd(PurchaseReturnDetailsInfo purchasereturndetailsinfo) 
         {
@@ -67,6 +67,7 @@ namespace RenriTec
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                throw;
             }
             finally
             {
@@ -78,7 +79,7 @@ namespace RenriTec
         #region Edit Method
         /// <summary>
         /// Sends the same eight parameters as PurchaseReturnDetailsAdd, including the details id.
-        /// Failures are swallowed the same way.
+        /// Failures are shown and rethrown the same way.
         /// </summary>
         public void PurchaseReturnDetailsEdit(PurchaseReturnDetailsInfo purchasereturndetailsinfo) 
         {
@@ -123,6 +124,7 @@ namespace RenriTec
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                throw;
             }
             finally
             {
@@ -276,6 +278,7 @@ namespace RenriTec
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                throw;
             }
             finally
             {
