@@ -277,9 +277,8 @@ namespace RenriTec
                 SqlDataAdapter sqldad = new SqlDataAdapter("ZSalarySlipPrinting", sqlcon);
                 sqldad.SelectCommand.CommandType = CommandType.StoredProcedure;
                 sqldad.SelectCommand.Parameters.Add("@employeeId", SqlDbType.VarChar).Value = strEmpId;
-                // The month goes in as a VarChar, so the DateTime is sent as text and SQL Server
-                // has to convert it back.
-                sqldad.SelectCommand.Parameters.Add("@salaryMonth", SqlDbType.VarChar).Value = dtMonth;
+                // The month goes in as a DateTime, so no culture-formatted text is sent.
+                sqldad.SelectCommand.Parameters.Add("@salaryMonth", SqlDbType.DateTime).Value = dtMonth;
                 sqldad.Fill(ds1);
                 // The connection is closed only on success, since this method has no finally
                 // block.
