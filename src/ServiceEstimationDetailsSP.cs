@@ -13,7 +13,7 @@ namespace RenriTec
     {
         /// <summary>
         /// Inserts one estimate line through the ServiceEstimationDetailsAdd procedure. Any error
-        /// is shown in a message box and swallowed, so the caller cannot tell a failed insert from
+        /// is shown in a message box and then rethrown, so the caller can tell a failed insert from
         /// a successful one.
         /// </summary>
         public void ServiceEstimationDetailsAdd(ServiceEstimationDetailsInfo serviceestimationdetailsinfo)
@@ -52,6 +52,7 @@ namespace RenriTec
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {
