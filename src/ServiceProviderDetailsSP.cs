@@ -291,11 +291,11 @@ namespace RenriTec
                 SqlParameter sqlparam = new SqlParameter();
                 sqlparam = sqlcom.Parameters.Add("@serviceProviderMasterId", SqlDbType.VarChar);
                 sqlparam.Value = serviceProviderDetailsId;
-                // The date is declared VarChar, so the DateTime is sent as text. How the server
-                // reads that text depends on the culture formatting and on the server's date
-                // settings.
+                // The date is declared VarChar, so the DateTime is sent as text in ISO 8601 form,
+                // which the server reads the same way whatever the client culture or the server's
+                // date settings.
                 sqlparam = sqlcom.Parameters.Add("@date", SqlDbType.VarChar);
-                sqlparam.Value = date;
+                sqlparam.Value = date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
                 SqlDataReader rdr = sqlcom.ExecuteReader();
                 while (rdr.Read())
                 {
