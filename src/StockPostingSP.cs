@@ -7,15 +7,17 @@ namespace RenriTec
 {
     /// <summary>
     /// Every method opens the shared sqlcon only if it is closed and always closes it in finally. A
-    /// connection opened by a caller is therefore closed when the method returns. Errors never
-    /// reach the caller: each is shown in a message box and swallowed. A caller gets an empty
-    /// table, 0, or a default object and cannot tell failure from no data.
+    /// connection opened by a caller is therefore closed when the method returns. Errors other
+    /// than StockPostingAdd's never reach the caller: each is shown in a message box and
+    /// swallowed. A caller gets an empty table, 0, or a default object and cannot tell failure
+    /// from no data.
     /// </summary>
     class StockPostingSP : DBConnection
     {
         /// <summary>
         /// Inserts one stock posting. The parameter names and order must match the StockPostingAdd
-        /// procedure. On failure nothing is inserted and only a message box signals it.
+        /// procedure. On failure nothing is inserted; the error is shown in a message box and then
+        /// passed on to the caller.
         /// </summary>
         public void StockPostingAdd(StockPostingInfo stockpostinginfo)
         {
@@ -53,6 +55,7 @@ namespace RenriTec
             catch(Exception EX)
             {
                 MessageBox.Show(EX.Message);
+                throw;
             }
             finally
             {
