@@ -320,11 +320,11 @@ namespace RenriTec
             {
                 if (dgvMasterVoucher.Rows.Count > 0)
                 {
-                    if (dgvMasterVoucher.CurrentRow != null)
+                    if (e.Row != null)
                     {
-                        if (dgvMasterVoucher.CurrentRow.Cells[0].Value != null)
+                        if (e.Row.Cells[0].Value != null)
                         {
-                            if (dgvMasterVoucher.CurrentRow.Cells[0].Value.ToString() != null)
+                            if (e.Row.Cells[0].Value.ToString() != null)
                             {
                                 AgencyServiceMasterInfo objAgencyMasterInfo = new AgencyServiceMasterInfo();
                                 AgencyServiceMasterSP objAgencyMasterSP = new AgencyServiceMasterSP();
@@ -346,7 +346,7 @@ namespace RenriTec
                                     {
                                         // Stops at the first match, so status ends true if any
                                         // accepted row matches.
-                                        if (dtrow.ItemArray[1].ToString() == dgvMasterVoucher.CurrentRow.Cells[3].Value.ToString())
+                                        if (dtrow.ItemArray[1].ToString() == Convert.ToString(e.Row.Cells[3].Value))
                                         {
                                             status = true;
                                             break;
@@ -621,9 +621,9 @@ namespace RenriTec
                             {
                                 foreach (DataRow dtroww in dtblUsed.Rows)
                                 {
-                                    // Cells[3].Value is read without a null check, so an empty
-                                    // cell throws here.
-                                    if (dgvMasterEstimation.CurrentRow.Cells[3].Value.ToString() == dtroww.ItemArray[5].ToString())
+                                    // An empty Cells[3].Value never matches, so such a row is
+                                    // not locked.
+                                    if (dgvMasterEstimation.CurrentRow.Cells[3].Value != null && dgvMasterEstimation.CurrentRow.Cells[3].Value.ToString() == dtroww.ItemArray[5].ToString())
                                     {
                                         status = true;
                                         break;
