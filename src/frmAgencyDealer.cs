@@ -110,7 +110,7 @@ namespace RenriTec
                                 // decimal.Parse throws on text that is not a number. The exception
                                 // reaches the button handler, which shows it. Rows inserted before
                                 // that point stay saved.
-                                if (dgvInstaRow.Cells[5].Value != null)
+                                if (dgvInstaRow.Cells[5].Value != null && dgvInstaRow.Cells[5].Value.ToString() != "")
                                     infoAgencyEstimationDetails.Amount = decimal.Parse(dgvInstaRow.Cells[5].Value.ToString());
                                 else
                                     infoAgencyEstimationDetails.Amount = 0;
@@ -297,13 +297,15 @@ namespace RenriTec
                             // ------------ save details ------------ //
                             foreach (DataGridViewRow dgvInstaRow in dgvMasterVoucher.Rows)
                             {
+                                if (dgvInstaRow.IsNewRow)
+                                    continue;
                                 infoAgencyServiceDetails.AgencyServiceDetailId = spAgencyServiceDetails.AgencyServiceDetailsCount().ToString();
                                 infoAgencyServiceDetails.AgencyServiceMasterId = infoAgencyServiceMaster.AgencyServiceMasterId;
                                 infoAgencyServiceDetails.Brand = dgvInstaRow.Cells[1].Value.ToString();
                                 infoAgencyServiceDetails.Model = dgvInstaRow.Cells[2].Value.ToString();
                                 infoAgencyServiceDetails.Imei = dgvInstaRow.Cells[3].Value.ToString();
-                                infoAgencyServiceDetails.Missing = dgvInstaRow.Cells[4].Value.ToString();
-                                infoAgencyServiceDetails.Complaint = dgvInstaRow.Cells[5].Value.ToString();
+                                infoAgencyServiceDetails.Missing = Convert.ToString(dgvInstaRow.Cells[4].Value);
+                                infoAgencyServiceDetails.Complaint = Convert.ToString(dgvInstaRow.Cells[5].Value);
                                 // The estimated amount defaults to 0. It is stored only when cell
                                 // 6 holds a number above 0, so negative values and zero both save
                                 // as 0.
