@@ -25,6 +25,7 @@ namespace RenriTec
         /// </summary>
         string strCId = "";
         string strAId = "";
+        bool isContactSaved = false;
         /// <summary>
         /// i and j count consecutive Enter presses in the address and description boxes. Each
         /// resets to 0 after reaching 2 or after any other key.
@@ -1235,10 +1236,14 @@ namespace RenriTec
                                                         // The contact row is written first, and the pricing,
                                                         // TIN/CST, executive and ledger rows all key off the
                                                         // same id. Each Save* call catches its own
-                                                        // exceptions and shows a message, so a failure in
-                                                        // one does not stop the ones after it, and the
-                                                        // success message still follows.
+                                                        // exceptions and shows a message. If the contact row
+                                                        // is not written, nothing after it runs; a failure in
+                                                        // a later one does not stop the ones after it.
                                                         SaveContats(strContId, strLedgId);
+                                                        if (isContactSaved == false)
+                                                        {
+                                                            return;
+                                                        }
                                                         SavePricingLevel(strContId);
                                                         SaveTinAndCst(strContId);
                                                         SaveExicutiveCompany(strContId);
@@ -1369,6 +1374,7 @@ namespace RenriTec
         }
         public void SaveContats(string strContId, string strLedgId)//to save contacts
         {
+            isContactSaved = false;
             try
             {
                 ContactsSP cntSP = new ContactsSP();
@@ -1404,6 +1410,7 @@ namespace RenriTec
                 }
                 cntInfo.Description = txtDescription.Text;
                 cntSP.ContactsAdd(cntInfo);
+                isContactSaved = true;
             }
             catch (Exception ex)
             {
