@@ -381,10 +381,13 @@ namespace RenriTec
                         dtblProduct.Rows.InsertAt(dr, 0);
                     }
                 }
+                this.isCombo = false;
                 this.cmbGroup.DataSource = dtblProduct;
                 // These names must match the columns returned by ProductGroupViewAll. Binding
-                // raises cmbGroup_SelectedIndexChanged for the first row.
+                // raises cmbGroup_SelectedIndexChanged for the first row, which the handler skips
+                // until ValueMember is set.
                 this.cmbGroup.ValueMember = "Product Group Id";
+                this.isCombo = true;
                 this.cmbGroup.DisplayMember = "Product Group Name";
             }
             catch (Exception exception)
