@@ -738,6 +738,7 @@ namespace RenriTec
                                     if (dtrEx.ItemArray[1].ToString() == strProductId)
                                     {
                                         dtblRowDelete();
+                                        break;
                                     }
                                     else
                                     {
@@ -1845,12 +1846,13 @@ namespace RenriTec
                 infoPricingLevel.PricingLevels = cmbPricingLevel.Text;
                 spPricingLevel.PricingLevelAdd(infoPricingLevel);
                 // strLedgerId is set only after all three inserts succeed. If an insert fails, it
-                // keeps its previous value, which FunctionSave checks before writing the invoice.
+                // is cleared, which FunctionSave checks before writing the invoice.
                 strLedgerId = infoAccountLedger.AccountLedgerId;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                strLedgerId = "";
             }
         }
 
@@ -2172,7 +2174,7 @@ namespace RenriTec
                         infoLedgerPosting.Credit = dCess;
                         spLedgerPosting.LedgerPostingEdit(infoLedgerPosting);
                     }
-                    if (dtot - dPaid > 0)
+                    if (dtot - dPaid > 0 || strlPSDL != "")
                     {
                         //// customer debited for payment for sales invoice
                         infoLedgerPosting.SerialNo = strlPSDL;
@@ -2182,9 +2184,17 @@ namespace RenriTec
                         infoLedgerPosting.VoucherType = "Sales Invoice";
                         infoLedgerPosting.Debit = dtot - dPaid;
                         infoLedgerPosting.Credit = 0.00M;
-                        spLedgerPosting.LedgerPostingEdit(infoLedgerPosting);
+                        if (strlPSDL != "")
+                        {
+                            spLedgerPosting.LedgerPostingEdit(infoLedgerPosting);
+                        }
+                        else
+                        {
+                            infoLedgerPosting.SerialNo = spLedgerPosting.LedgerPostingCount().ToString();
+                            spLedgerPosting.LedgerPostingAdd(infoLedgerPosting);
+                        }
                     }
-                    if (dPaid > 0)
+                    if (dPaid > 0 || strlPSDT != "")
                     {
                         infoLedgerPosting.SerialNo = strlPSDT;
                         infoLedgerPosting.AccountledgerId = "4"; //Cash Account
@@ -2193,7 +2203,15 @@ namespace RenriTec
                         infoLedgerPosting.VoucherType = "Sales Invoice";
                         infoLedgerPosting.Debit = dPaid;
                         infoLedgerPosting.Credit = 0.00M;
-                        spLedgerPosting.LedgerPostingEdit(infoLedgerPosting);
+                        if (strlPSDT != "")
+                        {
+                            spLedgerPosting.LedgerPostingEdit(infoLedgerPosting);
+                        }
+                        else
+                        {
+                            infoLedgerPosting.SerialNo = spLedgerPosting.LedgerPostingCount().ToString();
+                            spLedgerPosting.LedgerPostingAdd(infoLedgerPosting);
+                        }
                     }
                 }
             }
@@ -2553,6 +2571,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
 
@@ -2740,6 +2759,7 @@ namespace RenriTec
                 SalesDetailsTwoInfo infoSalesDetailsTwo = new SalesDetailsTwoInfo();
                 ImeiCheckSp spImei = new ImeiCheckSp();
                 ImeiCheckInfo infoImei = new ImeiCheckInfo();
+                bool isNewAdded = false;
                 foreach (DataGridViewRow dgr in dgvMaster.Rows)
                 {
                     if (dgr.Cells[1].Value != null && dgr.Cells[5].Value != null && dgr.Cells[6].Value != null && dgr.Cells[11].Value != null)
@@ -2877,7 +2897,11 @@ namespace RenriTec
                             }
                             else
                             {
-                                AddFunctionSalesDetails();
+                                if (!isNewAdded)
+                                {
+                                    AddFunctionSalesDetails();
+                                    isNewAdded = true;
+                                }
                             }
                         }
                     }
@@ -3041,7 +3065,7 @@ namespace RenriTec
                                                             break;
                                                         }
                                                     }
-                                                    spSalesDetailsTwo.SalesDetailsTwoDelete(dtrtwo.ItemArray[1].ToString());
+                                                    spSalesDetailsTwo.SalesDetailsTwoDelete(dtrtwo.ItemArray[0].ToString());
                                                 }
                                             }
                                         }
