@@ -635,8 +635,8 @@ namespace RenriTec
                 }
                 // Rate and quantity are checked with the decimal validator through a temporary
                 // TextBox, because checkString takes a TextBox. A rejected value is blanked, so
-                // the calculation below skips this row. Quantity is validated as a decimal, yet
-                // AddEstimationDetails later parses it with int.Parse.
+                // the calculation below skips this row. Quantity must also parse as an integer,
+                // because AddEstimationDetails later parses it with int.Parse.
                 if (e.ColumnIndex == 3 || e.ColumnIndex == 2)
                 {
                     if (dgvMaster.CurrentCell.Value != null)
@@ -646,7 +646,8 @@ namespace RenriTec
                             DecimalValidation isDecimal = new DecimalValidation();
                             TextBox txtBox = new TextBox();
                             txtBox.Text = dgvMaster.CurrentCell.Value.ToString();
-                            if (isDecimal.checkString(txtBox) == false)
+                            int intQuantity;
+                            if (isDecimal.checkString(txtBox) == false || (e.ColumnIndex == 3 && !int.TryParse(txtBox.Text, out intQuantity)))
                             {
                                 dgvMaster.CurrentCell.Value = "";
                                 if (e.ColumnIndex == 2)
@@ -1129,9 +1130,8 @@ namespace RenriTec
                                 ServEstDetailsInfo.ServiceEstimationMasterId = strEstimationMasterId;
                                 ServEstDetailsInfo.ProductId = rows.Cells[1].Value.ToString();
                                 ServEstDetailsInfo.Rate = decimal.Parse(rows.Cells[2].Value.ToString());
-                                // Quantity is parsed as an integer here. A decimal quantity that
-                                // passed validation in the grid throws FormatException at this
-                                // point.
+                                // Quantity is parsed as an integer here. The grid accepts only
+                                // integer quantities.
                                 ServEstDetailsInfo.Quantity = int.Parse(rows.Cells[3].Value.ToString());
                                 ServEstDetailsInfo.Amount = decimal.Parse(rows.Cells[4].Value.ToString());
                                 ServEstDetailsInfo.ExDescription = "";
