@@ -95,8 +95,7 @@ namespace RenriTec
                                 spInfoServiceBillDetails.ServiceBillMasterId = strBillMasterId;
                                 spInfoServiceBillDetails.ProductId = row.Cells[1].Value.ToString();
                                 spInfoServiceBillDetails.Rate = decimal.Parse(row.Cells[2].Value.ToString());
-                                // Quantity is parsed as int, so a quantity such as 1.5 that passed
-                                // the decimal check in the grid throws here.
+                                // Quantity is parsed as int; the grid accepts only whole numbers.
                                 spInfoServiceBillDetails.Quantity = int.Parse(row.Cells[3].Value.ToString());
                                 spInfoServiceBillDetails.ExDescription = "";
 
@@ -611,9 +610,14 @@ namespace RenriTec
                                     isSave = false;
                                     btnDelivered.BackColor = Color.FromArgb(255, 189, 0);
                                     SaveBill();
-                                    // The lock is set after SaveBill returns. A save that was
-                                    // stopped by a validation message still locks the bill.
-                                    isDelete = false;
+                                    // SaveBill sets the lock only when the delivered bill was
+                                    // written. A save stopped by a validation message leaves the
+                                    // bill open and undelivered.
+                                    if (isDelete)
+                                    {
+                                        isDelivered = false;
+                                        btnDelivered.BackColor = Color.LightSteelBlue;
+                                    }
                                 }
                             }
                         }
@@ -722,6 +726,10 @@ namespace RenriTec
                                                             // by AddBillMaster, and both AddBillDetails and the
                                                             // posting read it.
                                                             AddLedgerPosting();
+                                                            if (isDelivered)
+                                                            {
+                                                                isDelete = false;
+                                                            }
                                                             if (isSave)
                                                             {
                                                                 if (btnBSave.Text == "Save")
@@ -832,8 +840,8 @@ namespace RenriTec
                         }
                     }
                 }
-                // A rate or quantity that is not numeric is emptied and flagged. Quantity goes
-                // through the same decimal check even though its message says integer.
+                // A rate or quantity that is not numeric is emptied and flagged. Quantity must
+                // also be a whole number, as its message says.
                 if (e.ColumnIndex == 3 || e.ColumnIndex == 2)
                 {
                     if (dgvBillMaster.CurrentCell.Value != null)
@@ -843,7 +851,8 @@ namespace RenriTec
                             DecimalValidation decimals = new DecimalValidation();
                             TextBox txtDecimal = new TextBox();
                             txtDecimal.Text = dgvBillMaster.CurrentCell.Value.ToString();
-                            if (!(decimals.checkString(txtDecimal)))
+                            int intQty;
+                            if (!(decimals.checkString(txtDecimal)) || (e.ColumnIndex == 3 && !int.TryParse(txtDecimal.Text.Trim(), out intQty)))
                             {
                                 dgvBillMaster.CurrentCell.Value = "";
                                 if (e.ColumnIndex == 2)
