@@ -636,6 +636,7 @@ namespace RenriTec
                         // ledger id from the second column of the lookup.
                         if (iCheckName == false)
                         {
+                            strLedgerId = "";
                             SaveToContactsAndAccountLedger(strName);
                         }
                         else
@@ -653,14 +654,17 @@ namespace RenriTec
                         }
                         // The same info object is reused for every posting, so every field that
                         // matters is set again before each add.
-                        objLedgerPostingInfo.SerialNo = objLedgerPostingSP.LedgerPostingCount().ToString();
-                        objLedgerPostingInfo.AccountledgerId = strLedgerId;
-                        objLedgerPostingInfo.VoucherNo = lblSericalNo.Text.ToString();
-                        objLedgerPostingInfo.PostingDate = DateTime.Parse(dtpBDate.Text.ToString());
-                        objLedgerPostingInfo.VoucherType = "Service Voucher";
-                        objLedgerPostingInfo.Debit = iGrandTotal - iPaidAmount;
-                        objLedgerPostingInfo.Credit = 0.00M;
-                        objLedgerPostingSP.LedgerPostingAdd(objLedgerPostingInfo);
+                        if (strLedgerId != "")
+                        {
+                            objLedgerPostingInfo.SerialNo = objLedgerPostingSP.LedgerPostingCount().ToString();
+                            objLedgerPostingInfo.AccountledgerId = strLedgerId;
+                            objLedgerPostingInfo.VoucherNo = lblSericalNo.Text.ToString();
+                            objLedgerPostingInfo.PostingDate = DateTime.Parse(dtpBDate.Text.ToString());
+                            objLedgerPostingInfo.VoucherType = "Service Voucher";
+                            objLedgerPostingInfo.Debit = iGrandTotal - iPaidAmount;
+                            objLedgerPostingInfo.Credit = 0.00M;
+                            objLedgerPostingSP.LedgerPostingAdd(objLedgerPostingInfo);
+                        }
                     }
                 }
                 // A blank paid amount counts as 0, so no payment entry is written for it.
@@ -733,7 +737,7 @@ namespace RenriTec
                 objPricingLevelInfo.PricingLevels = "Consumer";
                 objPricingLevelSP.PricingLevelAdd(objPricingLevelInfo);
                 // strLedgerId is set only after all three adds. If any of them throws, the catch
-                // shows the message and strLedgerId is left unchanged.
+                // shows the message and strLedgerId stays empty, so no customer posting is made.
                 strLedgerId = objAccountLedgerInfo.AccountLedgerId;
             }
             catch (Exception ex)
