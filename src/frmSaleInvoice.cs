@@ -2235,7 +2235,7 @@ namespace RenriTec
                         ledgerpostingInfo.Credit = decCess;
                         ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
                     }
-                    if (decGrndAmt - decPaidOut > 0)
+                    if (decGrndAmt - decPaidOut > 0 || strsalesledgid != "")
                     {
                         ledgerpostingInfo.SerialNo = strsalesledgid;
                         ledgerpostingInfo.AccountledgerId = strLedgerId;
@@ -2244,9 +2244,17 @@ namespace RenriTec
                         ledgerpostingInfo.VoucherType = "Sales Invoice";
                         ledgerpostingInfo.Debit = (decGrndAmt - decPaidOut);
                         ledgerpostingInfo.Credit = 0;
-                        ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        if (strsalesledgid != "")
+                        {
+                            ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        }
+                        else
+                        {
+                            ledgerpostingInfo.SerialNo = ledgerpostingSp.LedgerPostingCount().ToString();
+                            ledgerpostingSp.LedgerPostingAdd(ledgerpostingInfo);
+                        }
                     }
-                    if (decPaidOut > 0)
+                    if (decPaidOut > 0 || strincometaxid != "")
                     {
                         ledgerpostingInfo.SerialNo = strincometaxid;
                         ledgerpostingInfo.AccountledgerId = "4";//Cash account
@@ -2255,7 +2263,15 @@ namespace RenriTec
                         ledgerpostingInfo.VoucherType = "Sales Invoice";
                         ledgerpostingInfo.Debit = decPaidOut;
                         ledgerpostingInfo.Credit = 0;
-                        ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        if (strincometaxid != "")
+                        {
+                            ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        }
+                        else
+                        {
+                            ledgerpostingInfo.SerialNo = ledgerpostingSp.LedgerPostingCount().ToString();
+                            ledgerpostingSp.LedgerPostingAdd(ledgerpostingInfo);
+                        }
                     }
                 }
             }
