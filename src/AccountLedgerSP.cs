@@ -91,6 +91,7 @@ namespace RenriTec
             {
 
                 MessageBox.Show(ex.Message);
+                throw;
 
             }
 

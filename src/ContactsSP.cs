@@ -91,6 +91,7 @@ namespace RenriTec
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+                throw;
             }
             finally
             {

@@ -29,6 +29,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {

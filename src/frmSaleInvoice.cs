@@ -1894,6 +1894,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                strLedgerId = "";
             }
         }
         /// <summary>
