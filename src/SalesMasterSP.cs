@@ -55,6 +55,7 @@ namespace RenriTec
             catch (Exception err)
             {
                 MessageBox.Show(err.Message);
+                throw;
             }
             finally
             {

@@ -1756,9 +1756,10 @@ namespace RenriTec
                                             {
                                                 // The sales master goes first because it assigns
                                                 // strInvoiceNo and dtDate, which the details, ledger
-                                                // and stock steps all use. Each of these steps
-                                                // catches and shows its own exceptions, so the next
-                                                // step runs regardless.
+                                                // and stock steps all use. A master that is not
+                                                // written stops the save; each later step catches and
+                                                // shows its own exceptions, so the next step runs
+                                                // regardless.
                                                 AddFunctionSalesMaster();
                                                 AddFunctionSalesDetails();
                                                 AddFunctionLedgerPosting();
@@ -2629,6 +2630,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
