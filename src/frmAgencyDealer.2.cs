@@ -52,8 +52,9 @@ namespace RenriTec
                 }
 
 
-                // Rate and quantity cells that fail decimal validation are blanked, which also
-                // keeps the amount from being recomputed below.
+                // Rate and quantity cells that fail decimal validation, and quantities that are not
+                // whole numbers, are blanked, which also keeps the amount from being recomputed
+                // below.
                 if (e.ColumnIndex == 3 || e.ColumnIndex == 2 )
                 {
                     if (dgvUsedParts.CurrentCell.Value != null)
@@ -66,7 +67,8 @@ namespace RenriTec
 
                             TextBox txtValue = new TextBox ();
                             txtValue.Text = dgvUsedParts.CurrentCell.Value.ToString();
-                            if (decimalValidaton.checkString(txtValue) == false)
+                            int intQuantity;
+                            if (decimalValidaton.checkString(txtValue) == false || (e.ColumnIndex == 3 && !int.TryParse(txtValue.Text, out intQuantity)))
                             {
 
                                 dgvUsedParts.CurrentCell.Value = "";
@@ -820,8 +822,8 @@ namespace RenriTec
                         {
                             // Cell 4 holds the line amount (rate × quantity) from
                             // dgvUsedParts_CellEndEdit. Only rows with a positive amount are
-                            // saved. Quantity is parsed as int, so a decimal quantity makes
-                            // int.Parse throw.
+                            // saved. Quantity is parsed as int; the grid accepts only whole
+                            // numbers.
                             if (decimal.Parse(dr.Cells[4].Value.ToString()) > 0)
                             {
                                 agencyBillPartsInfo.AgencyBillPartsId = agencyBillPartsSP.AgencyBillPartsCount().ToString();
