@@ -192,6 +192,28 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void APaymentAddedFromTheRegisterIsPostedToCashAndTakenOffTheCustomer()
+        {
+            string charger = Product("Charger", false);
+            string ledger = Customer("Anu");
+            frmSaleInvoice invoice = NewInvoice("Anu");
+            int row = Line(invoice, charger);
+            Price(invoice, row, "50");
+            Quantity(invoice, row, 1);
+            invoice.FunctionSave();
+            string invoiceNo = LastInvoice();
+
+            frmSaleInvoice edit = FromRegister(invoiceNo);
+            Pay(edit, "50");
+            edit.FunctionSave();
+
+            LedgerPostingInfo[] amounts = Postings(invoiceNo);
+            Assert.Equal(50m, amounts.Single(p => p.AccountledgerId == "4").Debit);
+            Assert.Equal(0m, amounts.Single(p => p.AccountledgerId == ledger).Debit);
+            Assert.Equal(amounts.Sum(p => p.Credit), amounts.Sum(p => p.Debit));
+        }
+
+        [Fact]
         public void DeletingAnInvoiceRestoresItsImeis()
         {
             string handset = Product("Nokia 3310", true, "35001", "35002");

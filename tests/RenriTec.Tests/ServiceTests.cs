@@ -132,6 +132,38 @@ namespace RenriTec.Tests
         }
 
         [Fact]
+        public void ADeliveryStoppedForWantOfAServiceManLeavesTheBillOpen()
+        {
+            frmServiceVoucher voucher = Voucher();
+            MakeTypeAndAccessories(voucher);
+            string serial = MakeBilledJob(voucher, "Anu");
+            ComboBox serviceMan = Field<ComboBox>(voucher, "cmbServiceMan");
+            // Under Mono the first -1 only moves a bound combo box back to its first item.
+            serviceMan.SelectedIndex = -1;
+            serviceMan.SelectedIndex = -1;
+            boxes.Answer = "Yes";
+            RunHandler(voucher, "btnDelivered_Click");
+            Assert.Contains("Incomplete details", boxes.Texts);
+            Assert.False(new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(serial).DeliveredOrNot);
+
+            Staff(serviceMan);
+            RunHandler(voucher, "btnDelivered_Click");
+            Assert.True(new ServiceBillMasterSP().ServiceBillMasterViewByServiceMasterId(serial).DeliveredOrNot);
+        }
+
+        [Fact]
+        public void AnEstimatePartQuantityThatIsNotWholeIsBlanked()
+        {
+            frmServiceVoucher voucher = Voucher();
+            Field<TabControl>(voucher, "tbServiceVoucher").SelectedTab = Field<TabPage>(voucher, "tbpgeEstimation");
+            DataGridView grid = Field<DataGridView>(voucher, "dgvMaster");
+            int row = grid.Rows.Add(null, "1", "450");
+            Type(grid, row, 3, "1.5");
+            Assert.Equal("", grid[3, row].Value);
+            Assert.Equal("Intiger values only allowed", grid[3, row].ErrorText);
+        }
+
+        [Fact]
         public void AnEstimateRowMadeBeforeAServiceTypeOffersIt()
         {
             frmServiceVoucher voucher = Voucher();
