@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.Windows.Forms;
 using Xunit;
@@ -183,6 +185,23 @@ namespace RenriTec.Tests
             Assert.Equal(5400m, (decimal)details.Rows[0][5]);
             Assert.Equal(new[] { "1 5000.00", "3 300.00", "3 100.00" },
                 new SalaryDetailsTwoSP().SalaryDetailsTwoViewBySalaryDetailsOneId(details.Rows[0][0].ToString()).Rows.Cast<DataRow>().Select(r => r[2] + " " + r[3]).ToArray());
+        }
+
+        [Fact]
+        public void TheSlipFindsItsMonthUnderADayFirstCulture()
+        {
+            Setup();
+            RunMonth();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                Assert.Single(new SalaryMasterSP().SalarySlipPrinting(biju, month).Tables[0].Rows);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
