@@ -277,7 +277,7 @@ END$$
 DELIMITER ;
 
 -- =============================================================================================
--- Issue 8: masters (brands, service providers and their CAF periods, plan features, plans with
+-- Masters (brands, service providers and their CAF periods, plan features, plans with
 -- their feature lines, tax rates)
 -- =============================================================================================
 
@@ -1377,7 +1377,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 14: vouchers. Payment vouchers (PaymentSP); each payment also has two ledger postings
+-- Vouchers. Payment vouchers (PaymentSP); each payment also has two ledger postings
 -- of voucher type "Payment Voucher" (receipts are ledger postings of type "Receipt Voucher").
 -- Lists give 0 payment id, 1 date, 2 ledger id, 3 ledger name, 4 amount, 5 description.
 -- ---------------------------------------------------------------------------------------------
@@ -1465,7 +1465,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 17: payroll setup
+-- Payroll setup
 -- Pay heads, commission types, designations (with their pay heads), employees, monthly
 -- attendance, advance payments (Salary) and dated salary settings (master and details). Ids are
 -- text, given by the screens from the Count procedures (next id). Month texts ("Dec 2026") are
@@ -2094,7 +2094,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 9: contacts and accounts
+-- Contacts and accounts
 -- Contacts with their pricing level, TIN/CST and executive company rows; the purchase master
 -- tables whose supplier (a ledger id) frmContacts checks before a delete.
 -- ---------------------------------------------------------------------------------------------
@@ -2551,10 +2551,10 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 15: flexi and coupons
+-- Flexi and coupons
 -- FlexiPosting: the top-up rows of every flexi voucher (inward for "Flexi Purchase", outward for "Flexi Sale"), a provider's balance being inward - outward.
--- FlexiPurchase (issue 9's table) keeps the supplier of a flexi purchase, its voucherNo the
--- FlexiPosting voucher. CouponPurchaseMaster (issue 9's table) with CouponPurchaseDetails lines.
+-- FlexiPurchase (made with the contacts and accounts) keeps the supplier of a flexi purchase, its voucherNo the
+-- FlexiPosting voucher. CouponPurchaseMaster (made with the contacts and accounts) with CouponPurchaseDetails lines.
 -- ---------------------------------------------------------------------------------------------
 
 CREATE TABLE FlexiPosting (
@@ -2816,10 +2816,10 @@ END$$
 
 DELIMITER ;
 
--- End of issue 15: flexi and coupons
+-- End of flexi and coupons
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 10: products and stock
+-- Products and stock
 -- ProductGroup (seed: "1" is the IMEI-tracked handset group; BrandOrSp "Brand", "Sp" or ''),
 -- ProductCreation, ProductBrandOrSp, ProductRate (dated rates, the latest on or before a date
 -- applies), ProductGuarantyWarranty, ProductSimValidity, MobileSpecification, and the stock
@@ -3338,7 +3338,7 @@ END$$
 
 -- ProductCreationSP: rates and tax ------------------------------------------------------------
 
--- 0 id, 1 tax rate ('' without tax; Tax of issue 8), 2 purchase rate (latest)
+-- 0 id, 1 tax rate ('' without tax; Tax of the masters), 2 purchase rate (latest)
 CREATE PROCEDURE ProductCreationViewJoinDtbl(IN productId VARCHAR(50))
 BEGIN
     SELECT p.productId, IFNULL(t.rate, '') AS taxRate, IFNULL(r.purchaseRate, '') AS purchaseRate
@@ -3408,11 +3408,11 @@ END$$
 
 DELIMITER ;
 
--- End of issue 10: products and stock
+-- End of products and stock
 
 -- =============================================================================================
--- Issue 16: sim and claims
--- SimPurchaseMaster (issue 9 section) with its lines SimPurchaseDetails (SimPurchaseMasterSP,
+-- Sim and claims
+-- SimPurchaseMaster (made with the contacts and accounts) with its lines SimPurchaseDetails (SimPurchaseMasterSP,
 -- SimPurchaseDetailsSP); ClaimSettings (ClaimSettingsSP). A SIM purchase posts stock and ledger
 -- rows with voucher type "Sim Purchase", an activation with "Sim Activation" (no table of its own).
 -- =============================================================================================
@@ -3591,10 +3591,10 @@ END$$
 
 DELIMITER ;
 
--- End of issue 16: sim and claims
+-- End of sim and claims
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 11: purchase
+-- Purchase
 -- Purchase invoice master, its lines (PurchaseDetailsOne) and their serials (PurchaseDetailsTwo);
 -- register, report and printing procedures. Vendor names come from AccountLedger, product
 -- names, groups and brands from ProductCreation; sold serials from ImeiCheck. The purchase-return
@@ -4016,7 +4016,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 20: spare supply
+-- Spare supply
 -- Spares issued to a service man against a customer job ('Customer Service') or an agency job
 -- ('Agency Service'), on the SpareSupplyMaster / SpareSupplyDetails tables of the customer
 -- service section; the AgencySpare link of an agency job to a supply; the spare supply book and
@@ -4248,7 +4248,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 18: customer service
+-- Customer service
 -- Service jobs (voucher, accessories, battery/charger), estimates, bills, service types, the
 -- accessory checklist, the service-man totals, the printing procedures, and the spare supply
 -- tables the voucher reads (SpareSupplyMaster/SpareSupplyDetails, full columns of their Info
@@ -5074,7 +5074,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 21: salary
+-- Salary
 -- The monthly salary voucher: one SalaryMaster per month (salaryMonth = the 1st of the month),
 -- one SalaryDetailsOne line per employee (bonus = attendance bonus, deduction = the deduction pay
 -- heads with the month's advances, LOP = basic pay lost to absent days, totalSalary = net pay)
@@ -5282,7 +5282,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 13: returns and damage. Purchase returns (PurchaseReturnMaster, PurchaseReturnDetails,
+-- Returns and damage. Purchase returns (PurchaseReturnMaster, PurchaseReturnDetails,
 -- PurchaseReturnDetailsTwo), sales returns (SalesReturnMaster, SalesReturnDetails,
 -- SalesReturnDetailsTwo) and damage stock (DamageStockMaster, DamageStockDetailsOne,
 -- DamageStockMobileDetailsTwo). The *DetailsTwo rows keep the ImeiCheck serial of each handset.
@@ -6066,7 +6066,7 @@ END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 19: agency service
+-- Agency service
 -- An agency's voucher of handsets (AgencyServiceMaster/Details), the estimate per handset
 -- (AgencyEstimationMaster/Details), and the bill (AgencyBillMaster, its handset rows
 -- AgencyBillDetailsOne, parts AgencyBillParts and other services AgencyBillOtherServices).
@@ -6498,10 +6498,10 @@ END$$
 
 DELIMITER ;
 
--- End of issue 19: agency service
+-- End of agency service
 
 -- ---------------------------------------------------------------------------------------------
--- Issue 12: sales (SalesMaster, SalesDetailsOne, SalesDetailsTwo). A sales invoice is one
+-- Sales (SalesMaster, SalesDetailsOne, SalesDetailsTwo). A sales invoice is one
 -- SalesMaster row, one SalesDetailsOne row per line and one SalesDetailsTwo row per handset
 -- serial (imeiNumber holds the ImeiCheck serialNo). The grand total and the tax of an invoice
 -- are the sums of its lines. Customers are Contacts rows with their AccountLedger; a sales
