@@ -8,7 +8,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Agency service (issue 19): an agency's handsets from voucher to estimate to bill, Delete
+    /// Agency service: an agency's handsets from voucher to estimate to bill, Delete
     /// All, the agency service book and the agency and customer service report, on a fresh
     /// company with one agency and one employee.
     /// </summary>

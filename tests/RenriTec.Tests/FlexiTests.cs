@@ -8,7 +8,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Issue 15: the flexi window, flexi purchase and sale, coupon purchase and sale, the coupon
+    /// The flexi window, flexi purchase and sale, coupon purchase and sale, the coupon
     /// purchase register and the flexi and coupon reports.
     /// </summary>
     public class FlexiTests : LoggedInTest

@@ -8,7 +8,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Issue 8: brands, service providers, plan features, plans, tax rates and the brand and plan
+    /// Brands, service providers, plan features, plans, tax rates and the brand and plan
     /// reports, each opened from its menu item after login.
     /// </summary>
     public class MastersTests : LoggedInTest

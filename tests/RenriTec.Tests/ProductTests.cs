@@ -7,7 +7,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Products and stock (issue 10): Product Creation, Mobile Features, Price List, Stock And
+    /// Products and stock: Product Creation, Mobile Features, Price List, Stock And
     /// Sales Report and Minus Stock.
     /// </summary>
     public class ProductTests : LoggedInTest
@@ -227,8 +227,8 @@ namespace RenriTec.Tests
         }
 
         /// <summary>
-        /// Slip (screen-purchase-contacts-reports.md 3.4 item 1): a group that is neither "Brand"
-        /// nor "Sp" showed the previous group's rows, or filtered by the previous brand.
+        /// A group that is neither "Brand" nor "Sp" showed the previous group's rows, or filtered
+        /// by the previous brand.
         /// </summary>
         [Fact]
         public void PriceListOfAPlainGroupShowsThatGroup()

@@ -9,7 +9,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Purchase invoice (issue 11): entry with the IMEI popup, register, print and the purchase
+    /// Purchase invoice: entry with the IMEI popup, register, print and the purchase
     /// report, on a fresh company with one vendor, one handset (group "1") and one accessory.
     /// </summary>
     public class PurchaseTests : LoggedInTest
@@ -263,7 +263,7 @@ namespace RenriTec.Tests
             Assert.Empty(Field<DataGridView>(register, "dgvRegister").Rows.Cast<DataGridViewRow>());
         }
 
-        /// <summary>Slip (part 1.9 item 2): Clear forgets the serials removed in the popup.</summary>
+        /// <summary>Clear forgets the serials removed in the popup.</summary>
         [Fact]
         public void ClearForgetsSerialsRemovedInThePopup()
         {

@@ -8,7 +8,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Issue 13: purchase return, sales return and damage stock with their stock, ledger and IMEI
+    /// Purchase return, sales return and damage stock with their stock, ledger and IMEI
     /// effects, their registers and reports, and the export through the Excel stand-in. The
     /// purchases and sales they start from are stored through the invoices' SP classes.
     /// </summary>

@@ -174,7 +174,7 @@ namespace RenriTec.Tests
             Assert.Equal("1", grid[1, row].Value.ToString());
         }
 
-        /// <summary>Slip (part 1.6 item 4): the chosen customer's phone and address come from its contact.</summary>
+        /// <summary>The chosen customer's phone and address come from its contact.</summary>
         [Fact]
         public void ChosenCustomerFillsPhoneAndAddress()
         {

@@ -7,7 +7,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// SIM and claims (issue 16): Sim Purchase, Sim Activation, Claim Settings, Claim Register and
+    /// SIM and claims: Sim Purchase, Sim Activation, Claim Settings, Claim Register and
     /// the SIM purchase, SIM activation and claim settings reports.
     /// </summary>
     public class SimTests : LoggedInTest

@@ -8,7 +8,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Spare supply (issue 20): two parts issued to a service man for a customer job, seen in the
+    /// Spare supply: two parts issued to a service man for a customer job, seen in the
     /// service voucher, the spare supply book and the spare supply report; a supply whose job is
     /// billed is not deleted. A fresh company with one service man, the parts Display and Speaker
     /// (group "3", five of each in stock) and one customer job.

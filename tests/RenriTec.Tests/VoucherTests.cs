@@ -6,7 +6,7 @@ using Xunit;
 namespace RenriTec.Tests
 {
     /// <summary>
-    /// Issue 14: payment and receipt vouchers with their ledger postings, and the payment, receipt
+    /// Payment and receipt vouchers with their ledger postings, and the payment, receipt
     /// and ledger reports.
     /// </summary>
     public class VoucherTests : LoggedInTest
