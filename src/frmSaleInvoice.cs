@@ -1756,9 +1756,10 @@ namespace RenriTec
                                             {
                                                 // The sales master goes first because it assigns
                                                 // strInvoiceNo and dtDate, which the details, ledger
-                                                // and stock steps all use. Each of these steps
-                                                // catches and shows its own exceptions, so the next
-                                                // step runs regardless.
+                                                // and stock steps all use. A master that is not
+                                                // written stops the save; each later step catches and
+                                                // shows its own exceptions, so the next step runs
+                                                // regardless.
                                                 AddFunctionSalesMaster();
                                                 AddFunctionSalesDetails();
                                                 AddFunctionLedgerPosting();
@@ -1894,6 +1895,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                strLedgerId = "";
             }
         }
         /// <summary>
@@ -2235,7 +2237,7 @@ namespace RenriTec
                         ledgerpostingInfo.Credit = decCess;
                         ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
                     }
-                    if (decGrndAmt - decPaidOut > 0)
+                    if (decGrndAmt - decPaidOut > 0 || strsalesledgid != "")
                     {
                         ledgerpostingInfo.SerialNo = strsalesledgid;
                         ledgerpostingInfo.AccountledgerId = strLedgerId;
@@ -2244,9 +2246,17 @@ namespace RenriTec
                         ledgerpostingInfo.VoucherType = "Sales Invoice";
                         ledgerpostingInfo.Debit = (decGrndAmt - decPaidOut);
                         ledgerpostingInfo.Credit = 0;
-                        ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        if (strsalesledgid != "")
+                        {
+                            ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        }
+                        else
+                        {
+                            ledgerpostingInfo.SerialNo = ledgerpostingSp.LedgerPostingCount().ToString();
+                            ledgerpostingSp.LedgerPostingAdd(ledgerpostingInfo);
+                        }
                     }
-                    if (decPaidOut > 0)
+                    if (decPaidOut > 0 || strincometaxid != "")
                     {
                         ledgerpostingInfo.SerialNo = strincometaxid;
                         ledgerpostingInfo.AccountledgerId = "4";//Cash account
@@ -2255,7 +2265,15 @@ namespace RenriTec
                         ledgerpostingInfo.VoucherType = "Sales Invoice";
                         ledgerpostingInfo.Debit = decPaidOut;
                         ledgerpostingInfo.Credit = 0;
-                        ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        if (strincometaxid != "")
+                        {
+                            ledgerpostingSp.LedgerPostingEdit(ledgerpostingInfo);
+                        }
+                        else
+                        {
+                            ledgerpostingInfo.SerialNo = ledgerpostingSp.LedgerPostingCount().ToString();
+                            ledgerpostingSp.LedgerPostingAdd(ledgerpostingInfo);
+                        }
                     }
                 }
             }
@@ -2612,6 +2630,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
