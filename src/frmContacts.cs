@@ -25,7 +25,6 @@ namespace RenriTec
         /// </summary>
         string strCId = "";
         string strAId = "";
-        bool isContactSaved = false;
         /// <summary>
         /// i and j count consecutive Enter presses in the address and description boxes. Each
         /// resets to 0 after reaching 2 or after any other key.
@@ -1239,8 +1238,7 @@ namespace RenriTec
                                                         // exceptions and shows a message. If the contact row
                                                         // is not written, nothing after it runs; a failure in
                                                         // a later one does not stop the ones after it.
-                                                        SaveContats(strContId, strLedgId);
-                                                        if (isContactSaved == false)
+                                                        if (SaveContats(strContId, strLedgId) == false)
                                                         {
                                                             return;
                                                         }
@@ -1372,9 +1370,8 @@ namespace RenriTec
             }
             return isTrue;
         }
-        public void SaveContats(string strContId, string strLedgId)//to save contacts
+        public bool SaveContats(string strContId, string strLedgId)//to save contacts
         {
-            isContactSaved = false;
             try
             {
                 ContactsSP cntSP = new ContactsSP();
@@ -1410,12 +1407,13 @@ namespace RenriTec
                 }
                 cntInfo.Description = txtDescription.Text;
                 cntSP.ContactsAdd(cntInfo);
-                isContactSaved = true;
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
+            return false;
         }
         public void SavePricingLevel(string strContId)//to save pricinglevel
         {
