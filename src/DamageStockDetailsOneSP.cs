@@ -16,8 +16,8 @@ namespace RenriTec
     {        
 
         /// <summary>
-        /// Inserts one detail line. Any database error is shown in a message box and swallowed, so
-        /// the caller cannot tell a failed insert from a successful one.
+        /// Inserts one detail line. Any database error is shown in a message box and then passed on
+        /// to the caller.
         /// </summary>
         public void DamageStockDetailsOneAdd(DamageStockDetailsOneInfo damagestockdetailsoneinfo)
         {
@@ -59,6 +59,7 @@ namespace RenriTec
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                throw;
             }
             finally
             {
