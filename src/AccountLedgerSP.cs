@@ -24,8 +24,8 @@ namespace RenriTec
 
         {
 
-            // Errors are shown in a message box and swallowed, so callers cannot tell a failed
-            // insert from a successful one.
+            // Errors are shown in a message box and then passed on, so callers can stop when the
+            // insert fails.
             try
 
             {
