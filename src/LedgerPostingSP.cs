@@ -6,8 +6,9 @@ namespace RenriTec
 {
     /// <summary>
     /// Data access for ledger postings through stored procedures. Every method opens the shared
-    /// connection from DBConnection, closes it in finally, and reports any failure in a message box
-    /// instead of throwing, so callers cannot tell a failed call from one that did nothing.
+    /// connection from DBConnection, closes it in finally, and reports any failure in a message box.
+    /// Only the add then passes the failure on; the other methods' callers cannot tell a failed call
+    /// from one that did nothing.
     /// </summary>
     class LedgerPostingSP : DBConnection
     {
@@ -54,8 +55,9 @@ namespace RenriTec
             }
             catch (System.Exception ex)
             {
-                // The error is shown and swallowed, so the caller goes on as if the insert worked.
+                // The error is shown and passed on, so the caller stops when the insert failed.
                 MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {

@@ -8,8 +8,8 @@ namespace RenriTec
     /// <summary>
     /// Data access for sales invoice item lines. Every method calls one stored procedure on the
     /// inherited sqlcon, and every method closes that connection before it returns. A failure is
-    /// shown in a message box and not rethrown, so a caller cannot tell a failed call from a
-    /// successful one.
+    /// shown in a message box; only the add then passes it on, so the other methods' callers cannot
+    /// tell a failed call from a successful one.
     /// </summary>
     class SalesDetailsOneSP : DBConnection
     {
@@ -69,14 +69,15 @@ namespace RenriTec
                 FK_sp.Value = salesdetailsoneinfo.ExDescription;
 
 
-                // Any error here is caught below, so the caller sees only the message box and the
-                // row is simply not written.
+                // Any error here is shown below and passed on, so the caller stops when the row is
+                // not written.
                 sqlcmd.ExecuteNonQuery();
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {

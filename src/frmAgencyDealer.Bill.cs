@@ -1123,6 +1123,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);  
+                throw;
             }
         }
 

@@ -1756,10 +1756,8 @@ namespace RenriTec
                                             {
                                                 // The sales master goes first because it assigns
                                                 // strInvoiceNo and dtDate, which the details, ledger
-                                                // and stock steps all use. A master that is not
-                                                // written stops the save; each later step catches and
-                                                // shows its own exceptions, so the next step runs
-                                                // regardless.
+                                                // and stock steps all use. A master, line or ledger
+                                                // posting that is not written stops the save.
                                                 AddFunctionSalesMaster();
                                                 AddFunctionSalesDetails();
                                                 AddFunctionLedgerPosting();
@@ -2142,6 +2140,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
@@ -2280,6 +2279,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
@@ -2759,6 +2759,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>
@@ -2947,6 +2948,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         /// <summary>

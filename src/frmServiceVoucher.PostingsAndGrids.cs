@@ -579,7 +579,7 @@ namespace RenriTec
             {
                 bool iCheckName = false;
                 // A blank or non-numeric grand total throws here, and the catch below shows the
-                // message before any posting is deleted or added.
+                // message and passes it on before any posting is deleted or added.
                 decimal iGrandTotal = decimal.Parse(lblBGrandTotal.Text);
                 decimal iPaidAmount = new decimal();
                 if (txtBPaidAmount.Text.ToString().Trim() != "")
@@ -683,6 +683,7 @@ namespace RenriTec
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
         #endregion
