@@ -8,9 +8,9 @@ namespace RenriTec
     /// <summary>
     /// Every method opens the shared sqlcon only if it is closed and always closes it in finally. A
     /// connection opened by a caller is therefore closed when the method returns. Errors other
-    /// than StockPostingAdd's never reach the caller: each is shown in a message box and
-    /// swallowed. A caller gets an empty table, 0, or a default object and cannot tell failure
-    /// from no data.
+    /// than those of StockPostingAdd and the three deletes never reach the caller: each is shown in
+    /// a message box and swallowed. A caller gets an empty table, 0, or a default object and cannot
+    /// tell failure from no data.
     /// </summary>
     class StockPostingSP : DBConnection
     {
@@ -373,6 +373,7 @@ namespace RenriTec
             catch (Exception EX)
             {
                 MessageBox.Show(EX.Message);
+                throw;
             }
             finally
             {
@@ -404,6 +405,7 @@ namespace RenriTec
             catch (Exception EX)
             {
                 MessageBox.Show(EX.Message);
+                throw;
             }
             finally
             {
@@ -433,6 +435,7 @@ namespace RenriTec
             catch (Exception EX)
             {
                 MessageBox.Show(EX.Message);
+                throw;
             }
             finally
             {
